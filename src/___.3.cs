@@ -176,7 +176,7 @@ namespace 游隼浏览器
             this.ChromeTab.addClick += this.ChromeTab_addClick;
             this.ChromeTab.ItemRemove += this.ChromeTab_ItemRemove;
             this.ChromeTab.itemmousedown += this.ChromeTab_itemmousedown;
-            this.ChromeTab.MouseDown += this.ChromeTab_MouseDown;
+            this.ChromeTab.MouseDown += this.DSkinChrome_MouseDown;
             this.ChromeTab.MouseMove += this.ChromeTab_MouseMove;
             this.ChromeTab.MouseUp += this.ChromeTab_MouseUp;
             this.ChromeTab._mouseDoubleClick += this.ChromeTab_mouseDoubleClick;

@@ -170,15 +170,15 @@ namespace 游隼浏览器
 
 		public void ToolStripMenuItem5_Click_1(object sender, EventArgs e)
 		{
-			Xilium.CefGlue.CefWindowInfo cefWindowInfo = Xilium.CefGlue.CefWindowInfo.Create();
-			cefWindowInfo.Style = (Xilium.CefGlue.Platform.Windows.WindowStyle.WS_BORDER | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPCHILDREN | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPSIBLINGS | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_DLGFRAME | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_GROUP | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_MAXIMIZEBOX | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SIZEFRAME | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SYSMENU | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_VISIBLE);
+			global::Xilium.CefGlue.CefWindowInfo cefWindowInfo = global::Xilium.CefGlue.CefWindowInfo.Create();
+			cefWindowInfo.Style = (global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_BORDER | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPCHILDREN | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPSIBLINGS | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_DLGFRAME | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_GROUP | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_MAXIMIZEBOX | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SIZEFRAME | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SYSMENU | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_VISIBLE);
 			cefWindowInfo.ParentHandle = base.Handle;
 			cefWindowInfo.Name = "审查元素";
 			cefWindowInfo.X = 200;
 			cefWindowInfo.Y = 200;
 			cefWindowInfo.Width = 800;
 			cefWindowInfo.Height = 600;
-			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetHost().ShowDevTools(cefWindowInfo, new 主程序.myCefClient(), new Xilium.CefGlue.CefBrowserSettings(), new Xilium.CefGlue.CefPoint(0, 0));
+			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetHost().ShowDevTools(cefWindowInfo, new 主程序.myCefClient(), new global::Xilium.CefGlue.CefBrowserSettings(), new global::Xilium.CefGlue.CefPoint(0, 0));
 		}
 
 		private void 关闭右侧菜单ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -421,18 +421,6 @@ namespace 游隼浏览器
 
 		private void DSkinButton1_Click_2(object sender, EventArgs e)
 		{
-		}
-
-		private void DSkinButton1_Click_3(object sender, EventArgs e)
-		{
-			if (this.Form_标签大图 == null)
-			{
-				this.Form_标签大图 = new Form_标签大图(this);
-			}
-			this.Form_标签大图.Size = this.f.Size;
-			this.Form_标签大图.Location = this.f.Location;
-			this.Form_标签大图.Show(this);
-			this.Form_标签大图.mh.Enabled = true;
 		}
 
 		[DebuggerNonUserCode]

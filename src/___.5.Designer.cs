@@ -175,18 +175,18 @@ namespace 游隼浏览器
 
         private void CefBrowserEx_With_events_TargetUrlChanged(object s1, TargetUrlChangedEventArgs e1)
         {
-            主程序.网址变更闭包 closure = new 主程序.网址变更闭包();
-            closure.主窗体 = this;
-            closure.参数 = e1;
-            base.Invoke(new 无参委托(closure.更新));
+            主程序.au closure = new 主程序.au(null);
+            closure.rr = this;
+            closure.rq = e1;
+            base.Invoke(new 无参委托(closure.rs));
         }
 
         private void CefBrowserEx_With_events_OpenPopup(object s1, NewWindowEventArgs e1)
         {
-            主程序.弹出窗口闭包 closure = new 主程序.弹出窗口闭包();
-            closure.主窗体 = this;
-            closure.参数 = e1;
-            base.Invoke(new 无参委托(closure.打开));
+            主程序.av closure = new 主程序.av(null);
+            closure.ru = this;
+            closure.rt = e1;
+            base.Invoke(new 无参委托(closure.rv));
         }
 
         [DebuggerHidden]
@@ -391,12 +391,12 @@ namespace 游隼浏览器
 
         private void listItem3_本地_另存为_MouseClick(object s, DuiMouseEventArgs e)
         {
-            主程序.另存为闭包 closure = new 主程序.另存为闭包();
-            closure.来源 = s;
-            closure.保存对话框 = new SaveFileDialog();
-            if (closure.保存对话框.ShowDialog() == DialogResult.OK && Operators.CompareString(closure.保存对话框.FileName, "", false) != 0)
+            主程序.bf closure = new 主程序.bf(null);
+            closure.tb = s;
+            closure.tc = new SaveFileDialog();
+            if (closure.tc.ShowDialog() == DialogResult.OK && Operators.CompareString(closure.tc.FileName, "", false) != 0)
             {
-                功能函数_新_.MyThread(new EventHandler(closure.保存));
+                功能函数_新_.MyThread(new EventHandler(closure.td));
             }
             this.谷歌菜单2.Hide();
             this.谷歌菜单2.Timer1.Enabled = false;
@@ -411,10 +411,10 @@ namespace 游隼浏览器
 
         private void listItem3_本地_在文件夹中显示_MouseClick(object s, DuiMouseEventArgs e)
         {
-            主程序.文件夹显示闭包 closure = new 主程序.文件夹显示闭包();
-            closure.主窗体 = this;
-            closure.来源 = s;
-            功能函数_新_.MyThread(new EventHandler(closure.显示));
+            主程序.bg closure = new 主程序.bg(null);
+            closure.tg = this;
+            closure.tf = s;
+            功能函数_新_.MyThread(new EventHandler(closure.th));
             this.谷歌菜单2.Hide();
             this.谷歌菜单2.Timer1.Enabled = false;
         }
@@ -426,10 +426,10 @@ namespace 游隼浏览器
 
         private void Bdss8_Click(object s2, EventArgs e2)
         {
-            主程序.菜单线程闭包 closure = new 主程序.菜单线程闭包();
-            closure.主窗体 = this;
-            closure.来源 = s2;
-            功能函数_新_.MyThread(new EventHandler(closure.执行));
+            主程序.bj closure = new 主程序.bj(null);
+            closure.tq = this;
+            closure.tp = s2;
+            功能函数_新_.MyThread(new EventHandler(closure.tr));
         }
 
         private void listItem3_Baidu_查找_MouseClick(object s, DuiMouseEventArgs e)
@@ -455,26 +455,26 @@ namespace 游隼浏览器
         {
             if (Strings.InStr(e1.message_text, "[=]", CompareMethod.Binary) > 0)
             {
-                主程序.脚本消息闭包 closure = new 主程序.脚本消息闭包();
-                closure.主窗体 = this;
+                主程序.bl closure = new 主程序.bl(null);
+                closure.tw = this;
                 string 命令 = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[0];
-                closure.内容 = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
+                closure.tv = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
                 if (Operators.CompareString(命令, "usingBKG", false) != 0)
                 {
                     if (Operators.CompareString(命令, "downloadImage", false) == 0)
                     {
-                        主程序.下载图片闭包 imageClosure = new 主程序.下载图片闭包();
-                        imageClosure.图片列表 = Strings.Split(closure.内容, ",", -1, CompareMethod.Binary);
-                        imageClosure.文件夹对话框 = new FolderBrowserDialog();
-                        if (imageClosure.文件夹对话框.ShowDialog(入口函数.主程序) == DialogResult.OK)
+                        主程序.bn imageClosure = new 主程序.bn(null);
+                        imageClosure.uc = Strings.Split(closure.tv, ",", -1, CompareMethod.Binary);
+                        imageClosure.ud = new FolderBrowserDialog();
+                        if (imageClosure.ud.ShowDialog(入口函数.主程序) == DialogResult.OK)
                         {
-                            功能函数_新_.MyThread(new EventHandler(imageClosure.下载));
+                            功能函数_新_.MyThread(new EventHandler(imageClosure.ue));
                         }
                     }
                 }
                 else
                 {
-                    功能函数_新_.MyThread(new EventHandler(closure.使用背景));
+                    功能函数_新_.MyThread(new EventHandler(closure.tx));
                 }
             }
         }

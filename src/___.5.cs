@@ -99,7 +99,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void OpenHomePage()
+        internal void OpenHomePage()
         {
             // The background URL is read from the VB application settings store under
             // ysbrowser/setting.
@@ -365,8 +365,8 @@ namespace 游隼浏览器
             {
                 功能函数_新_.MyThread(delegate
                 {
-                    // A cache hit only shows its result in a message box. A miss downloads the
-                    // page image and sets it as the selected tab's background. Errors are
+                    // A site whose icon can't be had (null) is reported in a message box. Otherwise
+                    // the page image is taken and set as the selected tab's background. Errors are
                     // swallowed.
                     var IsCache = mod_WebPic.getCacheImage(Browser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url, 1);
                     Owner.Invoke(new g(delegate()
@@ -374,7 +374,7 @@ namespace 游隼浏览器
                         var IsCache1 = IsCache;
                         try
                         {
-                            if ((IsCache1))
+                            if ((IsCache1 == null))
                             {
                                 My_Message_Box.Show(IsCache.ToString());
                             }

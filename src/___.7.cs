@@ -37,7 +37,7 @@ namespace 游隼浏览器
                 bool fp = ((object)p.Image) == ((object)null);
                 if (fp)
                 {
-                    Interaction.MsgBox("图片不可用", MsgBoxStyle.OKOnly, null);
+                    Interaction.MsgBox("图片不可用", MsgBoxStyle.OkOnly, null);
                 }
                 else
                 {

@@ -25,7 +25,6 @@ namespace 游隼浏览器
 
 		}
 
-		[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 		private System.ComponentModel.IContainer components;
 
 		[DebuggerNonUserCode()]

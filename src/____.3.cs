@@ -25,7 +25,6 @@ namespace 游隼浏览器
 			DSkinLabel1.Text = "已启用智能云端加速， 此次加载为您节省0." + Conversion.Int(VBMath.Rnd()*100f).ToString() + "秒";
 		}
 
-		[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 		private System.ComponentModel.IContainer components;
 
 		[DebuggerNonUserCode()]

@@ -27,7 +27,7 @@ namespace 游隼浏览器
 
 
         [STAThread]
-        public static void main(string[] cmdArgs)
+        public static void Main(string[] cmdArgs)
 
 
         {

@@ -27,7 +27,7 @@ namespace 游隼浏览器
 			Opacity = 0.8f;
 			BackgroundImage = null;
 			BackColor = Color.Silver;
-			customeEnableAnimation = false;
+			customeEnableAnimation = 0;
 			TopMost = true;
 			DSkinListBox1.BackColor = Color.Transparent;
 			DSkinListBox1.ShowScrollBar=(false);
@@ -37,7 +37,6 @@ namespace 游隼浏览器
 			this.VisibleChanged += Form_标签大图_VisibleChanged;
 		}
 
-		[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 		private System.ComponentModel.IContainer components;
 
 		[DebuggerNonUserCode()]

@@ -98,6 +98,35 @@ namespace 游隼浏览器
 			DSkinListBox3.ShowScrollBar = false;
 			base.EnableAnimation = false;
 		}
+		/// <summary>The search address of the key on the search box's chosen engine.</summary>
+		internal string SearchUrl(string key)
+		{
+			// The key is appended unencoded; an engine not listed here leaves the search
+			// address empty.
+			string searchUrl = "";
+			try
+			{
+				switch (form.搜索框1.nowEngine)
+				{
+					case "baidu":
+						searchUrl = "http://www.baidu.com/s?wd=" + key;
+						break;
+					case "biying":
+						searchUrl = "http://cn.bing.com/search?q=" + key;
+						break;
+					case "google":
+						searchUrl = "https://google.com/search?site=&source=hp&q=" + key;
+						break;
+					case "taobao":
+						searchUrl = "https://s.taobao.com/search?q=" + key;
+						break;
+				}
+			}
+			catch (Exception ex)
+			{
+			}
+			return searchUrl;
+		}
 		public void refreshKey(string key)
 		{
 			// A call that arrives while a refresh is running is dropped rather than queued.
@@ -169,30 +198,7 @@ namespace 游隼浏览器
 			}
 			if (DSkinListBox3.Items.Count == 0)
 			{
-				// The key is appended unencoded; an engine not listed here leaves the search
-				// address empty.
-				string searchUrl = "";
-				try
-				{
-					switch (form.搜索框1.nowEngine)
-					{
-						case "baidu":
-							searchUrl = "http://www.baidu.com/s?wd=" + key;
-							break;
-						case "biying":
-							searchUrl = "http://cn.bing.com/search?q=" + key;
-							break;
-						case "google":
-							searchUrl = "https://google.com/search?site=&source=hp&q=" + key;
-							break;
-						case "taobao":
-							searchUrl = "https://s.taobao.com/search?q=" + key;
-							break;
-					}
-				}
-				catch (Exception ex)
-				{
-				}
+				string searchUrl = SearchUrl(key);
 				try
 				{
 					base.Invoke((MethodInvoker)delegate

@@ -81,6 +81,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         });
 
         internal bool isBKG = false;
+        public DuiButton favoriteBtn => this.SelectedItem?.网址框?.BtnFavor ?? new DuiButton();
 
 
         public Color titleForeColor = Color.Black;//颜色定义

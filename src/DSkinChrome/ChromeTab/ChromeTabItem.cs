@@ -503,6 +503,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
 
 
         private DuiButton _item; //标签对应的按钮
+        public DuiPictureBox pictureBoxBackGround = new DuiPictureBox();
         private bool isleftdown = false; //标示鼠标左键是否按下
 
         //标签背景的透明度

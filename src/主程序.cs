@@ -1,0 +1,133 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DSkin.DirectUI;
+using Microsoft.VisualBasic;
+
+namespace 游隼浏览器
+{
+    public partial class 主程序
+    {
+        public delegate void g();
+
+        /// <summary>The state of one tab: the form, the tab's browser, its start address, and cached delegates.</summary>
+        internal sealed partial class aq
+        {
+            public 主程序 pn;
+            public 游隼浏览器.Xilium.CefGlue.Demo.CefWebBrowser pl;
+            public string pm;
+            public 主程序.g qa;
+            public 主程序.g qb;
+            public 主程序.g qe;
+        }
+
+        internal sealed partial class TabBrowserEvents
+        {
+            /// <summary>The tab's after-load work: the saved tab list, the loading icon, the notice and the page picture.</summary>
+            internal void AfterLoadEnd(object sender, EventArgs e)
+            {
+                var tab = new aq { pn = Owner, pl = Browser };
+                tab.qy();
+                tab.rb(sender, e);
+            }
+        }
+
+        /// <summary>Reopens a closed tab's address in a new tab.</summary>
+        internal sealed class 恢复记录闭包
+        {
+            public 主程序 主窗体;
+            public string 网址;
+
+            internal void 恢复()
+            {
+                主窗体.Newtab(网址, null);
+            }
+        }
+
+        /// <summary>Runs ar.rm for the tab: Back, Forward and the page menu's first two rows follow the history.</summary>
+        internal void WebBrowser_LoadingStateChange(游隼浏览器.Xilium.CefGlue.Demo.CefWebBrowser browser, object sender, global::Xilium.CefGlue.Demo.Browser.LoadingStateChangedEventArgs e)
+        {
+            var state = new ar(null) { rh = e, ri = new aq { pn = this, pl = browser } };
+            state.rl();
+        }
+
+        // The rows of the page menus (aq.re), in their order.
+        private void mr(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌前进_MouseClick(s, e);
+        private void mt(object s, DuiMouseEventArgs e) => 谷歌菜单按钮_后退_MouseClick(s, e);
+        private void mv(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌刷新_MouseClick(s, e);
+        private void mx(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌收藏_MouseClick(s, e);
+        private void mz(object s, DuiMouseEventArgs e) => 查看源代码ToolStripMenuItem_MouseClick(s, e);
+        private void nb(object s, DuiMouseEventArgs e) => ToolStripMenuItem_网页设置_MouseClick(s, e);
+        private void nd(object s, DuiMouseEventArgs e) => 打印ToolStripMenuItem_MouseClick(s, e);
+        private void nf(object s, DuiMouseEventArgs e) => listItem2_退出_MouseClick(s, e);
+        private void nh(object s, DuiMouseEventArgs e) => listItem2_设置_MouseClick(s, e);
+        private void nj(object s, DuiMouseEventArgs e) => listItem2_左边栏_MouseClick(s, e);
+        private void nl(object s, DuiMouseEventArgs e) => 全选ToolStripMenuItem_MouseClick(s, e);
+        private void nn(object s, DuiMouseEventArgs e) => 复制ToolStripMenuItem1_MouseClick(s, e);
+        private void np(object s, DuiMouseEventArgs e) => 剪切ToolStripMenuItem1_MouseClick(s, e);
+        private void nr(object s, DuiMouseEventArgs e) => 粘贴ToolStripMenuItem1_MouseClick(s, e);
+        private void nt(object s, DuiMouseEventArgs e) => listItem3_本地_MouseClick(s, e);
+        private void nu(object s, DuiMouseEventArgs e) => listItem3_本地_复制_MouseClick(s, e);
+        private void nw(object s, DuiMouseEventArgs e) => listItem3_本地_打开文件_MouseClick(s, e);
+        private void nx(object s, DuiMouseEventArgs e) => listItem3_本地_另存为_MouseClick(s, e);
+        private void ny(object s, DuiMouseEventArgs e) => listItem3_本地_复制文件_MouseClick(s, e);
+        private void nz(object s, DuiMouseEventArgs e) => listItem3_本地_在文件夹中显示_MouseClick(s, e);
+        private void oc(object s, DuiMouseEventArgs e) => listItem3_Baidu_查找_MouseClick(s, e);
+        private void od(object s, DuiMouseEventArgs e) => listItem3_Baidu_复制_MouseClick(s, e);
+
+        private void 恢复页面(object sender, EventArgs e) => DSkinButton1_Click();
+
+        private void pg(object sender, EventArgs e) => Invoke(new g(() => CheckHistory(sender, e)));
+
+        private void FavorBar1_barClick(string url) => Newtab(url, null);
+
+        private void ChromeTab_addClick() => OpenHomePage();
+
+        private void ChromeTab_ItemRemove(string url, string name) => new bq { va = url, vb = name }.vd();
+
+        private void ChromeTab_itemmousedown(MouseEventArgs e) => ChromeTab_MouseDown(e);
+
+        private void ChromeTab_MouseMove(object sender, MouseEventArgs e) => DSkinChrome_MouseMove(sender, e);
+
+        private void ChromeTab_MouseUp(object sender, MouseEventArgs e) => DSkinChrome_MouseUp(sender, e);
+
+        private void ChromeTab_mouseDoubleClick() => ChromeTab_DoubleClick();
+
+        private void 识别器_Gesture(object sender, MouseGestures.MouseGestureEventArgs e) => ChromeTab_gestures(sender, e);
+
+        // The favourites and history panels and the overlay f follow the window.
+        private void 主程序_MouseMove(object sender, MouseEventArgs e) => nv_bt_favorMouseClick();
+        private void 主程序_MouseMove1(object sender, MouseEventArgs e) => button1_MouseClick();
+        private void 主程序_LocationChanged(object sender, EventArgs e) => nv_bt_favorMouseClick();
+        private void 主程序_LocationChanged1(object sender, EventArgs e) => button1_MouseClick();
+        private void 主程序_SizeChanged1(object sender, EventArgs e) => button1_MouseClick();
+        private void 主程序_SizeChanged2(object sender, EventArgs e) => Form1_Resize(sender, e);
+
+        /// <summary>A background makes the tab strip transparent and tints the window buttons white on a dark picture, black on a light one.</summary>
+        private void 主程序_BackgroundImageChanged(object sender, EventArgs e)
+        {
+            if (this.ChromeTab == null) return;
+            this.ChromeTab.isBKG = this.BackgroundImage != null;
+            Color tint = Color.Black;
+            if (this.BackgroundImage != null && DSkin.Common.SkinTools.ColorSlantsDarkOrBright(DSkin.Common.BitmapHelper.GetImageAverageColor(this.BackgroundImage)))
+                tint = Color.White;
+            this.ChromeTab.titleForeColor = tint;
+            this.ChromeTab.setForeColor();
+            this.按钮1._pic = ImageTool.ImageTool.颜色叠加(this.按钮1._pic, tint, 255);
+            this.按钮2._pic = ImageTool.ImageTool.颜色叠加(this.按钮2._pic, tint, 255);
+            this.按钮3._pic = ImageTool.ImageTool.颜色叠加(this.按钮3._pic, tint, 255);
+        }
+
+        /// <summary>Opens the profile window under the logo, as 按钮6 opens the tab overview.</summary>
+        private void logoButton_Click(object sender, EventArgs e)
+        {
+            if (this.layer_头像窗体 == null)
+            {
+                this.layer_头像窗体 = new layer_头像窗体(this);
+            }
+            this.layer_头像窗体.Location = this.logoButton.PointToScreen(new Point(0, this.logoButton.Height));
+            this.layer_头像窗体.Show(this);
+            this.layer_头像窗体.mh.Enabled = true;
+        }
+    }
+}

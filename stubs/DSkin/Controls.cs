@@ -18,8 +18,7 @@ namespace DSkin.Controls
     {
         public DSkinBaseControl()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint
-                | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             Borders = new Borders(this);
         }
         public Borders Borders { get; }

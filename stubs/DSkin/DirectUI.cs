@@ -23,8 +23,7 @@ namespace DSkin.DirectUI
 
         public DuiBaseControl()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint
-                | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.Transparent;
             Borders = new Borders(this) { AllWidth = 0 };
             BackgroundRender = new BackgroundRender(this);

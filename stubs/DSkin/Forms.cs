@@ -23,6 +23,13 @@ namespace DSkin.Forms
             FormBorderStyle = FormBorderStyle.None;
         }
 
+        /// <summary>A see-through colour (the layered look) is drawn as white.</summary>
+        public override Color BackColor
+        {
+            get => base.BackColor;
+            set => base.BackColor = value.A < 255 ? Color.White : value;
+        }
+
         public MoveModes MoveMode { get; set; } = MoveModes.Title;
         public bool CanResize { get; set; } = true;
         public AnimationTypes AnimationType { get; set; }

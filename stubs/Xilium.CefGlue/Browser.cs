@@ -54,10 +54,11 @@ namespace Xilium.CefGlue.Demo.Browser
         private int index = -1, generation;
         private double zoom;
         private string source = "", hovered = "";
+        private readonly SynchronizationContext ui;
 
         public WebBrowser()
         {
-            CefRuntime.Capture(SynchronizationContext.Current);
+            ui = SynchronizationContext.Current;
             CefBrowser = new CefBrowser(this);
             baseFontSize = Text1.Font.Size;
             Text1.ContextMenu = new ContextMenu();
@@ -161,7 +162,7 @@ namespace Xilium.CefGlue.Demo.Browser
                         return;
                     }
                     Arrive(page.Url, html, status, error);
-                });
+                }, ui);
             });
         }
 

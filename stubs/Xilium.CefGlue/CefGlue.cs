@@ -72,17 +72,13 @@ namespace Xilium.CefGlue
     public static class CefRuntime
     {
         private static readonly ConcurrentQueue<Action> pending = new ConcurrentQueue<Action>();
-        private static SynchronizationContext ui;
 
         public static void Load() { }
 
         /// <summary>There are no sub-processes: returns -1, as for the browser process.</summary>
         public static int ExecuteProcess(CefMainArgs args, CefApp app, IntPtr windowsSandboxInfo) => -1;
 
-        public static void Initialize(CefMainArgs args, CefSettings settings, CefApp app, IntPtr windowsSandboxInfo)
-        {
-            ui = SynchronizationContext.Current;
-        }
+        public static void Initialize(CefMainArgs args, CefSettings settings, CefApp app, IntPtr windowsSandboxInfo) { }
 
         /// <summary>Runs the browser work that is waiting, on the calling (UI) thread.</summary>
         public static void DoMessageLoopWork()
@@ -90,16 +86,11 @@ namespace Xilium.CefGlue
             while (pending.TryDequeue(out Action work)) work();
         }
 
-        internal static void Post(Action work)
+        /// <summary>Queues work for the UI thread and wakes that thread, since Application.Idle only comes after a message.</summary>
+        internal static void Post(Action work, SynchronizationContext ui)
         {
             pending.Enqueue(work);
-            // Wakes the UI thread, since Application.Idle only comes after a message.
             ui?.Post(_ => DoMessageLoopWork(), null);
-        }
-
-        internal static void Capture(SynchronizationContext context)
-        {
-            if (ui == null && context is WindowsFormsSynchronizationContext) ui = context;
         }
     }
 

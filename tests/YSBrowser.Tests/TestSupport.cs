@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Xunit;
+using 游隼浏览器;
+
+namespace YSBrowser.Tests
+{
+    /// <summary>Pages served on 127.0.0.1 for the browser to load: path → (content type, body, extra header).</summary>
+    public sealed class LocalSite : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        public readonly Dictionary<string, Tuple<string, byte[], string>> Pages = new Dictionary<string, Tuple<string, byte[], string>>();
+        public readonly string Root;
+
+        public LocalSite()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Root = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(Root);
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public string Page(string path, string title, string body)
+        {
+            Pages[path] = Tuple.Create("text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><head><title>" + title + "</title></head><body>" + body + "</body></html>"), (string)null);
+            return Root + path;
+        }
+
+        private void Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); } catch { return; }
+                string path = context.Request.Url.AbsolutePath.TrimStart('/');
+                if (Pages.TryGetValue(path, out var page))
+                {
+                    context.Response.ContentType = page.Item1;
+                    if (page.Item3 != null) context.Response.AddHeader("Content-Disposition", page.Item3);
+                    context.Response.ContentLength64 = page.Item2.Length;
+                    context.Response.OutputStream.Write(page.Item2, 0, page.Item2.Length);
+                }
+                else context.Response.StatusCode = 404;
+                context.Response.Close();
+            }
+        }
+
+        public void Dispose() { listener.Stop(); }
+    }
+
+    public static class Ui
+    {
+        /// <summary>Runs the UI loop and the engine's waiting work until the condition holds, or fails after the time.</summary>
+        public static void PumpUntil(Func<bool> condition, string what, int milliseconds = 15000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!Safe(condition) && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                global::Xilium.CefGlue.CefRuntime.DoMessageLoopWork();
+                Thread.Sleep(10);
+            }
+            Assert.True(Safe(condition), "timed out waiting for: " + what);
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            PumpUntil(() => DateTime.Now >= end, "time", milliseconds + 1000);
+        }
+
+        private static bool Safe(Func<bool> condition)
+        {
+            try { return condition(); } catch { return false; }
+        }
+
+        /// <summary>A fresh database and settings, as on a first start.</summary>
+        public static void FreshStart()
+        {
+            mode_sqlite.DataFile = Path.Combine(Path.GetTempPath(), "ysbrowser-" + Guid.NewGuid().ToString("N") + ".db");
+            mod_缓存数据.sourceArr = null;
+            Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", "");
+            Interaction.SaveSetting("ysbrowser", "onload", "promote", "1");
+            Interaction.SaveSetting("ysbrowser", "browser", "default", "1");
+        }
+
+        /// <summary>The main window as the start creates it, shown, with its first tab loaded.</summary>
+        public static 主程序 StartMain(string url)
+        {
+            FreshStart();
+            入口函数.主程序 = new 主程序(url);
+            入口函数.主程序.Show();
+            PumpUntil(() => 入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == url && !入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.IsLoading, "first tab loads " + url);
+            return 入口函数.主程序;
+        }
+
+        public static void Close(Form form)
+        {
+            foreach (Form owned in form.OwnedForms) owned.Dispose();
+            form.Dispose();
+            Application.DoEvents();
+        }
+    }
+}

@@ -23,6 +23,8 @@ namespace YSBrowser.Tests
         [Fact]
         public void A_new_tab_shows_its_title_and_address_and_is_recorded_in_history()
         {
+            Ui.Run(() =>
+            {
             using (var site = new LocalSite())
             {
                 string url = site.Page("a.html", "Page A", "<p>hello</p>");
@@ -35,6 +37,129 @@ namespace YSBrowser.Tests
                 }
                 finally { Ui.Close(form); }
             }
+            });
+        }
+    
+        private static bool Enabled(按钮 button) => (bool)typeof(按钮).GetField("enable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
+
+        [Fact]
+        public void Two_tabs_opened_at_once_each_keep_their_own_title_and_address()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                string a = site.Page("a.html", "Page A", "a");
+                var form = Ui.StartMain(a);
+                try
+                {
+                    string b = site.Page("b.html", "Page B", "b"), c = site.Page("c.html", "Page C", "c");
+                    form.Newtab(b, null);
+                    form.Newtab(c, null);
+                    Func<string> tabs = () => string.Join("|", form.ChromeTab.ChromeTabItems.Select(t => t.Title + "@" + t.网址框?.Text1.Text).OrderBy(t => t));
+                    Ui.PumpUntil(() => tabs() == "Page A@" + a + "|Page B@" + b + "|Page C@" + c, () => "each tab its own title and address: " + tabs());
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+
+        [Fact]
+        public void Back_and_forward_move_through_the_tab_history_and_the_buttons_follow()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                string a = site.Page("a.html", "Page A", "a"), b = site.Page("b.html", "Page B", "b");
+                var form = Ui.StartMain(a);
+                try
+                {
+                    var item = form.ChromeTab.SelectedItem;
+                    Ui.PumpUntil(() => !Enabled(item.控制栏.Back) && !Enabled(item.控制栏.Forward), "both greyed at first");
+                    item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(b);
+                    Ui.PumpUntil(() => item.Title == "Page B" && Enabled(item.控制栏.Back) && !Enabled(item.控制栏.Forward), "back enabled on page B");
+                    item.cefBrowser.Browser_WebBrowser.CefBrowser.GoBack();
+                    Ui.PumpUntil(() => item.Title == "Page A" && item.网址框.Text1.Text == a && !Enabled(item.控制栏.Back) && Enabled(item.控制栏.Forward), "forward enabled back on page A");
+                    item.cefBrowser.Browser_WebBrowser.CefBrowser.GoForward();
+                    Ui.PumpUntil(() => item.Title == "Page B" && Enabled(item.控制栏.Back), "forward again to page B");
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+
+        [Fact]
+        public void A_closed_tab_is_recorded_and_the_restore_button_reopens_it()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                try
+                {
+                    string b = site.Page("b.html", "Page B", "b");
+                    form.Newtab(b, null);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 2 && form.ChromeTab.ChromeTabItems[1].Title == "Page B", "second tab");
+                    form.ChromeTab.DelItem(form.ChromeTab.ChromeTabItems[1]);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 1, "tab closed");
+                    using (var reader = mod_恢复记录.恢复get()) { Assert.True(reader.Read()); Assert.Equal(b, reader["url"].ToString()); }
+                    form.DSkinButton1.PerformClick();
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 2 && form.ChromeTab.ChromeTabItems[1].Title == "Page B", "tab reopened");
+                    using (var reader = mod_恢复记录.恢复get()) Assert.False(reader.Read());
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+
+        [Fact]
+        public void The_star_adds_the_page_to_the_favourites_bar_and_a_second_press_removes_it()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                string a = site.Page("a.html", "Page A", "a");
+                var form = Ui.StartMain(a);
+                try
+                {
+                    var box = form.ChromeTab.SelectedItem.网址框;
+                    Ui.PumpUntil(() => form.ChromeTab.SelectedItem.Title == "Page A", "title");
+                    box.BtnFavor_MouseClick(form, null);
+                    Ui.PumpUntil(() => form.FavorBar1.DUIControls.OfType<favarItem2>().Any(i => i._url == a && i._name == "Page A"), "item on the bar");
+                    Assert.Contains(a + "[]Page A", XML.readXML("favorite.xml").Cast<string>());
+                    box.BtnFavor_MouseClick(form, null);
+                    Ui.PumpUntil(() => !form.FavorBar1.DUIControls.OfType<favarItem2>().Any(), "bar emptied");
+                    Assert.Empty(XML.readXML("favorite.xml"));
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+
+        [Fact]
+        public void A_download_offered_by_a_page_opens_the_new_download_window_filled_in()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                try
+                {
+                    site.Pages["get"] = Tuple.Create("application/zip", new byte[] { 1, 2, 3 }, "attachment; filename=\"data.zip\"");
+                    form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(site.Root + "get");
+                    var window = 游隼浏览器.My.MyProject.Forms.form_新建下载;
+                    Ui.PumpUntil(() => window.Visible && window.DuiTextBox1.Text == site.Root + "get", "window shown with the address");
+                    Assert.Equal("data.zip", window.DuiTextBox2.Text);
+                    Assert.Equal("Page A", form.ChromeTab.SelectedItem.Title);
+                    window.Hide();
+                }
+                finally { Ui.Close(form); }
+            }
+            });
         }
     }
 }

@@ -61,8 +61,31 @@ namespace YSBrowser.Tests
 
     public static class Ui
     {
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (Action job in work.GetConsumingEnumerable()) job(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs a test's body on the one UI thread that every window of the tests belongs to.</summary>
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() => { try { body(); } catch (Exception e) { failure = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         /// <summary>Runs the UI loop and the engine's waiting work until the condition holds, or fails after the time.</summary>
-        public static void PumpUntil(Func<bool> condition, string what, int milliseconds = 15000)
+        public static void PumpUntil(Func<bool> condition, string what, int milliseconds = 15000) => PumpUntil(condition, () => what, milliseconds);
+
+        public static void PumpUntil(Func<bool> condition, Func<string> what, int milliseconds = 15000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!Safe(condition) && DateTime.Now < end)
@@ -71,13 +94,13 @@ namespace YSBrowser.Tests
                 global::Xilium.CefGlue.CefRuntime.DoMessageLoopWork();
                 Thread.Sleep(10);
             }
-            Assert.True(Safe(condition), "timed out waiting for: " + what);
+            Assert.True(Safe(condition), "timed out waiting for: " + what());
         }
 
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            PumpUntil(() => DateTime.Now >= end, "time", milliseconds + 1000);
+            PumpUntil(() => DateTime.Now >= end, () => "time", milliseconds + 1000);
         }
 
         private static bool Safe(Func<bool> condition)

@@ -25,6 +25,7 @@ namespace 游隼浏览器
         /// <summary>The acceleration notice, made when its button is first clicked.</summary>
         public Form_加速提示 e;
         private readonly 主程序 主程序;
+        private bool typed;
         private layer_网址下拉 下拉;
         private layer_内核切换 内核切换;
         private Form_网站信息 网站信息;
@@ -90,6 +91,7 @@ namespace 游隼浏览器
         private void Text1_KeyDown(object sender, KeyEventArgs e)
         {
             this.backEnable = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete ? 1 : 0;
+            this.typed = true;
             switch (e.KeyCode)
             {
                 case Keys.Up:
@@ -101,9 +103,11 @@ namespace 游隼浏览器
                     }
                     break;
                 case Keys.Escape:
+                    this.typed = false;
                     HideDropDown();
                     break;
                 case Keys.Enter:
+                    this.typed = false;
                     e.SuppressKeyPress = true;
                     HideDropDown();
                     Go(this.Text1.Text.Trim());
@@ -138,7 +142,9 @@ namespace 游隼浏览器
         private void Text1_TextChanged(object sender, EventArgs e)
         {
             // Only typing opens the drop-down; an address written by the page leaves it closed.
-            if (!this.Text1.Focused || this.Text1.Text.Trim() == "") { if (this.Text1.Text.Trim() == "") HideDropDown(); return; }
+            if (!this.typed) return;
+            this.typed = false;
+            if (this.Text1.Text.Trim() == "") { HideDropDown(); return; }
             if (this.下拉 == null) this.下拉 = new layer_网址下拉(this, this.主程序);
             this.下拉.refreshKey(this.Text1.Text);
         }

@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using 游隼浏览器;
+
+namespace YSBrowser.Tests
+{
+    /// <summary>The download, history and favourites managers and the favourites bar, as the program creates them.</summary>
+    [Collection("database")]
+    public class WindowsTests
+    {
+        /// <summary>Answers the next question of Form_询问框 with OK, as a user would.</summary>
+        private static void AnswerOk()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var question = 游隼浏览器.My.MyProject.Forms.Form_询问框;
+                if (!question.Visible) return;
+                timer.Stop();
+                question.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(owner) ?? (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static string[] Rows(DSkin.Controls.DSkinListBox list) => list.Items.OfType<listItem1>().Select(i => i.Text.Text).ToArray();
+
+        [Fact]
+        public void The_download_manager_downloads_lists_with_size_filters_and_clears()
+        {
+            Ui.Run(() =>
+            {
+                using (var site = new LocalSite())
+                {
+                    Ui.FreshStart();
+                    site.Pages["data.zip"] = Tuple.Create("application/zip", new byte[300000], (string)null);
+                    string folder = Path.Combine(Path.GetTempPath(), "ysbrowser-dl-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(folder);
+                    var manager = 游隼浏览器.My.MyProject.Forms.Form_下载管理;
+                    manager.Show();
+                    manager.startDownload(site.Root + "data.zip", folder + "\\data.zip");
+                    Func<下载item[]> done = () => manager.DSkinListBox1.Items.OfType<下载item>().ToArray();
+                    Ui.PumpUntil(() => done().Length == 1, "the finished download listed");
+                    Assert.Equal(300000, new FileInfo(Path.Combine(folder, "data.zip")).Length);
+                    Assert.Equal("data.zip", done()[0].Title.Text);
+                    Assert.StartsWith("0.3MB", done()[0].Miaoshu.Text);
+
+                    Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "nothing-like-it";
+                    Ui.PumpUntil(() => done().Length == 0, "filtered out");
+                    Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "data";
+                    Ui.PumpUntil(() => done().Length == 1, "filtered in");
+
+                    AnswerOk();
+                    manager.DSkinButton1.PerformClick();
+                    Ui.PumpUntil(() => done().Length == 0, "cleared");
+                    using (var reader = mode_sqlite.getSQLite("select * from data_download")) Assert.False(reader.Read());
+                    manager.Hide();
+                }
+            });
+        }
+
+        [Fact]
+        public void The_history_manager_lists_newest_first_filters_and_clears_after_the_question()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    mod_历史记录.历史add("http://old.example/", "Old page");
+                    System.Threading.Thread.Sleep(1100);
+                    mod_历史记录.历史add("http://new.example/", "New page");
+                    var manager = form.form_历史管理;
+                    manager.Show(form.f);
+                    manager.refreshALL();
+                    Ui.PumpUntil(() => Rows(manager.List).Length == 2, "both listed");
+                    Assert.Equal(new[] { "New page", "Old page" }, Rows(manager.List));
+                    manager.DuiTextBox1.Text = "Old";
+                    Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Old page" }), "filtered");
+                    AnswerOk();
+                    manager.DSkinButton1.PerformClick();
+                    Ui.PumpUntil(() => Rows(manager.List).Length == 0, "cleared");
+                    Assert.False(mod_历史记录.历史get().Read());
+                }
+                finally { Ui.Close(form); }
+            });
+        }
+
+        [Fact]
+        public void The_favourites_manager_lists_filters_and_deletes()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    mod_收藏夹.收藏add("http://a.example/", "Alpha");
+                    mod_收藏夹.收藏add("http://b.example/", "Beta");
+                    var manager = form.form_收藏管理;
+                    manager.Show(form.f);
+                    manager.refreshALL();
+                    Ui.PumpUntil(() => Rows(manager.List).OrderBy(n => n).SequenceEqual(new[] { "Alpha", "Beta" }), "both listed");
+                    manager.DuiTextBox1.Text = "Bet";
+                    Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Beta" }), "filtered");
+                    var row = manager.List.Items.OfType<listItem1>().Single();
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0) });
+                    Field<ToolStripMenuItem>(manager, "删除ToolStripMenuItem").PerformClick();
+                    Ui.PumpUntil(() => XML.readXML("favorite.xml").Cast<string>().SequenceEqual(new[] { "http://a.example/[]Alpha" }), "Beta deleted");
+                    manager.DuiTextBox1.Text = "";
+                    manager.refreshALL();
+                    Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Alpha" }), "Alpha left");
+                }
+                finally { Ui.Close(form); }
+            });
+        }
+
+        [Fact]
+        public void The_favourites_bar_shows_an_item_a_favourite_and_moves_those_that_do_not_fit_into_its_menu()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    for (int i = 0; i < 12; i++) mod_收藏夹.收藏add("http://site" + i + ".example/", "A rather long favourite name " + i);
+                    form.refresh收藏();
+                    var bar = form.FavorBar1;
+                    Ui.PumpUntil(() => bar.DUIControls.OfType<favarItem2>().Count() + bar.ListMenu.Items.Count == 12, () => "all twelve placed: " + bar.DUIControls.OfType<favarItem2>().Count() + "+" + bar.ListMenu.Items.Count);
+                    Assert.True(bar.ListMenu.Items.Count > 0);
+                    Assert.True(bar.DUIControls.OfType<favarItem2>().Sum(f => f.Width) <= bar.Width - 50);
+                    Assert.Equal("http://site0.example/", bar.DUIControls.OfType<favarItem2>().First()._url);
+                }
+                finally { Ui.Close(form); }
+            });
+        }
+    }
+}

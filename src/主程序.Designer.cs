@@ -241,6 +241,11 @@ namespace 游隼浏览器
             this.HeaderPanel.ResumeLayout(false);
             this.logoPanel.ResumeLayout(false);
             this.ResumeLayout(false);
+            // Under Mono, Load runs while the window is being made, before Invoke from another
+            // thread can tell that the window belongs to this one; the tabs that Load opens then
+            // build their controls on their own threads, where nothing paints them. Made here,
+            // the window is this thread's before Load.
+            this.CreateHandle();
         }
     }
 }

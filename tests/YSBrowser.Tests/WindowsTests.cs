@@ -139,5 +139,24 @@ namespace YSBrowser.Tests
                 finally { Ui.Close(form); }
             });
         }
+    
+        [Fact]
+        public void The_main_menu_opens_from_its_button_and_its_history_row_shows_the_history_manager()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    typeof(主程序).GetMethod("按钮8_myClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    var menu = Field<layer_菜单>(form, "菜单");
+                    Ui.PumpUntil(() => menu.Visible, "menu shown");
+                    var row = menu.DSkinListBox3.Items.OfType<listItem2>().Single(i => i.Text.Text == "历史记录");
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                    Ui.PumpUntil(() => form.form_历史管理.Visible && !menu.Visible, "history manager shown, menu closed");
+                }
+                finally { Ui.Close(form); }
+            });
+        }
     }
 }

@@ -352,6 +352,22 @@ namespace 游隼浏览器
 		/// This always returns false, so every key, handled or not, continues through normal key
 		/// processing. Each browser shortcut acts on the selected tab's browser.
 		/// </summary>
+		/// <summary>
+		/// Shows the search form, created once and reused, at f's top-left corner, and runs a find
+		/// with its current text at once (Ctrl+F and the main menu's find row).
+		/// </summary>
+		internal void 打开查找框()
+        {
+            if (this.Form_搜索框 == null)
+                this.Form_搜索框 = new Form_搜索框(this);
+            Form_搜索框.Left = this.f.Left;
+            Form_搜索框.Top = this.f.Top;
+            this.Form_搜索框.Show(this);
+            if (this.Form_搜索框.mh != null)
+                this.Form_搜索框.mh.Enabled = true;
+            this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetHost().Find(0, this.Form_搜索框.DSkinTextBox1.Text, true, false, true);
+        }
+
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             switch (keyData)
@@ -368,19 +384,10 @@ namespace 游隼浏览器
                         break;
                     }
 
-                // The search form is created once and reused, placed at f's top-left corner. A
-                // find with its current text runs at once.
                 case Keys.F | Keys.Control:
                     {
                         // ctrl+f快捷键
-                        if (this.Form_搜索框 == null)
-                            this.Form_搜索框 = new Form_搜索框(this);
-                        Form_搜索框.Left = this.f.Left;
-                        Form_搜索框.Top = this.f.Top;
-                        this.Form_搜索框.Show(this);
-                        if (this.Form_搜索框.mh != null)
-                            this.Form_搜索框.mh.Enabled = true;
-                        this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetHost().Find(0, this.Form_搜索框.DSkinTextBox1.Text, true, false, true);
+                        打开查找框();
                         break;
                     }
 

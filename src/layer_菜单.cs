@@ -20,7 +20,7 @@ namespace 游隼浏览器
             this._add菜单项目("历史记录", (s, e) => Run(() => Toggle(form.form_历史管理, form.form_历史管理.refreshALL)), 1);
             this._add菜单项目("收藏夹", (s, e) => Run(() => Toggle(form.form_收藏管理, form.form_收藏管理.refreshALL)), 0);
             this._add菜单项目("下载管理", (s, e) => Run(My.MyProject.Forms.Form_下载管理.Show), 0);
-            this._add菜单项目("查找", (s, e) => Run(Find), 1);
+            this._add菜单项目("查找", (s, e) => Run(form.打开查找框), 1);
             this._add菜单项目("全屏", (s, e) => Run(form.全屏), 0);
             this._add菜单项目("退出", (s, e) => Run(form.Close), 1);
         }
@@ -49,16 +49,6 @@ namespace 游隼浏览器
             {
                 panel.Visible = false;
             }
-        }
-
-        /// <summary>Opens the find box at the page's top left, as Ctrl+F does.</summary>
-        private void Find()
-        {
-            if (form.Form_搜索框 == null) form.Form_搜索框 = new Form_搜索框(form);
-            form.Form_搜索框.Left = form.f.Left;
-            form.Form_搜索框.Top = form.f.Top;
-            form.Form_搜索框.Show(form);
-            if (form.Form_搜索框.mh != null) form.Form_搜索框.mh.Enabled = true;
         }
     }
 

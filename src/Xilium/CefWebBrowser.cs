@@ -9,7 +9,6 @@ namespace 游隼浏览器.Xilium.CefGlue.Demo
         public CefWebBrowser()
         {
             Browser_WebBrowser = new global::Xilium.CefGlue.Demo.Browser.WebBrowser { Dock = DockStyle.Fill };
-            Browser_WebBrowser.MouseDown += (s, e) => isRightMouseDown = e.Button == MouseButtons.Right ? 1 : 0;
             Controls.Add(Browser_WebBrowser);
         }
 
@@ -21,7 +20,7 @@ namespace 游隼浏览器.Xilium.CefGlue.Demo
         /// <summary>The last picture of the page, shown in the tab overview.</summary>
         public Image image { get; set; }
 
-        /// <summary>1 while the right button is held on the page.</summary>
+        /// <summary>1 asks for the engine's own page menu; the engine stand-in has none, so it stays 0.</summary>
         public int isRightMouseDown { get; set; }
 
         /// <summary>Setting it loads that address.</summary>

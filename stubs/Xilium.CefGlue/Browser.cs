@@ -119,7 +119,7 @@ namespace Xilium.CefGlue.Demo.Browser
             SetLoading(false);
         }
 
-        internal void ShowSource() { Show(Address, source, Address); }
+        internal void ShowSource() { Text1.Text = source.Replace("\r\n", "\n").Replace("\n", Environment.NewLine); }
 
         internal void Find(string text, bool forward, bool matchCase)
         {

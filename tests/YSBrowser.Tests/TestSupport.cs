@@ -97,12 +97,6 @@ namespace YSBrowser.Tests
             Assert.True(Safe(condition), "timed out waiting for: " + what());
         }
 
-        public static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            PumpUntil(() => DateTime.Now >= end, () => "time", milliseconds + 1000);
-        }
-
         private static bool Safe(Func<bool> condition)
         {
             try { return condition(); } catch { return false; }

@@ -10,10 +10,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
     /// <summary>Named by ChromeTab's Designer attribute; the strip has no design-time behaviour of its own.</summary>
     public class ChromeTabDesigner { }
 
-    public class AlertBoxEventArgs : EventArgs
-    {
-        public string Message;
-    }
+    public class AlertBoxEventArgs : EventArgs { }
 
     public delegate int jsNativeFunction(IntPtr value);
 

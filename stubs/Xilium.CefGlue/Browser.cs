@@ -42,12 +42,12 @@ namespace Xilium.CefGlue.Demo.Browser
         public CefContextMenuParams state { get; internal set; }
     }
 
-    public class WebBrowser : Control
+    public class WebBrowser : Panel
     {
         private sealed class Page { public string Url, Html; }
         private sealed class Link { public string Url; public bool Blank; }
 
-        internal readonly TextBox Text1 = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, BackColor = System.Drawing.Color.White };
+        internal readonly TextBox Text1 = new TextBox { Multiline = true, ReadOnly = true, HideSelection = false, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, BackColor = System.Drawing.Color.White };
         private readonly List<Page> history = new List<Page>();
         private readonly Dictionary<int, Link> linkLines = new Dictionary<int, Link>();
         private readonly float baseFontSize;
@@ -94,6 +94,7 @@ namespace Xilium.CefGlue.Demo.Browser
 
         internal void Navigate(string url)
         {
+            if (!Uri.TryCreate(url, UriKind.Absolute, out _)) url = "http://" + url;
             history.RemoveRange(index + 1, history.Count - index - 1);
             history.Add(new Page { Url = url });
             index = history.Count - 1;
@@ -269,7 +270,9 @@ namespace Xilium.CefGlue.Demo.Browser
         private Link LinkAt(System.Drawing.Point p)
         {
             int at = Text1.GetCharIndexFromPosition(p);
-            return at >= 0 && linkLines.TryGetValue(Text1.GetLineFromCharIndex(at), out Link link) ? link : null;
+            // Counted here: this Mono's GetLineFromCharIndex counts lines from 1.
+            int line = at < 0 ? -1 : Text1.Text.Substring(0, Math.Min(at, Text1.TextLength)).Split('\n').Length - 1;
+            return linkLines.TryGetValue(line, out Link link) ? link : null;
         }
 
         private void OnTextMouseMove(object sender, MouseEventArgs e)

@@ -35,12 +35,13 @@ namespace CSharpWin_JD.CaptureImage
         {
             if (e.Button != MouseButtons.Left) return;
             if (e.Clicks == 2 && selection.Width > 0 && selection.Height > 0) { Finish(); return; }
-            dragging = true; start = e.Location; selection = Rectangle.Empty; Invalidate();
+            // The selection stays until the mouse moves, so the first press of a double click keeps it.
+            dragging = true; start = e.Location;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            if (!dragging) return;
+            if (!dragging || e.Location == start) return;
             selection = Rectangle.FromLTRB(Math.Min(start.X, e.X), Math.Min(start.Y, e.Y), Math.Max(start.X, e.X), Math.Max(start.Y, e.Y));
             Invalidate();
         }

@@ -126,7 +126,6 @@ namespace DSkin.Controls
     /// <summary>Shows HTML text without its tags; a click on its link raises LinkClicked with the link's href.</summary>
     public class DSkinHtmlLabel : LinkLabel
     {
-        private string html = "";
         private string href = "";
 
         public DSkinHtmlLabel() { BackColor = Color.Transparent; base.LinkClicked += (s, e) => LinkClicked?.Invoke(this, new Html.Core.Entities.HtmlLinkClickedEventArgs(href)); }
@@ -136,10 +135,10 @@ namespace DSkin.Controls
 
         public override string Text
         {
-            get => html;
+            get => base.Text;
             set
             {
-                html = value ?? "";
+                string html = value ?? "";
                 Match a = Regex.Match(html, "<a\\b[^>]*?href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 string before = a.Success ? Strip(html.Substring(0, a.Index)) : Strip(html);
                 string link = a.Success ? Strip(a.Groups[2].Value) : "";
@@ -223,6 +222,21 @@ namespace DSkin.Controls
 
         public Borders Borders { get; }
         public ControlCollection Items => Controls;
+
+        protected override ControlCollection CreateControlsInstance() => new ItemCollection(this);
+
+        /// <summary>Enumerates a copy, so callers may remove items as they go.</summary>
+        private sealed class ItemCollection : ControlCollection
+        {
+            public ItemCollection(Control owner) : base(owner) { }
+
+            public override System.Collections.IEnumerator GetEnumerator()
+            {
+                var items = new Control[Count];
+                CopyTo(items, 0);
+                return items.GetEnumerator();
+            }
+        }
         public bool EnabledFloat { get; set; }
         public bool Ulmul { get; set; }
         public int ScrollBarWidth { get; set; }

@@ -79,9 +79,20 @@ namespace DSkin.DirectUI
             return new MouseEventArgs(e.Button, e.Clicks, e.X + Left, e.Y + Top, e.Delta);
         }
 
-        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); RaiseClick(e); }
-        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); RaiseDown(e); }
-        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); RaiseUp(e); }
+        // Windows Forms raises a press's click before its mouse-up; Dui items raise the mouse-up first.
+        private bool pressed;
+        private MouseEventArgs pendingClick;
+        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); if (pressed) pendingClick = e; else RaiseClick(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { pressed = true; base.OnMouseDown(e); RaiseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            pressed = false;
+            base.OnMouseUp(e);
+            RaiseUp(e);
+            MouseEventArgs click = pendingClick;
+            pendingClick = null;
+            if (click != null) RaiseClick(click);
+        }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); RaiseMove(e); }
         protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); RaiseEnter(); }
         protected override void OnMouseLeave(EventArgs e) { RaiseLeave(e); }

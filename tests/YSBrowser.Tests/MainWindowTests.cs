@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using 游隼浏览器;
 
@@ -156,6 +157,38 @@ namespace YSBrowser.Tests
                     Assert.Equal("data.zip", window.DuiTextBox2.Text);
                     Assert.Equal("Page A", form.ChromeTab.SelectedItem.Title);
                     window.Hide();
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+    
+        /// <summary>A left press and release as the window system delivers them, in Windows Forms' own order of events.</summary>
+        internal static void MouseClick(Control control)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (int msg in new[] { 0x201, 0x202 })
+                wndProc.Invoke(control, new object[] { System.Windows.Forms.Message.Create(control.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((5 << 16) | 5)) });
+        }
+
+        [Fact]
+        public void After_a_tab_is_closed_with_its_x_a_click_on_another_tab_selects_it()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                try
+                {
+                    form.Newtab(site.Page("b.html", "Page B", "b"), null);
+                    form.Newtab(site.Page("c.html", "Page C", "c"), null);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 3 && form.ChromeTab.ChromeTabItems.All(t => t.Title.StartsWith("Page")), "three tabs");
+                    var first = form.ChromeTab.ChromeTabItems[0];
+                    MouseClick(form.ChromeTab.ChromeTabItems[2].CloseButton);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 2, "tab closed");
+                    MouseClick(first.Item);
+                    Ui.PumpUntil(() => form.ChromeTab.SelectedItem == first, "first tab selected by a click");
                 }
                 finally { Ui.Close(form); }
             }

@@ -56,9 +56,18 @@ namespace YSBrowser.Tests
                     Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "data";
                     Ui.PumpUntil(() => done().Length == 1, "filtered in");
 
+                    manager.startDownload(site.Root + "data.zip", folder + "\\copy.zip");
+                    Ui.PumpUntil(() => done().Length == 2, "the second download listed");
+                    manager.startDownload(site.Root + "data.zip", folder + "\\third.zip");
+                    Ui.PumpUntil(() => done().Length == 3, "the third download listed");
+                    manager.refreshALL();
+                    Assert.Equal(new[] { "copy.zip", "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
+
                     AnswerOk();
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => done().Length == 0, "cleared");
+                    manager.refreshALL();
+                    Assert.Empty(done());
                     using (var reader = mode_sqlite.getSQLite("select * from data_download")) Assert.False(reader.Read());
                     manager.Hide();
                 }

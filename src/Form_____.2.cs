@@ -72,7 +72,8 @@ namespace 游隼浏览器
 				// directory, e.g. C:\d\a.zip becomes C:\d\ plus the time value plus _a.zip.
 				localPath = tempDir + rand.ToString() + "_" + TempItem.Text.Text;
 				TempItem.Text.Text = Conversions.ToString(getFileName(localPath));
-				if (Conversions.ToInteger(Operators.CompareString(My.MyProject.Forms.Form_询问框.content, "已存在同名文件，是否覆盖？", false) == 0) != 1)
+				My.MyProject.Forms.Form_询问框.content = "已存在同名文件，是否覆盖？";
+				if (My.MyProject.Forms.Form_询问框.ShowDialog() != DialogResult.OK)
 				{
 					return functionReturnValue;
 				}

@@ -50,7 +50,6 @@ namespace 游隼浏览器
             this.Controls.Add(this.DSkinButton1);
             this.Name = "Form_提示框";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "提示";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -59,6 +58,13 @@ namespace 游隼浏览器
         {
             get => this.DSkinLabel1.Text;
             set => this.DSkinLabel1.Text = value;
+        }
+
+        /// <summary>Callers set the message as content or as Text: both are the label's text.</summary>
+        public override string Text
+        {
+            get => DSkinLabel1?.Text ?? base.Text;
+            set { if (DSkinLabel1 == null) base.Text = value; else content = value; }
         }
 
         private void DSkinButton1_Click(object sender, EventArgs e)

@@ -313,8 +313,7 @@ namespace 游隼浏览器
                 {
                     ProjectData.SetProjectError(ex);
                     Exception ex2 = ex;
-                    // Any failure while filling the form shows its message in the prompt form's
-                    // title.
+                    // Any failure while filling the form shows its message in the prompt form.
                     My.MyProject.Forms.Form_提示框.Text = ex2.Message.ToString();
                     My.MyProject.Forms.Form_提示框.ShowDialog();
                     ProjectData.ClearProjectError();

@@ -342,7 +342,10 @@ namespace 游隼浏览器
         public event refreshFavorBarEventHandler refreshFavorBar;
         private void 删除ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            
+            if (selectItem == null) return;
+            mod_历史记录.历史del(selectItem.Tag.ToString());
+            selectItem = null;
+            this.refreshALL(DuiTextBox1.Text);
         }
 
         private void Timer1_Tick(System.Object sender, System.EventArgs e)

@@ -74,6 +74,8 @@ namespace 游隼浏览器
             this.ClientSize = new Size(392, 192);
             this.Controls.AddRange(new Control[] { this.Label1, this.Label2, this.Label3, this.DuiTextBox1, this.DuiTextBox2, this.DuiTextBox3, this.选择按钮, this.下载按钮 });
             this.Name = "form_新建下载";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.TopMost = true;
             this.Text = "新建下载";
             this.ResumeLayout(false);
         }

@@ -194,5 +194,30 @@ namespace YSBrowser.Tests
             }
             });
         }
+    
+        [Fact]
+        public void A_page_screenshot_is_the_page_even_under_another_window()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                var form = Ui.StartMain(site.Page("a.html", "Page A", "WWWWWWWWWWWWWWWWWWWW"));
+                var cover = new Form { BackColor = System.Drawing.Color.Red, TopMost = true, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Bounds = form.f.Bounds };
+                try
+                {
+                    cover.Show();
+                    Ui.PumpUntil(() => cover.Visible, "covered");
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    var image = (System.Drawing.Bitmap)form.getWebImage();
+                    var colours = Enumerable.Range(0, image.Height / 4).SelectMany(y => Enumerable.Range(0, image.Width / 4).Select(x => image.GetPixel(x * 4, y * 4).ToArgb())).Distinct().ToArray();
+                    Assert.DoesNotContain(System.Drawing.Color.Red.ToArgb(), colours);
+                    Assert.Contains(System.Drawing.Color.White.ToArgb(), colours);
+                    Assert.Contains(colours, c => System.Drawing.Color.FromArgb(c).GetBrightness() < 0.3);
+                }
+                finally { cover.Dispose(); Ui.Close(form); }
+            }
+            });
+        }
     }
 }

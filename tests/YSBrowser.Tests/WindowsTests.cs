@@ -56,12 +56,16 @@ namespace YSBrowser.Tests
                     Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "data";
                     Ui.PumpUntil(() => done().Length == 1, "filtered in");
 
-                    manager.startDownload(site.Root + "data.zip", folder + "\\copy.zip");
-                    Ui.PumpUntil(() => done().Length == 2, "the second download listed");
+                    AnswerOk();
+                    manager.startDownload(site.Root + "data.zip", folder + "\\data.zip");
+                    Ui.PumpUntil(() => done().Length == 2, "the same name, answered OK, downloaded again");
+                    string renamed = done().Select(d => d.Title.Text).Single(t => t != "data.zip");
+                    Assert.Matches("^[0-9]+_data\\.zip$", renamed);
+                    Assert.Equal(300000, new FileInfo(Path.Combine(folder, renamed)).Length);
                     manager.startDownload(site.Root + "data.zip", folder + "\\third.zip");
                     Ui.PumpUntil(() => done().Length == 3, "the third download listed");
                     manager.refreshALL();
-                    Assert.Equal(new[] { "copy.zip", "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
+                    Assert.Equal(new[] { renamed, "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
 
                     AnswerOk();
                     manager.DSkinButton1.PerformClick();
@@ -75,7 +79,7 @@ namespace YSBrowser.Tests
         }
 
         [Fact]
-        public void The_history_manager_lists_newest_first_filters_and_clears_after_the_question()
+        public void The_history_manager_lists_newest_first_filters_deletes_a_row_and_clears_after_the_question()
         {
             Ui.Run(() =>
             {
@@ -92,6 +96,14 @@ namespace YSBrowser.Tests
                     Assert.Equal(new[] { "New page", "Old page" }, Rows(manager.List));
                     manager.DuiTextBox1.Text = "Old";
                     Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Old page" }), "filtered");
+                    manager.DuiTextBox1.Text = "";
+                    manager.refreshALL();
+                    Ui.PumpUntil(() => Rows(manager.List).Length == 2, "both listed again");
+                    var row = manager.List.Items.OfType<listItem1>().Single(i => i.Text.Text == "New page");
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0) });
+                    Field<ToolStripMenuItem>(manager, "删除ToolStripMenuItem").PerformClick();
+                    Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Old page" }), "the row deleted");
+                    using (var reader = mod_历史记录.历史get()) { Assert.True(reader.Read()); Assert.Equal("http://old.example/", reader["url"]); Assert.False(reader.Read()); }
                     AnswerOk();
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => Rows(manager.List).Length == 0, "cleared");

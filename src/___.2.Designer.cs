@@ -334,7 +334,7 @@ namespace 游隼浏览器 {
             // 搜索框
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None; // as 控制栏: laid out for 宋体
             this.Controls.Add(this.TextBG);
             this.Name = "搜索框";
             this.Size = new System.Drawing.Size(281, 26);

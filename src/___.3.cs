@@ -10,6 +10,7 @@ namespace 游隼浏览器
         {
             loadSetting(); // 加载配置
             initBrowser(); // 初始化浏览器内核
+            init手势识别();
 
             // This block moves f when maximizing, so initBrowser must already have created it. If
             // any stored value fails integer conversion, the whole block is skipped, including the
@@ -180,7 +181,8 @@ namespace 游隼浏览器
             this.ChromeTab.MouseMove += this.ChromeTab_MouseMove;
             this.ChromeTab.MouseUp += this.ChromeTab_MouseUp;
             this.ChromeTab._mouseDoubleClick += this.ChromeTab_mouseDoubleClick;
-            this.f = new f(); // 窗体上层遮罩 为了监听浏览器内部鼠标事件
+            this.ChromeTab.ItemTabIndexChangedEven += this.ChromeTab_ItemTabIndexChanged;
+            this.f = 游隼浏览器.My.MyProject.Forms.f; // 窗体上层遮罩 为了监听浏览器内部鼠标事件
             // Showing f owned by this keeps it above the main window and makes it minimize and
             // restore with its owner. Its bounds copy panel1's, as in OnMove.
             this.f.Show((IWin32Window)this);
@@ -549,7 +551,7 @@ namespace 游隼浏览器
 		/// <summary>
 		/// Closing asks for confirmation only when more than one tab is open.
 		/// </summary>
-		private void 按钮1_myClick()
+		internal void 按钮1_myClick()
         {
             if (ChromeTab.ChromeTabItems.Count > 1)
             {

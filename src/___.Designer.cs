@@ -155,7 +155,7 @@ namespace 游隼浏览器
             // 控制栏
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None; // laid out for 宋体; where it is missing, scaling by the stand-in font pushes buttons out
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.restore);
             this.Controls.Add(this.Back);

@@ -221,7 +221,8 @@ namespace 游隼浏览器
             Keys keys = keyData;
             if (keys == Keys.Escape)
             {
-                this.Hide();
+                // A modal dialog ends as Cancel: under Mono, hiding it would leave its owner disabled.
+                if (this.Modal) this.DialogResult = DialogResult.Cancel; else this.Hide();
             }
             result = base.ProcessCmdKey(ref msg, keyData);
             return result;

@@ -22,7 +22,7 @@ namespace 游隼浏览器
             this._add菜单项目("下载管理", (s, e) => Run(My.MyProject.Forms.Form_下载管理.Show), 0);
             this._add菜单项目("查找", (s, e) => Run(form.打开查找框), 1);
             this._add菜单项目("全屏", (s, e) => Run(form.全屏), 0);
-            this._add菜单项目("退出", (s, e) => Run(form.Close), 1);
+            this._add菜单项目("退出", (s, e) => Run(form.按钮1_myClick), 1);
         }
 
         private void Run(Action job)

@@ -57,7 +57,8 @@ namespace 游隼浏览器
             this.panel1 = new DSkin.Controls.DSkinPanel();
             this.Status = new DSkin.Controls.DSkinLabel();
             this.标签栏菜单 = new DSkin.Controls.DSkinContextMenuStrip();
-            this.关闭右侧菜单ToolStripMenuItem = 新菜单项("关闭右侧菜单ToolStripMenuItem", "隐藏收藏栏");
+            this.关闭右侧菜单ToolStripMenuItem = 新菜单项("关闭右侧菜单ToolStripMenuItem", "显示收藏栏");
+            this.关闭右侧菜单ToolStripMenuItem.Checked = true;
             this.ToolStripMenuItem6 = 新菜单项("ToolStripMenuItem6", "标签栏位置");
             this.ToolStripMenuItem7 = 新菜单项("ToolStripMenuItem7", "顶部");
             this.ToolStripMenuItem8 = 新菜单项("ToolStripMenuItem8", "中间");

@@ -93,6 +93,9 @@ namespace 游隼浏览器
 
         private void ChromeTab_mouseDoubleClick() => ChromeTab_DoubleClick();
 
+        // A tab selected by closing another or from the tab overview shows its address box, toolbar and title, as a click on it does.
+        private void ChromeTab_ItemTabIndexChanged(DSkinChrome.ChromeTab.ChromeTabItem item) => ChromeTab_MouseDown(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+
         private void 识别器_Gesture(object sender, MouseGestures.MouseGestureEventArgs e) => ChromeTab_gestures(sender, e);
 
         // The favourites and history panels and the overlay f follow the window.

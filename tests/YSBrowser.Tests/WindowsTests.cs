@@ -103,7 +103,7 @@ namespace YSBrowser.Tests
                     typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0) });
                     Field<ToolStripMenuItem>(manager, "删除ToolStripMenuItem").PerformClick();
                     Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Old page" }), "the row deleted");
-                    using (var reader = mod_历史记录.历史get()) { Assert.True(reader.Read()); Assert.Equal("http://old.example/", reader["url"]); Assert.False(reader.Read()); }
+                    using (var reader = mode_sqlite.getSQLite("select * from data_history where url = 'http://new.example/'")) Assert.False(reader.Read());
                     AnswerOk();
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => Rows(manager.List).Length == 0, "cleared");

@@ -966,7 +966,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 DuiBaseControl c = ChromeTabItems[i].Item;
                 c.BringToFront();
                 // Name holds the overlap-aware x as text, NewTabPageIndex * (width - overlap),
-                // while Left below is set from the collection position as i * width.
+                // while Left below is set from the collection position as i * (width - overlap).
                 c.Name=((width * ChromeTabItems[i].NewTabPageIndex)-(ChromeTabItems[i].NewTabPageIndex*OverlapWidth)).ToString();
                 newPageindex += width - this.OverlapWidth;
                 if (i==ChromeTabItems.Count-1)
@@ -978,7 +978,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     c.Width = width;
                 }
                 c.Height = this.ChromeTheme == ChromeTheme.Chrome ? 26 : 35;
-                c.Left = i * width;
+                c.Left = i * (width - this.OverlapWidth);
             }
             if (this.SelectedItem != null)
             {

@@ -10,5 +10,12 @@ namespace 游隼浏览器
             this.DSkinLabel1.Text = this.title;
             this.DSkinLabel2.Text = this.info;
         }
+
+        /// <summary>Filled again at each showing: the form is hidden and reused for later pages.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (this.Visible) Form_网站信息_Load(this, e);
+            base.OnVisibleChanged(e);
+        }
     }
 }

@@ -359,6 +359,8 @@ namespace 游隼浏览器
                 下拉菜单.AutoClose = false;
                 // The list opens 5 px below the box, in the box's own coordinates.
                 下拉菜单.Show(this, new Point(0, this.Height + 5));
+                // Mono's menus take the keyboard when shown, whatever AutoClose says; it is handed back so typing and Enter reach the box.
+                typeof(Application).GetField("keyboard_capture", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.SetValue(null, null);
             }
             
         }

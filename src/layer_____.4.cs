@@ -52,8 +52,8 @@ namespace 游隼浏览器
 			}
 		}
 		/// <summary>
-		/// Every row is reset to white, and the row at nowIndex is shaded before nowIndex moves, so
-		/// the shaded row is the one from before this key press.
+		/// Every row is reset to white, nowIndex moves within the list (Down wraps to the first row),
+		/// and the row it lands on is shaded.
 		/// </summary>
 		internal void setSelectItem(Keys key)
 		{
@@ -63,25 +63,25 @@ namespace 游隼浏览器
 				for (i = 0; i <= loopTo; i++) {
 					DSkinListBox3.Items[i].BackColor = Color.White;
 				}
-				DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
 				// An index of 1 or 0 both become 0.
 				if (nowIndex > 1) {
 					nowIndex -= 1;
 				} else {
 					nowIndex = 0;
 				}
+				DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
 			} else {
 				int i;
 				var loopTo1 = DSkinListBox3.Items.Count - 1;
 				for (i = 0; i <= loopTo1; i++) {
 					DSkinListBox3.Items[i].BackColor = Color.White;
 				}
-				DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
-				if (nowIndex < DSkinListBox3.Items.Count) {
+				if (nowIndex < DSkinListBox3.Items.Count - 1) {
 					nowIndex += 1;
 				} else {
 					nowIndex = 0;
 				}
+				DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
 			}
 		}
 		public layer_网址下拉(网址框 网址框, 主程序 form)

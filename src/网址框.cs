@@ -73,17 +73,20 @@ namespace 游隼浏览器
             if (this.BtnFavor == null) return;
             int h = this.Height, x = 2;
             this.BtnInfo.Location = new Point(x, (h - 26) / 2); x += 28;
-            foreach (DuiLabel label in new[] { this.LblTag, this.LblName })
-            {
-                if (!label.Visible) continue;
-                label.Location = new Point(x, (h - label.Height) / 2);
-                x += label.Width + 4;
-            }
             int right = this.Width - 2;
             foreach (DuiButton button in new[] { this.BtnFavor, this.BtnSpeed, this.BtnMode })
             {
                 right -= 26;
                 button.Location = new Point(right, (h - 26) / 2);
+            }
+            // The labels give way to the address: together they take at most half the room before the buttons.
+            int end = x + Math.Max(0, right - x) / 2;
+            foreach (DuiLabel label in new[] { this.LblTag, this.LblName })
+            {
+                if (!label.Visible) continue;
+                label.Location = new Point(x, (h - label.Height) / 2);
+                label.Width = Math.Max(0, Math.Min(label.GetPreferredSize(Size.Empty).Width, end - x));
+                x = Math.Min(end, x + label.Width + 4);
             }
             this.Text1.SetBounds(x, 2, Math.Max(20, right - x - 2), h - 4);
         }

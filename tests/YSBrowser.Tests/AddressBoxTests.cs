@@ -74,5 +74,96 @@ namespace YSBrowser.Tests
                 }
             });
         }
+    
+        [Fact]
+        public void On_a_tab_whose_tag_holds_a_whole_address_the_text_field_stays_usable_and_Enter_loads_it()
+        {
+            Ui.Run(() =>
+            {
+                using (var site = new LocalSite())
+                {
+                    var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                    try
+                    {
+                        var item = form.ChromeTab.SelectedItem;
+                        var box = item.网址框;
+                        box.setWebInfo("http://www.browserhome.example/browser_pc/index.html?bkg=some-long-background", "A site name");
+                        Assert.True(box.Text1.Left >= 0 && box.Text1.Right <= box.BtnMode.Left && box.Text1.Width >= (box.BtnMode.Left - box.BtnInfo.Right) / 2 - 4, "text field at " + box.Text1.Bounds + " in " + box.Width);
+                        Assert.True(box.LblName.Right <= box.Text1.Left && box.LblTag.Right <= box.Text1.Left);
+                        string b = site.Page("b.html", "Page B", "b");
+                        box.Text1.Text = b;
+                        Press(box, Keys.Enter);
+                        Ui.PumpUntil(() => item.Title == "Page B", "typed address loaded");
+                    }
+                    finally { Ui.Close(form); }
+                }
+            });
+        }
+
+        [Fact]
+        public void The_site_information_popup_shows_the_page_the_tab_is_on_now()
+        {
+            Ui.Run(() =>
+            {
+                using (var site = new LocalSite())
+                {
+                    var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                    try
+                    {
+                        var item = form.ChromeTab.SelectedItem;
+                        Ui.PumpUntil(() => item.Title == "Page A", "page A");
+                        MainWindowTests.MouseClick(item.网址框.BtnInfo);
+                        var info = (Form_网站信息)typeof(网址框).GetField("网站信息", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item.网址框);
+                        Ui.PumpUntil(() => info.Visible && info.DSkinLabel1.Text == "Page A", "popup on page A");
+                        info.Hide();
+                        string b = site.Page("b.html", "Page B", "b");
+                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(b);
+                        Ui.PumpUntil(() => item.Title == "Page B", "page B");
+                        MainWindowTests.MouseClick(item.网址框.BtnInfo);
+                        Ui.PumpUntil(() => info.Visible && info.DSkinLabel1.Text == "Page B" && info.DSkinLabel2.Text == b, () => "popup on page B: " + info.DSkinLabel1.Text);
+                        info.Hide();
+                    }
+                    finally { Ui.Close(form); }
+                }
+            });
+        }
+
+        /// <summary>Queues key presses for the window, as the window system does, so they pass through the application's message loop.</summary>
+        private static void Type(Control target, string text, bool enter)
+        {
+            var xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            var post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (char c in text)
+                post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)char.ToUpperInvariant(c), IntPtr.Zero });
+            if (enter) post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)13, IntPtr.Zero });
+        }
+
+        [Fact]
+        public void Typing_and_Enter_reach_the_search_box_after_its_list_opens()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    var search = form.搜索框1;
+                    var text = (DSkin.DirectUI.DuiTextBox)typeof(搜索框).GetField("_Text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(search);
+                    Ui.FocusWindow(form);
+                    Ui.PumpUntil(() => text.Focus() && text.Focused, "search box focused");
+                    Type(text.Controls[0], "abc", false);
+                    var list = (ContextMenuStrip)typeof(搜索框).GetField("_下拉菜单", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(search);
+                    Ui.PumpUntil(() => text.Text == "abc", "typed");
+                    Ui.PumpUntil(() => text.Focus() && list.Visible, "list open");
+                    text.SelectionStart = text.Text.Length;
+                    Type(text.Controls[0], "d", false);
+                    Ui.PumpUntil(() => text.Text == "abcd", "typed on with the list open");
+                    Type(text.Controls[0], "", true);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Any(t => t.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == "http://www.baidu.com/s?wd=abcd"), () => "searched: " + text.Text);
+                    list.Close();
+                }
+                finally { Ui.Close(form); }
+            });
+        }
     }
 }

@@ -122,6 +122,22 @@ namespace YSBrowser.Tests
             return 入口函数.主程序;
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Gives the window the X keyboard focus, as a window manager does on a click (there is none under Xvfb).</summary>
+        public static void FocusWindow(Form form)
+        {
+            var hwndType = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+            var hwnd = hwndType.GetMethod("ObjectFromHandle", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { form.Handle });
+            var window = (IntPtr)hwndType.GetProperty("WholeWindow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(hwnd);
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, window, 1, IntPtr.Zero);
+            XCloseDisplay(display);
+            PumpUntil(() => Form.ActiveForm == form, "window focused");
+        }
+
         public static void Close(Form form)
         {
             foreach (Form owned in form.OwnedForms) owned.Dispose();

@@ -309,7 +309,8 @@ namespace 游隼浏览器
 					source = source + "[=]" + first + "[]" + second;
 				}
 			}
-			mod_缓存数据.sourceArr = Strings.Split(source, "[=]", -1, CompareMethod.Binary);
+			// No history and no favourites give no entries (Split would give one empty entry, whose missing name stops every refresh).
+			mod_缓存数据.sourceArr = source == "" ? new string[0] : Strings.Split(source, "[=]", -1, CompareMethod.Binary);
 		}
 
 		private void layer_网址下拉_Click(object sender, EventArgs e)

@@ -148,7 +148,12 @@ namespace 游隼浏览器
             if (!this.typed) return;
             this.typed = false;
             if (this.Text1.Text.Trim() == "") { HideDropDown(); return; }
-            if (this.下拉 == null) this.下拉 = new layer_网址下拉(this, this.主程序);
+            if (this.下拉 == null)
+            {
+                this.下拉 = new layer_网址下拉(this, this.主程序);
+                // refreshKey adds its visit or search row through Invoke, which needs the window made.
+                IntPtr made = this.下拉.Handle;
+            }
             this.下拉.refreshKey(this.Text1.Text);
         }
 

@@ -270,8 +270,10 @@ namespace Xilium.CefGlue.Demo.Browser
         private Link LinkAt(System.Drawing.Point p)
         {
             int at = Text1.GetCharIndexFromPosition(p);
+            // Below the last line the nearest character is the last one: no link there.
+            if (at < 0 || p.Y >= Text1.GetPositionFromCharIndex(at).Y + Text1.Font.Height) return null;
             // Counted here: this Mono's GetLineFromCharIndex counts lines from 1.
-            int line = at < 0 ? -1 : Text1.Text.Substring(0, Math.Min(at, Text1.TextLength)).Split('\n').Length - 1;
+            int line = Text1.Text.Substring(0, Math.Min(at, Text1.TextLength)).Split('\n').Length - 1;
             return linkLines.TryGetValue(line, out Link link) ? link : null;
         }
 

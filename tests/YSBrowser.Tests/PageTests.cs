@@ -13,12 +13,6 @@ namespace YSBrowser.Tests
     {
         private static TextBox PageBox(主程序 form) => (TextBox)form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.Controls[0];
 
-        private static void Key(Form form, Keys keys)
-        {
-            var msg = new Message();
-            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { msg, keys });
-        }
-
         [Fact]
         public void A_second_tab_and_a_zoomed_page_fill_their_tab()
         {
@@ -33,7 +27,7 @@ namespace YSBrowser.Tests
                         Ui.PumpUntil(() => form.ChromeTab.SelectedItem.Title == "Page B", "second tab loaded");
                         var web = form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser;
                         Ui.PumpUntil(() => PageBox(form).Height == web.ClientSize.Height && web.Height > 100, () => "page fills the tab: " + PageBox(form).Height + " of " + web.ClientSize.Height);
-                        Key(form, Keys.Control | Keys.Add);
+                        Ui.Key(form, Keys.Control | Keys.Add);
                         Ui.PumpUntil(() => PageBox(form).Height == web.ClientSize.Height, () => "zoomed page fills the tab: " + PageBox(form).Height + " of " + web.ClientSize.Height);
                     }
                     finally { Ui.Close(form); }
@@ -75,9 +69,9 @@ namespace YSBrowser.Tests
                     var form = Ui.StartMain(site.Page("a.html", "Page A", "a haystack with a needle in it"));
                     try
                     {
-                        Key(form, Keys.Control | Keys.F);
+                        Ui.Key(form, Keys.Control | Keys.F);
                         form.Form_搜索框.DSkinTextBox1.Text = "needle";
-                        Key(form, Keys.Control | Keys.F);
+                        Ui.Key(form, Keys.Control | Keys.F);
                         Assert.Equal("needle", PageBox(form).SelectedText);
                         Assert.False(PageBox(form).HideSelection);
                     }

@@ -13,23 +13,7 @@ namespace YSBrowser.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static bool Key(Form form, Keys keys) => (bool)typeof(Form).GetMethod("ProcessCmdKey", Private).Invoke(form, new object[] { new Message(), keys });
-
         private static string Url(主程序 form) => form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
-
-        /// <summary>Answers the next question of Form_询问框 with the key or result given, once it shows.</summary>
-        private static void Answer(Action<Form_询问框> answer)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var question = 游隼浏览器.My.MyProject.Forms.Form_询问框;
-                if (!question.Visible) return;
-                timer.Stop();
-                answer(question);
-            };
-            timer.Start();
-        }
 
         [Fact]
         public void A_left_gesture_from_the_recogniser_goes_back()
@@ -70,10 +54,10 @@ namespace YSBrowser.Tests
                 {
                     var browser = form.ChromeTab.SelectedItem.cefBrowser;
                     Ui.PumpUntil(() => browser.Parent is TabPage, "page in its tab");
-                    Key(form, Keys.F11);
+                    Ui.Key(form, Keys.F11);
                     var full = 游隼浏览器.My.MyProject.Forms.fullscreen;
                     Assert.Same(full, browser.Parent);
-                    Key(full, Keys.Escape);
+                    Ui.Key(full, Keys.Escape);
                     Assert.Same(form.f.ChromeTab().SelectedTab, browser.Parent);
                     Assert.False(full.Visible);
                 }
@@ -97,10 +81,10 @@ namespace YSBrowser.Tests
                         Func<bool> follows = () => form.网址框Panel.Controls.Cast<Control>().SequenceEqual(new Control[] { form.ChromeTab.SelectedItem.网址框 })
                             && form.Panel控制栏.Controls.Cast<Control>().SequenceEqual(new Control[] { form.ChromeTab.SelectedItem.控制栏 })
                             && form.Text.StartsWith(form.ChromeTab.SelectedItem.Title);
-                        Key(form, Keys.Control | Keys.W);
+                        Ui.Key(form, Keys.Control | Keys.W);
                         Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 2 && follows(), "after a close");
                         var other = form.ChromeTab.ChromeTabItems.First(t => t != form.ChromeTab.SelectedItem);
-                        Key(form, Keys.Alt | Keys.T);
+                        Ui.Key(form, Keys.Alt | Keys.T);
                         var pick = form.Form_标签大图.DSkinListBox1.Items.OfType<标签大图item>().Single(i => i._chromeitem == other);
                         MainWindowTests.MouseClick(pick);
                         Ui.PumpUntil(() => form.ChromeTab.SelectedItem == other && follows(), "after an overview pick");
@@ -147,11 +131,11 @@ namespace YSBrowser.Tests
                         typeof(Control).GetMethod("OnMouseClick", Private).Invoke(row, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
                     };
                     string asked = null;
-                    Answer(q => { asked = q.content; Key(q, Keys.Escape); });
+                    Ui.Answer(q => { asked = q.content; Ui.Key(q, Keys.Escape); });
                     exit();
                     Assert.Equal("当前多个标签未关闭，确定要退出吗？", asked);
                     Assert.True(form.Visible && form.Enabled && !游隼浏览器.My.MyProject.Forms.Form_询问框.Visible);
-                    Answer(q => q.DialogResult = DialogResult.OK);
+                    Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     exit();
                     Ui.PumpUntil(() => form.IsDisposed || !form.Visible, "closed after OK");
                 }

@@ -138,6 +138,23 @@ namespace YSBrowser.Tests
             PumpUntil(() => Form.ActiveForm == form, "window focused");
         }
 
+        /// <summary>A shortcut as the window's key processing receives it.</summary>
+        public static bool Key(Form form, Keys keys) => (bool)typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new Message(), keys });
+
+        /// <summary>Answers the next question of Form_询问框 once it shows, as a user would.</summary>
+        public static void Answer(Action<Form_询问框> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var question = 游隼浏览器.My.MyProject.Forms.Form_询问框;
+                if (!question.Visible) return;
+                timer.Stop();
+                answer(question);
+            };
+            timer.Start();
+        }
+
         public static void Close(Form form)
         {
             foreach (Form owned in form.OwnedForms) owned.Dispose();

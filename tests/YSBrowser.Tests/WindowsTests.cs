@@ -12,20 +12,6 @@ namespace YSBrowser.Tests
     [Collection("database")]
     public class WindowsTests
     {
-        /// <summary>Answers the next question of Form_询问框 with OK, as a user would.</summary>
-        private static void AnswerOk()
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var question = 游隼浏览器.My.MyProject.Forms.Form_询问框;
-                if (!question.Visible) return;
-                timer.Stop();
-                question.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-        }
-
         private static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(owner) ?? (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
@@ -56,7 +42,7 @@ namespace YSBrowser.Tests
                     Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "data";
                     Ui.PumpUntil(() => done().Length == 1, "filtered in");
 
-                    AnswerOk();
+                    Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.startDownload(site.Root + "data.zip", folder + "\\data.zip");
                     Ui.PumpUntil(() => done().Length == 2, "the same name, answered OK, downloaded again");
                     string renamed = done().Select(d => d.Title.Text).Single(t => t != "data.zip");
@@ -67,7 +53,7 @@ namespace YSBrowser.Tests
                     manager.refreshALL();
                     Assert.Equal(new[] { renamed, "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
 
-                    AnswerOk();
+                    Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => done().Length == 0, "cleared");
                     manager.refreshALL();
@@ -104,7 +90,7 @@ namespace YSBrowser.Tests
                     Field<ToolStripMenuItem>(manager, "删除ToolStripMenuItem").PerformClick();
                     Ui.PumpUntil(() => Rows(manager.List).SequenceEqual(new[] { "Old page" }), "the row deleted");
                     using (var reader = mode_sqlite.getSQLite("select * from data_history where url = 'http://new.example/'")) Assert.False(reader.Read());
-                    AnswerOk();
+                    Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => Rows(manager.List).Length == 0, "cleared");
                     Assert.False(mod_历史记录.历史get().Read());

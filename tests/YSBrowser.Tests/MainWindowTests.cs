@@ -9,8 +9,6 @@ namespace YSBrowser.Tests
     [Collection("database")]
     public class MainWindowTests
     {
-        private static string Url(主程序 form) => form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
-
         private static string[] History()
         {
             using (var reader = mod_历史记录.历史get())

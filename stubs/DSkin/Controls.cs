@@ -248,14 +248,56 @@ namespace DSkin.Controls
             set { if (AutoScroll) AutoScrollPosition = new Point(0, (int)value); }
         }
 
+        // How far the wheel has scrolled the items while the scroll bar is hidden, and their full height.
+        private int scrolled, extent;
+
+        /// <summary>One item a row at the list's width; with EnabledFloat, items keep their size and
+        /// margin and flow left to right, wrapping at the list's width.</summary>
         public void LayoutContent()
         {
-            int y = AutoScrollPosition.Y;
+            if (Controls.Count == 0) scrolled = 0;
+            int top = AutoScroll ? AutoScrollPosition.Y : -scrolled, x = 0, y = top, row = 0;
             foreach (Control item in Controls)
             {
-                item.SetBounds(0, y, ClientSize.Width, item.Height);
-                y += item.Height;
+                if (!EnabledFloat)
+                {
+                    item.SetBounds(0, y, ClientSize.Width, item.Height);
+                    y += item.Height;
+                    continue;
+                }
+                Padding m = item.Margin;
+                if (x > 0 && x + m.Horizontal + item.Width > ClientSize.Width) { x = 0; y += row; row = 0; }
+                item.Location = new Point(x + m.Left, y + m.Top);
+                x += m.Horizontal + item.Width;
+                row = Math.Max(row, m.Vertical + item.Height);
             }
+            extent = y + row - top;
+        }
+
+        // Mono hands the wheel to the focused control; as on Windows, the list under the mouse takes it.
+        private sealed class WheelFilter : IMessageFilter
+        {
+            private readonly DSkinListBox list;
+            public WheelFilter(DSkinListBox list) { this.list = list; }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x20a || list.AutoScroll || !list.Visible || !list.RectangleToScreen(list.ClientRectangle).Contains(Cursor.Position)) return false;
+                list.OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, 0, 0, (short)((long)m.WParam >> 16)));
+                return true;
+            }
+        }
+
+        private WheelFilter wheelFilter;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Application.AddMessageFilter(wheelFilter = new WheelFilter(this)); }
+        protected override void OnHandleDestroyed(EventArgs e) { Application.RemoveMessageFilter(wheelFilter); base.OnHandleDestroyed(e); }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (AutoScroll) return;
+            scrolled = Math.Max(0, Math.Min(extent - ClientSize.Height, scrolled - e.Delta / 120 * 60));
+            LayoutContent();
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); LayoutContent(); }

@@ -79,7 +79,8 @@ namespace DSkin.DirectUI
             return new MouseEventArgs(e.Button, e.Clicks, e.X + Left, e.Y + Top, e.Delta);
         }
 
-        // Windows Forms raises a press's click before its mouse-up; Dui items raise the mouse-up first.
+        // Windows Forms raises a press's click before its mouse-up; Dui items raise the mouse-up first,
+        // with the mouse released, so a handler that throws does not leave it captured.
         private bool pressed;
         private MouseEventArgs pendingClick;
         protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); if (pressed) pendingClick = e; else RaiseClick(e); }
@@ -87,6 +88,7 @@ namespace DSkin.DirectUI
         protected override void OnMouseUp(MouseEventArgs e)
         {
             pressed = false;
+            Capture = false;
             base.OnMouseUp(e);
             RaiseUp(e);
             MouseEventArgs click = pendingClick;

@@ -89,7 +89,7 @@ namespace Xilium.CefGlue.Demo.Browser
         internal double ZoomLevel
         {
             get => zoom;
-            set { zoom = value; Text1.Font = new System.Drawing.Font(Text1.Font.FontFamily, (float)(baseFontSize * Math.Pow(1.2, value))); }
+            set { zoom = value; Text1.Font = new System.Drawing.Font(Text1.Font.FontFamily, (float)(baseFontSize * Math.Pow(1.2, value))); PerformLayout(); }
         }
 
         internal void Navigate(string url)

@@ -131,12 +131,8 @@ namespace YSBrowser.Tests
         /// <summary>Queues key presses for the window, as the window system does, so they pass through the application's message loop.</summary>
         private static void Type(Control target, string text, bool enter)
         {
-            var xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-            var msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-            var post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-            foreach (char c in text)
-                post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)char.ToUpperInvariant(c), IntPtr.Zero });
-            if (enter) post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)13, IntPtr.Zero });
+            foreach (char c in text) Ui.Post(target, 0x100, (IntPtr)char.ToUpperInvariant(c));
+            if (enter) Ui.Post(target, 0x100, (IntPtr)13);
         }
 
         [Fact]

@@ -27,8 +27,12 @@ namespace YSBrowser.Tests
                         Ui.PumpUntil(() => form.ChromeTab.SelectedItem.Title == "Page B", "second tab loaded");
                         var web = form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser;
                         Ui.PumpUntil(() => PageBox(form).Height == web.ClientSize.Height && web.Height > 100, () => "page fills the tab: " + PageBox(form).Height + " of " + web.ClientSize.Height);
-                        Ui.Key(form, Keys.Control | Keys.Add);
-                        Ui.PumpUntil(() => PageBox(form).Height == web.ClientSize.Height, () => "zoomed page fills the tab: " + PageBox(form).Height + " of " + web.ClientSize.Height);
+                        foreach (var key in new[] { Keys.Add, Keys.Add, Keys.Subtract, Keys.D0 })
+                        {
+                            Ui.Key(form, Keys.Control | key);
+                            Application.DoEvents();
+                            Assert.True(PageBox(form).Height == web.ClientSize.Height, "zoomed page fills the tab after " + key + ": " + PageBox(form).Height + " of " + web.ClientSize.Height);
+                        }
                     }
                     finally { Ui.Close(form); }
                 }

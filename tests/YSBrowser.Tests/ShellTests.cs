@@ -95,6 +95,33 @@ namespace YSBrowser.Tests
         }
 
         [Fact]
+        public void The_overview_of_fifteen_tabs_floats_them_and_the_wheel_brings_the_last_one_to_be_picked()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                try
+                {
+                    for (int i = 0; i < 14; i++) form.Newtab("about:blank", null);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Count == 15, "fifteen tabs");
+                    form.ChromeTab.SelectedItem = form.ChromeTab.ChromeTabItems[0];
+                    Ui.Key(form, Keys.Alt | Keys.T);
+                    var list = form.Form_标签大图.DSkinListBox1;
+                    var items = list.Items.OfType<标签大图item>().ToArray();
+                    Assert.Equal(items[0].Top, items[1].Top);
+                    Assert.True(items[14].Top > list.ClientSize.Height, "the last item starts below the list");
+                    Cursor.Position = list.PointToScreen(new System.Drawing.Point(2, 2));
+                    Ui.PumpUntil(() => Cursor.Position == list.PointToScreen(new System.Drawing.Point(2, 2)), "mouse over the list");
+                    for (int i = 0; i < 20; i++) Ui.Post(form.ChromeTab.SelectedItem.网址框.Text1, 0x20a, (IntPtr)(-120 << 16));
+                    Ui.PumpUntil(() => items[14].Bottom <= list.ClientSize.Height, () => "the wheel brings the last item into view: " + items[14].Bounds);
+                    MainWindowTests.MouseClick(items[14]);
+                    Ui.PumpUntil(() => form.ChromeTab.SelectedItem == form.ChromeTab.ChromeTabItems[14], "the last tab picked");
+                }
+                finally { Ui.Close(form); }
+            });
+        }
+
+        [Fact]
         public void With_twelve_tabs_the_last_one_lies_inside_the_strip()
         {
             Ui.Run(() =>

@@ -141,6 +141,15 @@ namespace YSBrowser.Tests
         /// <summary>A shortcut as the window's key processing receives it.</summary>
         public static bool Key(Form form, Keys keys) => (bool)typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new Message(), keys });
 
+        /// <summary>Queues a message as the window system does, so it passes the message loop and its filters.</summary>
+        public static void Post(Control target, int message, IntPtr wParam)
+        {
+            var xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            var post = xplat.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, message), wParam, IntPtr.Zero });
+        }
+
         /// <summary>Answers the next question of Form_询问框 once it shows, as a user would.</summary>
         public static void Answer(Action<Form_询问框> answer)
         {

@@ -65,6 +65,30 @@ namespace YSBrowser.Tests
         }
 
         [Fact]
+        public void After_a_rows_open_folder_click_throws_the_mouse_is_free_and_its_close_click_deletes_the_row()
+        {
+            Ui.Run(() =>
+            {
+                using (var site = new LocalSite())
+                {
+                    Ui.FreshStart();
+                    site.Pages["data.zip"] = Tuple.Create("application/zip", new byte[10], (string)null);
+                    var manager = 游隼浏览器.My.MyProject.Forms.Form_下载管理;
+                    manager.Show();
+                    manager.startDownload(site.Root + "data.zip", Path.Combine(Path.GetTempPath(), "ysbrowser-" + Guid.NewGuid().ToString("N") + ".zip"));
+                    Ui.PumpUntil(() => manager.DSkinListBox1.Items.OfType<下载item>().Count() == 1, "the finished download listed");
+                    var row = manager.DSkinListBox1.Items.OfType<下载item>().Single();
+                    var openFolder = Field<DSkin.DirectUI.DuiButton>(row, "openDir");
+                    Assert.ThrowsAny<Exception>(() => MainWindowTests.MouseClick(openFolder));
+                    Assert.False(openFolder.Capture, "the mouse is still captured by 打开文件夹");
+                    MainWindowTests.MouseClick(row.CloseBtn);
+                    Ui.PumpUntil(() => !manager.DSkinListBox1.Items.OfType<下载item>().Any(), "the row closed");
+                    manager.Hide();
+                }
+            });
+        }
+
+        [Fact]
         public void The_history_manager_lists_newest_first_filters_deletes_a_row_and_clears_after_the_question()
         {
             Ui.Run(() =>

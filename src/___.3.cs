@@ -46,7 +46,11 @@ namespace 游隼浏览器
                 else
                 {
                     if (x > 0 | y > 0 | height > 0 | width > 0)
-                        this.CenterToScreen();
+                    {
+                        // Manual, so a start position applied after Load (as Mono does) keeps them.
+                        this.StartPosition = FormStartPosition.Manual;
+                        this.SetBounds(x, y, width, height);
+                    }
                 }
 
                 // A window left of the screen, or starting below the primary working area, is

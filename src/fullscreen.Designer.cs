@@ -67,6 +67,7 @@ namespace 游隼浏览器
 				游隼浏览器.My.MyProject.Forms.f.ChromeTab().SelectedTab.Location = new Point(0, 350);
 				游隼浏览器.My.MyProject.Forms.f.ChromeTab().SelectedTab.Size = new Size(853, 421);
 				游隼浏览器.My.MyProject.Forms.f.Show();
+				入口函数.主程序.isFullScreen = 0;
 				Cursor.Show();
 			}
 			flag = base.ProcessCmdKey(ref msg, keyData);

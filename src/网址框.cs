@@ -183,13 +183,14 @@ namespace 游隼浏览器
             this.BtnFavor.Image = favorite == 1 ? My.Resources.Resources.favorite_00 : My.Resources.Resources.favorite;
         }
 
-        /// <summary>Shows the site's tag and name beside the address; two empty strings hide them.</summary>
+        /// <summary>Shows the site's tag and name beside the address, the name without its markup and
+        /// the marked part that the tag shows; two empty strings hide them.</summary>
         public void setWebInfo(string tag, string name)
         {
             this.LblTag.Text = tag;
-            this.LblName.Text = name;
+            this.LblName.Text = System.Text.RegularExpressions.Regex.Replace(name, "<em>.*?</em>|<[^>]*>", "");
             this.LblTag.Visible = tag != "";
-            this.LblName.Visible = name != "";
+            this.LblName.Visible = this.LblName.Text != "";
             this.PerformLayout();
         }
 

@@ -122,6 +122,8 @@ namespace YSBrowser.Tests
                         MainWindowTests.MouseClick(item.网址框.BtnInfo);
                         Ui.PumpUntil(() => info.Visible && info.DSkinLabel1.Text == "Page B" && info.DSkinLabel2.Text == b, () => "popup on page B: " + info.DSkinLabel1.Text);
                         info.Hide();
+                        item.网址框.setWebInfo("本地", "<em>本地</em>测试站");
+                        Assert.Equal("测试站", item.网址框.LblName.Text);
                     }
                     finally { Ui.Close(form); }
                 }

@@ -42,7 +42,7 @@ namespace YSBrowser.Tests
         private static bool Enabled(按钮 button) => (bool)typeof(按钮).GetField("enable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
 
         [Fact]
-        public void Two_tabs_opened_at_once_each_keep_their_own_title_and_address()
+        public void Tabs_opened_at_once_each_keep_their_own_title_address_and_page()
         {
             Ui.Run(() =>
             {
@@ -52,11 +52,22 @@ namespace YSBrowser.Tests
                 var form = Ui.StartMain(a);
                 try
                 {
-                    string b = site.Page("b.html", "Page B", "b"), c = site.Page("c.html", "Page C", "c");
-                    form.Newtab(b, null);
-                    form.Newtab(c, null);
+                    var expected = new[] { "Page A@" + a };
+                    foreach (string name in new[] { "B", "C", "D", "E", "F" })
+                    {
+                        string url = site.Page(name + ".html", "Page " + name, name);
+                        form.Newtab(url, null);
+                        expected = expected.Concat(new[] { "Page " + name + "@" + url }).ToArray();
+                    }
                     Func<string> tabs = () => string.Join("|", form.ChromeTab.ChromeTabItems.Select(t => t.Title + "@" + t.网址框?.Text1.Text).OrderBy(t => t));
-                    Ui.PumpUntil(() => tabs() == "Page A@" + a + "|Page B@" + b + "|Page C@" + c, () => "each tab its own title and address: " + tabs());
+                    Ui.PumpUntil(() => tabs() == string.Join("|", expected), () => "each tab its own title and address: " + tabs());
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabControl.TabPages.Count == 6, "six pages");
+                    foreach (var tab in form.ChromeTab.ChromeTabItems.ToArray())
+                    {
+                        MouseClick(tab.Item);
+                        Ui.PumpUntil(() => form.ChromeTab.SelectedItem == tab, "tab selected");
+                        Assert.Same(form.ChromeTab.ChromeTabControl.SelectedTab, tab.cefBrowser.Parent);
+                    }
                 }
                 finally { Ui.Close(form); }
             }

@@ -45,7 +45,7 @@ namespace YSBrowser.Tests
         }
 
         [Fact]
-        public void F11_then_Escape_in_the_full_screen_window_returns_the_page_to_its_tab()
+        public void F11_then_Escape_in_the_full_screen_window_returns_the_page_to_its_tab_and_F11_enters_again()
         {
             Ui.Run(() =>
             {
@@ -60,6 +60,10 @@ namespace YSBrowser.Tests
                     Ui.Key(full, Keys.Escape);
                     Assert.Same(form.f.ChromeTab().SelectedTab, browser.Parent);
                     Assert.False(full.Visible);
+                    Ui.Key(form, Keys.F11);
+                    Assert.Same(full, browser.Parent);
+                    Ui.Key(form, Keys.F11);
+                    Assert.Same(form.f.ChromeTab().SelectedTab, browser.Parent);
                 }
                 finally { 游隼浏览器.My.MyProject.Forms.fullscreen.Dispose(); Ui.Close(form); }
             });
@@ -116,6 +120,26 @@ namespace YSBrowser.Tests
                     Ui.PumpUntil(() => items[14].Bottom <= list.ClientSize.Height, () => "the wheel brings the last item into view: " + items[14].Bounds);
                     MainWindowTests.MouseClick(items[14]);
                     Ui.PumpUntil(() => form.ChromeTab.SelectedItem == form.ChromeTab.ChromeTabItems[14], "the last tab picked");
+                }
+                finally { Ui.Close(form); }
+            });
+        }
+
+        [Fact]
+        public void A_window_closed_at_a_size_and_place_opens_there_again()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.StartMain("about:blank");
+                var closedAt = new System.Drawing.Rectangle(40, 160, 900, 600);
+                form.Bounds = closedAt;
+                form.Close();
+                Ui.Close(form);
+                入口函数.主程序 = form = new 主程序("about:blank");
+                try
+                {
+                    form.Show();
+                    Ui.PumpUntil(() => form.Bounds == closedAt, () => "opened at " + form.Bounds);
                 }
                 finally { Ui.Close(form); }
             });

@@ -554,8 +554,8 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 chrome.BtnAdd.Left = args.Item.Item.Left + args.Item.Item.Width;
                 args.Item.Item.Width = width;
                 // The page and its browser are created only when the growth ends, so the page does
-                // not exist yet when SelectedItem is set above. AddPageControl then selects it as
-                // the last page, and AddTabItemsEven fires after that.
+                // not exist yet when SelectedItem is set above. AddPageControl then shows the
+                // selected item's page, and AddTabItemsEven fires after that.
                 chrome.AddItem(args.Item);
                 chrome.OnAddTabItemsEven(args.Item);
                 return false;
@@ -764,10 +764,17 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             if (this.ChromeTabControl != null)
             {
                 ChromeWebTabPage page = new ChromeWebTabPage(item);
-                this.ChromeTabControl.TabPages.Add(page);
-                // The new page is selected as the last page, matching its item being last in the
-                // collection.
-                this.ChromeTabControl.SelectedIndex = this.ChromeTabControl.TabPages.Count - 1;
+                // Tabs opened together end their growth in any order, so the page goes in at its
+                // item's position, and the selected item's page is the one shown.
+                TabControl.TabPageCollection pages = this.ChromeTabControl.TabPages;
+                int at = 0;
+                while (at < pages.Count && this.ChromeTabItems.IndexOf(((ChromeWebTabPage) pages[at]).TabItem) < this.ChromeTabItems.IndexOf(item))
+                    at++;
+                pages.Insert(at, page);
+                foreach (ChromeWebTabPage shown in pages)
+                    if (shown.TabItem == this.SelectedItem)
+                        page = shown;
+                this.ChromeTabControl.SelectedTab = page;
             }
         }
         /// <summary>

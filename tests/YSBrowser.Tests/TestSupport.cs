@@ -110,6 +110,7 @@ namespace YSBrowser.Tests
             Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", "");
             Interaction.SaveSetting("ysbrowser", "onload", "promote", "1");
             Interaction.SaveSetting("ysbrowser", "browser", "default", "1");
+            Interaction.SaveSetting("ysbrowser", "rectangle", "l", "");
         }
 
         /// <summary>The main window as the start creates it, shown, with its first tab loaded.</summary>

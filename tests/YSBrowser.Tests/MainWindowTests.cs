@@ -42,7 +42,7 @@ namespace YSBrowser.Tests
         private static bool Enabled(按钮 button) => (bool)typeof(按钮).GetField("enable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
 
         [Fact]
-        public void Tabs_opened_at_once_each_keep_their_own_title_address_and_page()
+        public void Twelve_tabs_opened_at_once_each_keep_their_own_title_address_and_page()
         {
             Ui.Run(() =>
             {
@@ -53,7 +53,7 @@ namespace YSBrowser.Tests
                 try
                 {
                     var expected = new[] { "Page A@" + a };
-                    foreach (string name in new[] { "B", "C", "D", "E", "F" })
+                    foreach (string name in "BCDEFGHIJKL".Select(c => c.ToString()))
                     {
                         string url = site.Page(name + ".html", "Page " + name, name);
                         form.Newtab(url, null);
@@ -61,12 +61,17 @@ namespace YSBrowser.Tests
                     }
                     Func<string> tabs = () => string.Join("|", form.ChromeTab.ChromeTabItems.Select(t => t.Title + "@" + t.网址框?.Text1.Text).OrderBy(t => t));
                     Ui.PumpUntil(() => tabs() == string.Join("|", expected), () => "each tab its own title and address: " + tabs());
-                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabControl.TabPages.Count == 6, "six pages");
-                    foreach (var tab in form.ChromeTab.ChromeTabItems.ToArray())
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabControl.TabPages.Count == 12, "twelve pages");
+                    // The page on screen, not only the one the tab control names, is the selected tab's.
+                    var pages = form.ChromeTab.ChromeTabControl.TabPages;
+                    Func<string> shown = () => string.Join("|", pages.Cast<TabPage>().Where(p => p.Visible).Select(p => pages.IndexOf(p)));
+                    Assert.Equal(pages.IndexOf(form.ChromeTab.SelectedItem.cefBrowser.Parent as TabPage).ToString(), shown());
+                    foreach (var tab in form.ChromeTab.ChromeTabItems.Reverse().Concat(form.ChromeTab.ChromeTabItems.Skip(2)).ToArray())
                     {
                         MouseClick(tab.Item);
                         Ui.PumpUntil(() => form.ChromeTab.SelectedItem == tab, "tab selected");
                         Assert.Same(form.ChromeTab.ChromeTabControl.SelectedTab, tab.cefBrowser.Parent);
+                        Assert.Equal(pages.IndexOf(tab.cefBrowser.Parent as TabPage).ToString(), shown());
                     }
                 }
                 finally { Ui.Close(form); }

@@ -765,12 +765,16 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 ChromeWebTabPage page = new ChromeWebTabPage(item);
                 // Tabs opened together end their growth in any order, so the page goes in at its
-                // item's position, and the selected item's page is the one shown.
+                // item's position, and the selected item's page is the one shown. Mono keeps the
+                // selected index as it is when a page goes in at or before it, so the index first
+                // follows the page on screen.
                 TabControl.TabPageCollection pages = this.ChromeTabControl.TabPages;
-                int at = 0;
+                int at = 0, shownAt = this.ChromeTabControl.SelectedIndex;
                 while (at < pages.Count && this.ChromeTabItems.IndexOf(((ChromeWebTabPage) pages[at]).TabItem) < this.ChromeTabItems.IndexOf(item))
                     at++;
                 pages.Insert(at, page);
+                if (shownAt >= at)
+                    this.ChromeTabControl.SelectedIndex = shownAt + 1;
                 foreach (ChromeWebTabPage shown in pages)
                     if (shown.TabItem == this.SelectedItem)
                         page = shown;

@@ -336,8 +336,8 @@ namespace 游隼浏览器
 			}
 
 			// The query runs on a worker thread, so every change to the list box is passed to the
-			// UI thread through Invoke.
-			功能函数_新_.MyThread((sender, e) =>
+			// UI thread through Invoke; it waits for any other reload, as the two would mix rows.
+			EventHandler search = (sender, e) =>
 			{
 				Invoke((MethodInvoker)(() =>
 				{
@@ -477,7 +477,8 @@ namespace 游隼浏览器
 					DSkinListBox1.LayoutContent();
 				}
 				));
-			});
+			};
+			功能函数_新_.MyThread((sender, e) => { lock (DSkinListBox1) search(sender, e); });
 		}
 
 		private void DuiButton1_MouseClick(object sender, DSkin.DirectUI.DuiMouseEventArgs e)
@@ -502,7 +503,10 @@ namespace 游隼浏览器
 
         private void RefreshAllThread(object sender, EventArgs e)
         {
-            RefreshAllItems();
+            // Two reloads at once (the window shown, a download ended, a search) would each clear
+            // the list first and then each add every row, so each waits for the other.
+            lock (DSkinListBox1)
+                RefreshAllItems();
         }
 
         private void RefreshAllItems()

@@ -50,13 +50,11 @@ namespace YSBrowser.Tests
                     Assert.Equal(300000, new FileInfo(Path.Combine(folder, renamed)).Length);
                     manager.startDownload(site.Root + "data.zip", folder + "\\third.zip");
                     Ui.PumpUntil(() => done().Length == 3, "the third download listed");
-                    manager.refreshALL();
                     Assert.Equal(new[] { renamed, "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
 
                     Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.DSkinButton1.PerformClick();
                     Ui.PumpUntil(() => done().Length == 0, "cleared");
-                    manager.refreshALL();
                     Assert.Empty(done());
                     using (var reader = mode_sqlite.getSQLite("select * from data_download")) Assert.False(reader.Read());
                     manager.Hide();

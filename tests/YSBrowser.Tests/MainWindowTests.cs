@@ -210,6 +210,36 @@ namespace YSBrowser.Tests
         }
     
         [Fact]
+        public void Tabs_closed_to_the_right_are_freed_and_a_dragged_tab_finds_the_tab_it_is_over()
+        {
+            Ui.Run(() =>
+            {
+            using (var site = new LocalSite())
+            {
+                var form = Ui.StartMain(site.Page("a.html", "Page A", "a"));
+                try
+                {
+                    foreach (string name in new[] { "B", "C", "D" }) form.Newtab(site.Page(name + ".html", "Page " + name, name), null);
+                    var tabs = form.ChromeTab;
+                    Ui.PumpUntil(() => tabs.ChromeTabItems.Count == 4 && tabs.ChromeTabControl.TabPages.Count == 4 && tabs.ChromeTabItems.All(t => t.Title.StartsWith("Page")), "four tabs");
+                    var items = tabs.ChromeTabItems.ToArray();
+                    items[0].Item.Left = items[2].Item.Left;
+                    Assert.Same(items[2], tabs.FindMoveItemForitem(items[0]));
+                    tabs.SetPositions();
+                    MouseClick(items[1].Item);
+                    Ui.PumpUntil(() => tabs.SelectedItem == items[1], "second tab selected");
+                    tabs._修改颜色();
+                    Assert.Equal(form.BackColor, items[1].Item.BackColor);
+                    tabs.CloseAllRight(items[1]);
+                    Assert.Equal(new[] { items[0], items[1] }, tabs.ChromeTabItems);
+                    Assert.All(items.Skip(2), t => Assert.True(t.cefBrowser.IsDisposed && t.网址框.IsDisposed && t.控制栏.IsDisposed, t.Title + " is left alive"));
+                }
+                finally { Ui.Close(form); }
+            }
+            });
+        }
+
+        [Fact]
         public void A_page_screenshot_is_the_page_even_under_another_window()
         {
             Ui.Run(() =>

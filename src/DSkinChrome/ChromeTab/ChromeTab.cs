@@ -394,7 +394,8 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             object obj2 = null;
             try
             {
-                enumerator = this.DUIControls.GetEnumerator();
+                // The tab items, not DUIControls, which holds their buttons and the add button.
+                enumerator = this.ChromeTabItems.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     item = (ChromeTabItem) enumerator.Current;
@@ -734,13 +735,13 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         /// </summary>
         public ChromeTabItem FindMoveItemForitem(ChromeTabItem item)
         {
-            Rectangle rectangle = item.Item.ClientRectangle;
+            Rectangle rectangle = item.Item.Bounds;
             int num = this.ChromeTabItems.Count - 1;
             for (int i = 0; i <= num; i++)
             {
                 if (item != this.ChromeTabItems[i])
                 {
-                    Rectangle clientRectangle = this.ChromeTabItems[i].Item.ClientRectangle;
+                    Rectangle clientRectangle = this.ChromeTabItems[i].Item.Bounds;
                     clientRectangle.Intersect(rectangle);
                     if ((((double) clientRectangle.Width) * clientRectangle.Height) >= (((((double) rectangle.Width) * 3) / ((double) 5)) * rectangle.Height))
                     {
@@ -1030,7 +1031,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         /// <summary>
         /// Each page is removed by its item's collection index before the item leaves the
         /// collection, so page i and item i stay paired. The i-- re-checks the slot that the next
-        /// item slides into.
+        /// item slides into; a tab that could not be closed is passed over.
         /// </summary>
         public void CloseAllLeft(ChromeTabItem item)
         {
@@ -1045,15 +1046,17 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                         {
                             try
                             {
+                                ChromeTabItem closing = this.ChromeTabItems[i];
                                 this.ChromeTabControl.TabPages.RemoveAt(this.FindTabItemIndex(this.ChromeTabItems[i]));
                                 this.ChromeTabItems.Remove(this.ChromeTabItems[i]);
+                                this.DisposeTab(closing);
+                                i--;
                             }
                             catch (Exception exception1)
                             {
                                 ProjectData.SetProjectError(exception1);
                                 ProjectData.ClearProjectError();
                             }
-                        i--;
                         }
                     }
                 }
@@ -1091,8 +1094,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         if (this.ChromeTabControl != null)
                         {
+                            ChromeTabItem closing = this.ChromeTabItems[i];
                             this.ChromeTabControl.TabPages.RemoveAt(this.FindTabItemIndex(this.ChromeTabItems[i]));
                             this.ChromeTabItems.Remove(this.ChromeTabItems[i]);
+                            this.DisposeTab(closing);
                             i--;
                         }
                     }
@@ -1118,8 +1123,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         if (this.ChromeTabControl != null)
                         {
+                            ChromeTabItem closing = this.ChromeTabItems[i];
                             this.ChromeTabControl.TabPages.RemoveAt(this.FindTabItemIndex(this.ChromeTabItems[i]));
                             this.ChromeTabItems.Remove(this.ChromeTabItems[i]);
+                            this.DisposeTab(closing);
                             i--;
                         }
                     }
@@ -1149,8 +1156,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         if (this.ChromeTabControl != null)
                         {
+                            ChromeTabItem closing = this.ChromeTabItems[i];
                             this.ChromeTabControl.TabPages.RemoveAt(this.FindTabItemIndex(this.ChromeTabItems[i]));
                             this.ChromeTabItems.Remove(this.ChromeTabItems[i]);
+                            this.DisposeTab(closing);
                             break;
                         }
                     }
@@ -1177,6 +1186,18 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 }
                 this.SetPositions();
             }
+        }
+        /// <summary>
+        /// Frees a tab closed from the menu as DelItem does: its page with the browser, its address
+        /// bar and its control bar. A tab from OpenNewTab has none of them.
+        /// </summary>
+        private void DisposeTab(ChromeTabItem item)
+        {
+            item.cefBrowser?.Parent?.Dispose();
+            item.cefBrowser?.Dispose();
+            item.网址框?.Dispose();
+            item.控制栏?.Dispose();
+            item.Dispose();
         }
         public void BeginInit()
         {

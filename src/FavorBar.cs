@@ -69,8 +69,9 @@ namespace 游隼浏览器
 		private void ThreadRefreshALL()
 		{
 			// A refresh requested while one is running is dropped rather than queued, so the bar
-			// shows the layout from the earlier pass until the next resize or tick.
-			if (refreshing == 1)
+			// shows the layout from the earlier pass until the next resize or tick. The check and
+			// the set are one step, so two threads never rebuild the bar together.
+			if (System.Threading.Interlocked.CompareExchange(ref refreshing, 1, 0) == 1)
 			{
 				return;
 			}
@@ -144,21 +145,25 @@ namespace 游隼浏览器
 								try
 								{
 									System.Windows.Forms.ToolStripMenuItem tsm = null;
-									menuButton.Visible = true;
-									Invoke(new g(() => this.Controls.Add(menuButton)));
-									menuButton.Left = this.Width - menuButton.Width;
-									menuButton.Top = 0;
-									menuButton.BringToFront();
-									Invoke(new g(() => tsm = (ToolStripMenuItem)ListMenu.Items.Add(favarName, img, menuItemDropDown_Click)));
-									tsm.Tag = url;
-									tsm.AutoSize = false;
-									ListMenu.AutoSize = false;
-									tsm.Height = 25 + 2;
-									ListMenu.Width = 320;
-									tsm.Width = ListMenu.Width;
-									// Each item is 27 pixels tall, plus 5 for the edges. For
-									// example, 3 items give 86.
-									ListMenu.Height = ListMenu.Items.Count * (25 + 2) + 5;
+									// The bar's controls and menu belong to the UI thread.
+									Invoke(new g(() =>
+									{
+										menuButton.Visible = true;
+										this.Controls.Add(menuButton);
+										menuButton.Left = this.Width - menuButton.Width;
+										menuButton.Top = 0;
+										menuButton.BringToFront();
+										tsm = (ToolStripMenuItem)ListMenu.Items.Add(favarName, img, menuItemDropDown_Click);
+										tsm.Tag = url;
+										tsm.AutoSize = false;
+										ListMenu.AutoSize = false;
+										tsm.Height = 25 + 2;
+										ListMenu.Width = 320;
+										tsm.Width = ListMenu.Width;
+										// Each item is 27 pixels tall, plus 5 for the edges. For
+										// example, 3 items give 86.
+										ListMenu.Height = ListMenu.Items.Count * (25 + 2) + 5;
+									}));
 								}
 								catch (Exception ex) { }
 							}
@@ -170,10 +175,17 @@ namespace 游隼浏览器
 						{
 							try
 							{
-								menuButton.Visible = false;
-								this.Controls.Remove(menuButton);
-								Invoke(new g(() => this.DUIControls.Add(fa)));
-								fa.Left = totalWidth;
+								Invoke(new g(() =>
+								{
+									// The overflow button stays while the menu holds items.
+									if (ListMenu.Items.Count == 0)
+									{
+										menuButton.Visible = false;
+										this.Controls.Remove(menuButton);
+									}
+									this.DUIControls.Add(fa);
+									fa.Left = totalWidth;
+								}));
 								totalWidth += fa.Width;
 							}
 							catch (Exception ex) { }
@@ -182,11 +194,14 @@ namespace 游隼浏览器
 
 					try
 					{
-						menuButton.BringToFront();
-						menuButton.Left = this.Width - menuButton.Width;
-						menuButton.Top = 0;
-						menuButton.Height = this.Height - 1;
-						menuButton.Width = 22;
+						Invoke(new g(() =>
+						{
+							menuButton.BringToFront();
+							menuButton.Left = this.Width - menuButton.Width;
+							menuButton.Top = 0;
+							menuButton.Height = this.Height - 1;
+							menuButton.Width = 22;
+						}));
 
 
 					}

@@ -75,6 +75,7 @@ namespace 游隼浏览器
 				My.MyProject.Forms.Form_询问框.content = "已存在同名文件，是否覆盖？";
 				if (My.MyProject.Forms.Form_询问框.ShowDialog() != DialogResult.OK)
 				{
+					DownloadingCount -= 1;
 					return functionReturnValue;
 				}
 			}
@@ -213,14 +214,17 @@ namespace 游隼浏览器
 			{
 				// Single quotes in the path are doubled so a name such as it's.zip stays inside
 				// the SQL string literal. The final path held in Tag is what later listings read
-				// back.
-				mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Conversions.ToString(TempItem.Tag).Replace("'", "''") + "','" + "下载完成" + "')");
+				// back. A failed or cancelled download is not recorded as finished.
+				if (e.Error == null && !e.Cancelled)
+					mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Conversions.ToString(TempItem.Tag).Replace("'", "''") + "','" + "下载完成" + "')");
 				// Pairs with the increment at the start of startDownload. The in-progress row is
 				// dropped and the finished entry is read back from the database by refreshALL.
 				DownloadingCount -= 1;
 				DSkinListBox1.Items.Remove(TempItem);
+				TempItem.Dispose();
 				refreshALL();
-				公共变量.isDownloading = 0;
+				// Still downloading while another download runs.
+				公共变量.isDownloading = DownloadingCount > 0 ? 1 : 0;
 			};
 			s.DownloadFileAsync(new Uri(url), localPath);
 			return functionReturnValue;
@@ -264,7 +268,8 @@ namespace 游隼浏览器
 			{
 				// ExtractAssociatedIcon throws when the file is gone, which yields null and leads
 				// to the extension-based icon.
-				functionReturnValue = System.Drawing.Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+				using (var icon = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
+					functionReturnValue = icon.ToBitmap();
 			}
 			catch (Exception ex)
 			{
@@ -281,9 +286,9 @@ namespace 游隼浏览器
 		{
 			string functionReturnValue = default;
 			string filename = Conversions.ToString(getFileName(localPath));
-			// Removes the file name and keeps the trailing backslash, e.g. "C:\d\a.zip" gives
+			// Removes the trailing file name and keeps the backslash, e.g. "C:\d\a.zip" gives
 			// "C:\d\", so a new name can be appended directly.
-			functionReturnValue = localPath.Replace(filename, "");
+			functionReturnValue = localPath.Substring(0, localPath.Length - filename.Length);
 			return functionReturnValue;
 		}
 
@@ -344,7 +349,8 @@ namespace 游隼浏览器
 					{
 						// Only finished entries (下载item) are removed; in-progress 下载中item rows
 						// stay in the list.
-						var withBlock = DSkinListBox1.Items.GetEnumerator();
+						// A copy is walked, as rows are removed on the way.
+						var withBlock = new System.Collections.ArrayList(DSkinListBox1.Items).GetEnumerator();
 						while (withBlock.MoveNext())
 						{
 							var TempItem = (DuiBaseControl)withBlock.Current;
@@ -470,6 +476,7 @@ namespace 游隼浏览器
 
 					Invoke((MethodInvoker)(() => DSkinListBox1.Items.Add(TempItem)));
 				}
+				reader.Close();
 
 				Invoke((MethodInvoker)(() =>
 				{
@@ -615,6 +622,7 @@ namespace 游隼浏览器
 
                 Invoke(new MethodInvoker(() => DSkinListBox1.Items.Add(TempItem)));
             }
+            reader.Close();
 
             Invoke(new MethodInvoker(LayoutList));
         }
@@ -625,7 +633,8 @@ namespace 游隼浏览器
             System.Collections.IEnumerator enumerator = null;
             try
             {
-                enumerator = DSkinListBox1.Items.GetEnumerator();
+                // A copy is walked, as rows are removed on the way.
+                enumerator = new System.Collections.ArrayList(DSkinListBox1.Items).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     DuiBaseControl item = (DuiBaseControl)enumerator.Current;

@@ -41,7 +41,7 @@ namespace 游隼浏览器
             mh.Enabled = false;
             Hide();
 
-            CSharpWin_JD.CaptureImage.CaptureImageTool capturePictures = new CSharpWin_JD.CaptureImage.CaptureImageTool();
+            using (CSharpWin_JD.CaptureImage.CaptureImageTool capturePictures = new CSharpWin_JD.CaptureImage.CaptureImageTool())
             // The clipboard is set only when the capture dialog returns OK; Clipboard needs an STA
             // thread.
             if (capturePictures.ShowDialog() == DialogResult.OK)

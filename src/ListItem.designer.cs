@@ -104,6 +104,7 @@ namespace 游隼浏览器
             DSkinButton2.ButtonBorderWidth = 0;
             DSkinButton2.DialogResult = DialogResult.None;
             DSkinButton2.Dock = DockStyle.Fill;
+            DSkinButton2.MouseUp += DSkinButton1_MouseUp;
             DSkinButton2.DUIControls.AddRange(new DSkin.DirectUI.DuiBaseControl[] { Icon, SubTitle, Title });
             DSkinButton2.HoverColor = SystemColors.ActiveCaption;
             DSkinButton2.HoverImage = null;

@@ -48,30 +48,30 @@ namespace 游隼浏览器
         {
             Object Result = default(Object);
             // The keys must match those set in SetSearchEngine, where "biying" stands for Bing.
-            // Any other value opens nothing. The typed text is appended to the URL as it stands.
+            // Any other value opens nothing. The typed text goes into the URL encoded.
             switch (nowEngine)
             {
                 case "baidu":
                     {
-                        form.Newtab("http://www.baidu.com/s?wd=" + Text.Text, null);
+                        form.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Text.Text), null);
                         break;
                     }
 
                 case "google":
                     {
-                        form.Newtab("https://google.com/search?site=&source=hp&q=" + Text.Text, null);
+                        form.Newtab("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(Text.Text), null);
                         break;
                     }
 
                 case "biying":
                     {
-                        form.Newtab("http://cn.bing.com/search?q=" + Text.Text, null);
+                        form.Newtab("http://cn.bing.com/search?q=" + Uri.EscapeDataString(Text.Text), null);
                         break;
                     }
 
                 case "taobao":
                     {
-                        form.Newtab("https://s.taobao.com/search?q=" + Text.Text, null);
+                        form.Newtab("https://s.taobao.com/search?q=" + Uri.EscapeDataString(Text.Text), null);
                         break;
                     }
             }
@@ -200,7 +200,8 @@ namespace 游隼浏览器
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Text.Text = Strings.Replace(this.Text.Text, this.Text.SelectedText, "");
+            // Only the selection goes; the caret stays where it was.
+            this.Text.SelectedText = "";
         }
         private void Timer1_Tick(object sender, EventArgs e)
         {
@@ -223,35 +224,36 @@ namespace 游隼浏览器
                 try
                 {
                     // Every engine reads suggestions from the same suggestion endpoint. Only the
-                    // result URL and the icon change with the engine.
+                    // result URL and the icon change with the engine; they are set first, so a
+                    // failed request still leaves the search item its address.
                     switch (form.搜索框1.nowEngine)
                     {
                         case "baidu":
                             {
-                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + keyword);
-                                Uurl = "http://www.baidu.com/s?wd=" + keyword;
+                                Uurl = "http://www.baidu.com/s?wd=" + Uri.EscapeDataString(keyword);
                                 Uimage = My.Resources.Resources.baidu;
+                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(keyword));
                                 break;
                             }
                         case "biying":
                             {
-                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + keyword);
-                                Uurl = "http://cn.bing.com/search?q=" + keyword;
+                                Uurl = "http://cn.bing.com/search?q=" + Uri.EscapeDataString(keyword);
                                 Uimage = My.Resources.Resources.bing;
+                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(keyword));
                                 break;
                             }
                         case "google":
                             {
-                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + keyword);
-                                Uurl = "https://google.com/search?site=&source=hp&q=" + keyword;
+                                Uurl = "https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(keyword);
                                 Uimage = My.Resources.Resources.google;
+                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(keyword));
                                 break;
                             }
                         case "taobao":
                             {
-                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + keyword);
-                                Uurl = "https://s.taobao.com/search?q=" + this.Text.Text;
+                                Uurl = "https://s.taobao.com/search?q=" + Uri.EscapeDataString(this.Text.Text);
                                 Uimage = My.Resources.Resources.taobao;
+                                code = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(keyword));
                                 break;
                             }
                     }
@@ -321,25 +323,25 @@ namespace 游隼浏览器
                                 {
                                     case "baidu":
                                         {
-                                            urlName = Conversions.ToString("http://www.baidu.com/s?wd=" + s11[i]);
+                                            urlName = Conversions.ToString("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(s11[i]));
                                             Uimage = My.Resources.Resources.baidu;
                                             break;
                                         }
                                     case "biying":
                                         {
-                                            urlName = Conversions.ToString("http://cn.bing.com/search?q=" + s11[i]);
+                                            urlName = Conversions.ToString("http://cn.bing.com/search?q=" + Uri.EscapeDataString(s11[i]));
                                             Uimage = My.Resources.Resources.bing;
                                             break;
                                         }
                                     case "google":
                                         {
-                                            urlName = Conversions.ToString("https://google.com/search?site=&source=hp&q=" + s11[i]);
+                                            urlName = Conversions.ToString("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(s11[i]));
                                             Uimage = My.Resources.Resources.google;
                                             break;
                                         }
                                     case "taobao":
                                         {
-                                            urlName = Conversions.ToString("https://s.taobao.com/search?q=" + s11[i]);
+                                            urlName = Conversions.ToString("https://s.taobao.com/search?q=" + Uri.EscapeDataString(s11[i]));
                                             Uimage = My.Resources.Resources.taobao;
                                             break;
                                         }

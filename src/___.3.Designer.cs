@@ -139,7 +139,7 @@ namespace 游隼浏览器
                 }
                 else
                 {
-                    url = this.homePage + "?bkg=" + bkgUrl;
+                    url = this.homePage + "?bkg=" + Uri.EscapeDataString(bkgUrl);
                 }
             }
             if (browser1 != null)

@@ -471,7 +471,7 @@ namespace 游隼浏览器
                 // The capture is copied to the clipboard only when the capture dialog returns OK.
                 case Keys.A | Keys.Control | Keys.Alt:
                     {
-                        var captureTool = new CSharpWin_JD.CaptureImage.CaptureImageTool();
+                        using (var captureTool = new CSharpWin_JD.CaptureImage.CaptureImageTool())
                         if (captureTool.ShowDialog() == DialogResult.OK)
                         {
                             Image capturedImage = captureTool.Image;

@@ -121,7 +121,6 @@ namespace 游隼浏览器
 
 		private void Set(Image Image)
 		{
-			Interaction.MsgBox("123", MsgBoxStyle.OkOnly, null);
 			this.BackgroundImage = Image;
 		}
 
@@ -163,7 +162,9 @@ namespace 游隼浏览器
 				窗体截图类 capture = new 窗体截图类();
 				capture.SetRECT(ref rect, panel1.ClientRectangle.Left, panel1.ClientRectangle.Bottom, panel1.ClientRectangle.Right, panel1.ClientRectangle.Top);
 				Image image = capture.CaptureWindow(this.f.Handle, rect);
-				image.Save(saveFileDialog.FileName + ".png");
+				// The extension is added only when the name does not already end with it.
+				image.Save(saveFileDialog.FileName.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : saveFileDialog.FileName + ".png");
+				image.Dispose();
 				GC.Collect();
 			}
 		}
@@ -235,12 +236,12 @@ namespace 游隼浏览器
 
 		private void 复制ToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
+			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
 		}
 
 		private void 全选ToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
+			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
 		}
 
 		private void 剪切ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -164,6 +164,7 @@ namespace 游隼浏览器
                 {
                     closure.网址 = sQLiteDataReader["url"].ToString();
                 }
+                sQLiteDataReader.Close();
                 if (Operators.CompareString(closure.网址, "", false) != 0)
                 {
                     mod_恢复记录.恢复del(closure.网址);
@@ -434,7 +435,7 @@ namespace 游隼浏览器
 
         private void listItem3_Baidu_查找_MouseClick(object s, DuiMouseEventArgs e)
         {
-            this.Newtab("http://www.baidu.com/s?wd=" + ((listItem2)s).str, null);
+            this.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(((listItem2)s).str), null);
             this.谷歌菜单2.Hide();
             this.谷歌菜单2.Timer1.Enabled = false;
         }
@@ -448,7 +449,7 @@ namespace 游隼浏览器
 
         private void Baidu_Click(object s2, EventArgs e2)
         {
-            this.Newtab(Conversions.ToString(Operators.ConcatenateObject("http://www.baidu.com/s?wd=", ((ToolStripMenuItem)s2).Tag)), null);
+            this.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Conversions.ToString(((ToolStripMenuItem)s2).Tag)), null);
         }
 
         private void CefBrowserEx_With_events_WebJSPromat(object s1, JsDialogEventArgs e1)

@@ -466,13 +466,15 @@ namespace 游隼浏览器
                             if ((Strings.InStr(pageCode, "success", Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                             {
                                 // The site name is the text after the first "\"data\":[\"" and
-                                // before the next "\",\"". If either marker is missing, the [1]
-                                // index throws. That throw is not caught here.
-                                var websitename = Strings.Split(Strings.Split(mod_WebPic.Unicode2Chinese(pageCode), "\"data\":[\"", -1, Microsoft.VisualBasic.CompareMethod.Binary)[1], "\",\"", -1, Microsoft.VisualBasic.CompareMethod.Binary)[0];
+                                // before the next "\",\"". A reply without that marker gives an
+                                // empty name.
+                                var data = Strings.Split(mod_WebPic.Unicode2Chinese(pageCode), "\"data\":[\"", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                                var websitename = data.Length > 1 ? Strings.Split(data[1], "\",\"", -1, Microsoft.VisualBasic.CompareMethod.Binary)[0] : "";
                                 // The tag is the text between the first <em> and </em> inside the
                                 // site name. For example, "<em>Tag</em>Name" yields "Tag", and
-                                // both strings go to setWebInfo.
-                                var tagstring = Strings.Split(Strings.Split(websitename, "<em>", -1, Microsoft.VisualBasic.CompareMethod.Binary)[1], "</em>", -1, Microsoft.VisualBasic.CompareMethod.Binary)[0];
+                                // both strings go to setWebInfo. A name without <em> has no tag.
+                                var tag = Strings.Split(websitename, "<em>", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                                var tagstring = tag.Length > 1 ? Strings.Split(tag[1], "</em>", -1, Microsoft.VisualBasic.CompareMethod.Binary)[0] : "";
                                 Owner.Invoke(new g(delegate
                                 {
                                     Browser.ChromeTabItem.网址框.setWebInfo(tagstring, websitename);

@@ -945,6 +945,7 @@ namespace 游隼浏览器
                 // Image.Save(string) keeps the image's own format, so the chosen file extension
                 // does not change the encoding.
                 img.Save(tc.FileName);
+                img.Dispose();
             }
         }
 
@@ -1032,6 +1033,7 @@ namespace 游隼浏览器
             {
                 Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(((ToolStripMenuItem)tl).Tag));
                 img.Save(tm.FileName);
+                img.Dispose();
             }
         }
 

@@ -90,7 +90,7 @@ namespace 游隼浏览器
                                     }
                                     else
                                     {
-                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(tw.homePage + "?bkg=" + b);
+                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(tw.homePage + "?bkg=" + Uri.EscapeDataString(b));
                                     }
                                 }
                             }
@@ -179,6 +179,7 @@ namespace 游隼浏览器
                     // Files are named by position, so three URLs give 0.jpg, 1.jpg and 2.jpg.
                     // Existing files with those names are overwritten.
                     img.Save(ud.SelectedPath + "\\" + i.ToString() + ".jpg");
+                    img.Dispose();
                 }
                 My.MyProject.Forms.Form_提示框.content = "保存完成~";
                 My.MyProject.Forms.Form_提示框.ShowDialog();

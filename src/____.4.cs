@@ -77,19 +77,30 @@ namespace 游隼浏览器
             }
             catch (DllNotFoundException ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             catch (CefRuntimeException ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             var mainArgs = new CefMainArgs(args);
             var app = new CefWebApp();
 
-            // Must run before Initialize, as CEF requires.
+            // Must run before Initialize, as CEF requires. A process that CEF started for its own
+            // work (renderer, GPU) gets its exit code here and ends; the browser process gets -1.
             var exitCode = CefRuntime.ExecuteProcess(mainArgs, app, IntPtr.Zero);
+            if (exitCode != -1)
+            {
+                return;
+            }
 
             var settings = new CefSettings()
             {

@@ -44,7 +44,8 @@ namespace 游隼浏览器
             this.CloseBtn.MouseClick += new EventHandler<DuiMouseEventArgs>(this.CloseBtn_MouseClick);
             base.Load += new EventHandler(this.下载中item_Load);
             this.SizeChanged += new EventHandler(this.下载中item_Resize);
-            Timer timer = new Timer {
+            // The timer goes into components, so disposing the row stops it.
+            Timer timer = new Timer(this.components = new Container()) {
                 Interval = 0x3e8
             };
             timer.Tick += new EventHandler(this.speedTimer_Tick);
@@ -288,7 +289,8 @@ namespace 游隼浏览器
         {
             try
             {
-                return System.Drawing.Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+                using (var icon = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
+                    return icon.ToBitmap();
             }
             catch (Exception)
             {
@@ -298,7 +300,7 @@ namespace 游隼浏览器
 
         public string getFileDirectory(string localPath)
         {
-            return localPath.Replace(Conversions.ToString(this.getFileName(localPath)), "");
+            return localPath.Substring(0, localPath.Length - Conversions.ToString(this.getFileName(localPath)).Length);
         }
 
         private void 浏览器列表项下载_MouseLeave(object sender, EventArgs e)

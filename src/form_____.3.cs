@@ -251,7 +251,9 @@ namespace 游隼浏览器
         //刷新全部
         public object refreshALL()
         {
-            功能函数_新_.MyThread((s1, e1) =>
+            // Two reloads at once would each clear the list and then each add every row, so each
+            // waits for the other.
+            EventHandler reload = (s1, e1) =>
             {
                 this.Invoke(new g(() => { List.Items.Clear(); }));
                 var dt = mode_sqlite.getSQLite("select * from data_history order by time desc");
@@ -287,14 +289,15 @@ namespace 游隼浏览器
                 }
                 // Layout runs once, after every row has been added.
                 this.Invoke(new g(() => { List.LayoutContent(); }));
-            });
+            };
+            功能函数_新_.MyThread((s1, e1) => { lock (List) reload(s1, e1); });
             // Always returns null. The list fills asynchronously after this returns.
             return null;
         }
         //刷新全部2
         public object refreshALL(string key)
         {
-            功能函数_新_.MyThread((s1, e1) =>
+            EventHandler search = (s1, e1) =>
             {
                 // List changes are sent through Invoke so they run on the thread that owns the
                 // control. The list is cleared first, so each refresh replaces it rather than
@@ -333,7 +336,8 @@ namespace 游隼浏览器
                     }
                 }
                 this.Invoke(new g(() => { List.LayoutContent(); }));
-            });
+            };
+            功能函数_新_.MyThread((s1, e1) => { lock (List) search(s1, e1); });
             return null;
         }
 

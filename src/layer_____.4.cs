@@ -101,24 +101,24 @@ namespace 游隼浏览器
 		/// <summary>The search address of the key on the search box's chosen engine.</summary>
 		internal string SearchUrl(string key)
 		{
-			// The key is appended unencoded; an engine not listed here leaves the search
-			// address empty.
+			// The key goes in encoded; an engine not listed here leaves the search address
+			// empty.
 			string searchUrl = "";
 			try
 			{
 				switch (form.搜索框1.nowEngine)
 				{
 					case "baidu":
-						searchUrl = "http://www.baidu.com/s?wd=" + key;
+						searchUrl = "http://www.baidu.com/s?wd=" + Uri.EscapeDataString(key);
 						break;
 					case "biying":
-						searchUrl = "http://cn.bing.com/search?q=" + key;
+						searchUrl = "http://cn.bing.com/search?q=" + Uri.EscapeDataString(key);
 						break;
 					case "google":
-						searchUrl = "https://google.com/search?site=&source=hp&q=" + key;
+						searchUrl = "https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(key);
 						break;
 					case "taobao":
-						searchUrl = "https://s.taobao.com/search?q=" + key;
+						searchUrl = "https://s.taobao.com/search?q=" + Uri.EscapeDataString(key);
 						break;
 				}
 			}
@@ -140,6 +140,8 @@ namespace 游隼浏览器
 				功能函数_新_.MyThread((object sender, EventArgs args) => LoadSourceData());
 			}
 			DSkinListBox3.Items.Clear();
+			// The rows are new, so no row is chosen by the arrow keys yet.
+			nowIndex = -1;
 			if (mod_缓存数据.sourceArr != null)
 			{
 				var loopTo = mod_缓存数据.sourceArr.Length - 1;
@@ -294,6 +296,7 @@ namespace 游隼浏览器
 					source = source + "[=]" + url + "[]" + name;
 				}
 			}
+			reader.Close();
 			Array favorites = XML.readXML("favorite.xml");
 			var loopTo = favorites.Length - 1;
 			for (int i = 0; i <= loopTo; i++)

@@ -35,6 +35,7 @@ namespace 游隼浏览器
                 // Items[0] always exists because an entry was just added; e.g. 5 entries of 30 px
                 // give 5*30+22 = 172. checked throws on overflow instead of wrapping.
                 Height = checked(DSkinListBox3.Items.Count * DSkinListBox3.Items[0].Height + 22);
+                listviewitem = withBlock;
                 return listviewitem;
             }
         }

@@ -213,9 +213,10 @@ namespace 游隼浏览器
             // 280-pixel design width.
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
             object setText2Result = default;
-            // Hidden when the title and side text together are wider than the row. With Width 280,
-            // a 150-pixel title plus a 140-pixel side text gives 290 > 280, so it is hidden.
-            bool width = (Text.Width + rightLabel.Width) > Width;
+            // Hidden when the title's text, from its offset, runs past the middle where the side
+            // text starts. With Width 280 the title starts at 46, so a title over 94 pixels wide
+            // hides it.
+            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left;
             if (width)
             {
                 rightTextEnable = false;
@@ -249,9 +250,8 @@ namespace 游隼浏览器
             Text.Left = Icon.Left * 2 + Icon.Width;
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
             object resizeAllResult = default;
-            // This check reads the title width from before it is reassigned at the end of this
-            // method.
-            bool width = (Text.Width + rightLabel.Width) > Width;
+            // The same check as in setText2, on the title's text rather than its label's width.
+            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left;
             if (width)
             {
                 rightTextEnable = false;

@@ -17,6 +17,7 @@ namespace 游隼浏览器
         public static object 收藏del(string url)
         {
             mode_sqlite.setSQLite("delete from data_favorite where url = '" + (url ?? "").Replace("'", "''") + "'");
+            mod_缓存数据.sourceArr = null;
             object a = null;
             return a;
         }

@@ -28,6 +28,7 @@ namespace 游隼浏览器
         public static object 历史del(string url)
         {
             mode_sqlite.setSQLite("delete from data_history where url = '" + (url ?? "").Replace("'", "''") + "'");
+            mod_缓存数据.sourceArr = null;
             object a = null;
             return a;
         }

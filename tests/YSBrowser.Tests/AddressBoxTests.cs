@@ -30,7 +30,7 @@ namespace YSBrowser.Tests
                     try
                     {
                         var box = form.ChromeTab.SelectedItem.网址框;
-                        Ui.PumpUntil(() => mod_历史记录.历史get().Read(), "visit recorded");
+                        Ui.PumpUntil(() => { using (var reader = mod_历史记录.历史get()) return reader.Read(); }, "visit recorded");
                         string typed = site.Root + "visited";
                         Press(box, Keys.D);
                         box.Text1.Text = typed;
@@ -44,6 +44,15 @@ namespace YSBrowser.Tests
                         box.Text1.Text = typed + "-";
                         Ui.PumpUntil(() => box.Text1.Text == visited, () => "completed: " + box.Text1.Text);
                         Assert.Equal("page.html", box.Text1.SelectedText);
+                        // A short title leaves room for the address beside it.
+                        mod_历史记录.历史add("http://short.example/", "Short");
+                        Press(box, Keys.R);
+                        box.Text1.Text = "Shor";
+                        Ui.PumpUntil(() => mod_缓存数据.sourceArr != null, "matches loaded again");
+                        Press(box, Keys.T);
+                        box.Text1.Text = "Short";
+                        Ui.PumpUntil(() => DropDown(box).DSkinListBox3.Items.Cast<listItem2>().Any(i => i.str == "http://short.example/" && i.Created), "listed by its title");
+                        Assert.True(DropDown(box).DSkinListBox3.Items.Cast<listItem2>().Single().rightTextEnable, "the address beside the title is hidden");
                     }
                     finally { Ui.Close(form); }
                 }
@@ -65,9 +74,9 @@ namespace YSBrowser.Tests
                         item.网址框.Text1.Text = b.Substring("http://".Length);
                         Press(item.网址框, Keys.Enter);
                         Ui.PumpUntil(() => item.Title == "Page B" && item.网址框.Text1.Text == b, "address loaded with http:// added");
-                        item.网址框.Text1.Text = "two words";
+                        item.网址框.Text1.Text = "two words & 1+1";
                         Press(item.网址框, Keys.Enter);
-                        Ui.PumpUntil(() => item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == "http://www.baidu.com/s?wd=two words", () => "search address: " + item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url);
+                        Ui.PumpUntil(() => item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == "http://www.baidu.com/s?wd=two%20words%20%26%201%2B1", () => "search address: " + item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url);
                         Assert.Single(form.ChromeTab.ChromeTabItems);
                     }
                     finally { Ui.Close(form); }
@@ -158,6 +167,9 @@ namespace YSBrowser.Tests
                     Ui.PumpUntil(() => text.Text == "abcd", "typed on with the list open");
                     Type(text.Controls[0], "", true);
                     Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Any(t => t.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == "http://www.baidu.com/s?wd=abcd"), () => "searched: " + text.Text);
+                    text.Text = "a&b #1+1";
+                    Type(text.Controls[0], "", true);
+                    Ui.PumpUntil(() => form.ChromeTab.ChromeTabItems.Any(t => t.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url == "http://www.baidu.com/s?wd=a%26b%20%231%2B1"), () => "searched encoded: " + text.Text);
                     list.Close();
                 }
                 finally { Ui.Close(form); }

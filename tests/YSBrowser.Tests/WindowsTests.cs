@@ -51,6 +51,9 @@ namespace YSBrowser.Tests
                     manager.startDownload(site.Root + "data.zip", folder + "\\third.zip");
                     Ui.PumpUntil(() => done().Length == 3, "the third download listed");
                     Assert.Equal(new[] { renamed, "data.zip", "third.zip" }, done().Select(d => d.Title.Text).OrderBy(t => t));
+                    manager.startDownload(site.Root + "missing.zip", folder + "\\missing.zip");
+                    Ui.PumpUntil(() => !manager.DSkinListBox1.Items.OfType<下载中item>().Any(), "the failed download ended");
+                    using (var reader = mode_sqlite.getSQLite("select fullpath from data_download where fullpath like '%missing.zip'")) Assert.False(reader.Read(), "a failed download is recorded as finished");
 
                     Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.DSkinButton1.PerformClick();
@@ -158,10 +161,13 @@ namespace YSBrowser.Tests
                 try
                 {
                     for (int i = 0; i < 12; i++) mod_收藏夹.收藏add("http://site" + i + ".example/", "A rather long favourite name " + i);
+                    mod_收藏夹.收藏add("http://short.example/", "S");
                     form.refresh收藏();
                     var bar = form.FavorBar1;
-                    Ui.PumpUntil(() => bar.DUIControls.OfType<favarItem2>().Count() + bar.ListMenu.Items.Count == 12, () => "all twelve placed: " + bar.DUIControls.OfType<favarItem2>().Count() + "+" + bar.ListMenu.Items.Count);
+                    Ui.PumpUntil(() => bar.DUIControls.OfType<favarItem2>().Count() + bar.ListMenu.Items.Count == 13, () => "all thirteen placed: " + bar.DUIControls.OfType<favarItem2>().Count() + "+" + bar.ListMenu.Items.Count);
                     Assert.True(bar.ListMenu.Items.Count > 0);
+                    Assert.Contains(bar.DUIControls.OfType<favarItem2>(), f => f._url == "http://short.example/");
+                    Assert.True(bar.menuButton.Visible && bar.Controls.Contains(bar.menuButton), "the menu's button went with a later item that fits");
                     Assert.True(bar.DUIControls.OfType<favarItem2>().Sum(f => f.Width) <= bar.Width - 50);
                     Assert.Equal("http://site0.example/", bar.DUIControls.OfType<favarItem2>().First()._url);
                 }

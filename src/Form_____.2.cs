@@ -474,7 +474,9 @@ namespace 游隼浏览器
 						ProjectData.ClearProjectError();
 					}
 
-					Invoke((MethodInvoker)(() => DSkinListBox1.Items.Add(TempItem)));
+					// Not waited for: a write on the UI thread (a download ending) waits for this
+					// reader, so the reader must not wait for the UI thread.
+					BeginInvoke((MethodInvoker)(() => DSkinListBox1.Items.Add(TempItem)));
 				}
 				reader.Close();
 
@@ -620,7 +622,9 @@ namespace 游隼浏览器
                     ProjectData.ClearProjectError();
                 }
 
-                Invoke(new MethodInvoker(() => DSkinListBox1.Items.Add(TempItem)));
+                // Not waited for: a write on the UI thread (a download ending) waits for this
+                // reader, so the reader must not wait for the UI thread.
+                BeginInvoke(new MethodInvoker(() => DSkinListBox1.Items.Add(TempItem)));
             }
             reader.Close();
 

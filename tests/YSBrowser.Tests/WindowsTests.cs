@@ -42,8 +42,11 @@ namespace YSBrowser.Tests
                     Field<DSkin.DirectUI.DuiTextBox>(manager, "搜索").Text = "data";
                     Ui.PumpUntil(() => done().Length == 1, "filtered in");
 
+                    // As the new-download window does it: the manager, closed, shows again as the download starts.
+                    manager.Hide();
                     Ui.Answer(q => q.DialogResult = DialogResult.OK);
                     manager.startDownload(site.Root + "data.zip", folder + "\\data.zip");
+                    manager.Show();
                     Ui.PumpUntil(() => done().Length == 2, "the same name, answered OK, downloaded again");
                     string renamed = done().Select(d => d.Title.Text).Single(t => t != "data.zip");
                     Assert.Matches("^[0-9]+_data\\.zip$", renamed);

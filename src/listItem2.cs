@@ -214,9 +214,9 @@ namespace 游隼浏览器
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
             object setText2Result = default;
             // Hidden when the title's text, from its offset, runs past the middle where the side
-            // text starts. With Width 280 the title starts at 46, so a title over 94 pixels wide
-            // hides it.
-            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left;
+            // text starts, or the side text runs past the row. With Width 280 the title starts at
+            // 46, so a title over 94 pixels wide, or a side text over 140, hides it.
+            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
             if (width)
             {
                 rightTextEnable = false;
@@ -251,7 +251,7 @@ namespace 游隼浏览器
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
             object resizeAllResult = default;
             // The same check as in setText2, on the title's text rather than its label's width.
-            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left;
+            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
             if (width)
             {
                 rightTextEnable = false;

@@ -21,7 +21,7 @@ namespace 游隼浏览器
 			// Seeds from the system timer so each notice shows a different figure.
 			VBMath.Randomize();
 			// The figure is random and overwrites the designer text. Rnd() is in [0,1), so the
-			// suffix is 0–99; for example, 0.374 gives "0.37秒".
+			// suffix is 00–99; for example, 0.374 gives "0.37秒" and 0.05 gives "0.05秒".
 			DSkinLabel1.Text = "已启用智能云端加速， 此次加载为您节省0." + Conversion.Int(VBMath.Rnd()*100f).ToString("00") + "秒";
 		}
 

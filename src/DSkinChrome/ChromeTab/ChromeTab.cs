@@ -70,7 +70,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
 
         private ChromeTheme _chromeTheme = ChromeTheme.Chrome;
         private DSkin.Common.Collection<ChromeTabItem> _chromeTabItems;
-        private ChromeTabItem _selectedtem = null;//选择选项
+        private ChromeTabItem _selectedItem = null;//选择选项
         private ChromeTabItem _menuSelecteditem = null;//选择右键菜单项
         private jsNativeFunction js = new jsNativeFunction(item =>
         {
@@ -310,7 +310,6 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             get
             {
-                DuiButton buttonBtnAdd;
                 // Created lazily and rebuilt if disposed, so the getter never hands out a disposed
                 // button. The click handler is attached once per button instance.
                 if ((this._btnAdd == null) || this._btnAdd.IsDisposed)
@@ -324,8 +323,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     this._btnAdd.Location = new Point(0, 4);//新标签位置
                     this._btnAdd.MouseClick += new EventHandler<DuiMouseEventArgs>(this.BtnAdd_MouseClick);
                 }
-                buttonBtnAdd = this._btnAdd;
-                return buttonBtnAdd;
+                return this._btnAdd;
             }
         }
         //重复找卡间距类型
@@ -368,13 +366,13 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                             // QQWebbrowser tabs sit edge to edge, while Chrome tabs overlap by 15
                             // px.
                             this.OverlapWidth = 0;
-                            this.ChangedQQWebbrowserThreme();
+                            this.ChangedQQWebbrowserTheme();
                             this.SetPositions();
                             return;
 
                         case ChromeTheme.Chrome:
                             this.OverlapWidth = 15;
-                            this.ChangedChromeThreme();
+                            this.ChangedChromeTheme();
                             this.SetPositions();
                             break;
                     }
@@ -391,7 +389,6 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             IEnumerator enumerator = null;
             ChromeTabItem item;
-            object obj2 = null;
             try
             {
                 // The tab items, not DUIControls, which holds their buttons and the add button.
@@ -399,7 +396,6 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 while (enumerator.MoveNext())
                 {
                     item = (ChromeTabItem) enumerator.Current;
-                    DuiButton local1 = item.Item;
                     Color color;
                     if (item._isSelected)
                     {
@@ -409,7 +405,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         color = Color.Transparent;
                     }
-                    local1.BackColor = color;
+                    item.Item.BackColor = color;
                 }
             }
             finally
@@ -419,10 +415,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     (enumerator as IDisposable).Dispose();
                 }
             }
-            return obj2;
+            return null;
         }
         //改变颜色
-        public void ChangedChromeThreme()
+        public void ChangedChromeTheme()
         {
             int num = this.ChromeTabItems.Count - 1;
             for (int i = 0; i <= num; i++)
@@ -445,7 +441,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             }
 
         }
-        public void ChangedQQWebbrowserThreme()
+        public void ChangedQQWebbrowserTheme()
         {
             int num = this.ChromeTabItems.Count - 1;
             for (int i = 0; i <= num; i++)
@@ -497,8 +493,6 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         }
         private void _chromeTabItemsItemAdded(object sender, CollectionEventArgs<ChromeTabItem> e)
         {
-            CollectionEventArgs<ChromeTabItem> args = e;
-            ChromeTab chrome = this;
             e.Item.Item.MouseEventBubble = false;
             // The collection has already grown, so the new item takes the last index, Count - 1.
             // Layout and the close methods rely on NewTabPageIndex running 0..Count-1 without
@@ -506,7 +500,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             e.Item.NewTabPageIndex = this.ChromeTabItems.Count - 1;
             // For the first tab this looks up index -1, finds nothing, and leaves the tab's Left
             // as it is.
-            ChromeTabItem item = this.FindItemFroNewPageIndex(e.Item.NewTabPageIndex - 1);
+            ChromeTabItem item = this.FindItemForNewPageIndex(e.Item.NewTabPageIndex - 1);
             if (item != null)//加入新标签位置
             {
                 // The new tab starts where the previous one ends, less the overlap, so it grows
@@ -528,7 +522,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             this.SelectedItem.IsSelected = true;
             // Count already includes the new item here. Width 600 with 3 tabs and overlap 15 gives
             // (600 + 30 - 50) / 3 = 193.33, which becomes 193 before clamping.
-            int width = (int) Math.Round((double) Conversion.Fix((double) (((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count))));
+            int width = (int) Conversion.Fix(((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count));
             if (width < 35)
             {
                 width = 35;
@@ -545,20 +539,19 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             // width, so the growth always finishes. From 0 toward 193 the steps are 39, 31, 25,
             // and so on.
             e.Item.Item.DoEffect<DuiButton>(delegate {
-                if (args.Item.Item.Width < width)
+                if (e.Item.Item.Width < width)
                 {
-                    DuiButton local1 = args.Item.Item;
-                    local1.Width += ((width - args.Item.Item.Width) + 5) / 5;
-                    chrome.BtnAdd.Left = args.Item.Item.Left + args.Item.Item.Width;
+                    e.Item.Item.Width += ((width - e.Item.Item.Width) + 5) / 5;
+                    this.BtnAdd.Left = e.Item.Item.Left + e.Item.Item.Width;
                     return true;
                 }
-                chrome.BtnAdd.Left = args.Item.Item.Left + args.Item.Item.Width;
-                args.Item.Item.Width = width;
+                this.BtnAdd.Left = e.Item.Item.Left + e.Item.Item.Width;
+                e.Item.Item.Width = width;
                 // The page and its browser are created only when the growth ends, so the page does
                 // not exist yet when SelectedItem is set above. AddPageControl then shows the
                 // selected item's page, and AddTabItemsEven fires after that.
-                chrome.AddItem(args.Item);
-                chrome.OnAddTabItemsEven(args.Item);
+                this.AddItem(e.Item);
+                this.OnAddTabItemsEven(e.Item);
                 return false;
             });
             入口函数.主程序.主程序_SizeChanged(入口函数.主程序, new EventArgs());
@@ -567,18 +560,16 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         }
         private void _chromeTabItemsItemRemoved(object sender, CollectionEventArgs<ChromeTabItem> e)
         {
-            CollectionEventArgs<ChromeTabItem> args = e;
             入口函数.主程序.主程序_SizeChanged(入口函数.主程序, new EventArgs());
             this.BtnAdd.Visible = false;
             this.BtnAdd.Visible = true;
             e.Item.Item.DoEffect<DuiButton>(delegate {
-                if (args.Item.Item.Width > 2)
+                if (e.Item.Item.Width > 2)
                 {
-                    DuiButton local1 = args.Item.Item;
-                    local1.Width -= 2;
+                    e.Item.Item.Width -= 2;
                     return true;
                 }
-                args.Item.Item.Width = 2;
+                e.Item.Item.Width = 2;
                 return false;
             });
             this.DUIControls.Remove(e.Item.Item);
@@ -590,18 +581,18 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             get
             {
-                return this._selectedtem;
+                return this._selectedItem;
             }
             set
             {
                 // Pages are matched by position: the i-th item in ChromeTabItems drives the i-th
                 // tab page. A page is selected only if it already exists, so an item whose page is
                 // still pending leaves the page selection unchanged.
-                this._selectedtem = value;
+                this._selectedItem = value;
                 int num = this.ChromeTabItems.Count - 1;
                 for (int i = 0; i <= num; i++)
                 {
-                    if (this.ChromeTabItems[i] == this._selectedtem)
+                    if (this.ChromeTabItems[i] == this._selectedItem)
                     {
                         if (this.ChromeTabControl != null)
                         {
@@ -663,10 +654,9 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         /// </summary>
         public ChromeTabItem FindLastItem()
         {
-            ChromeTabItem item2;
             if (this.ChromeTabItems.Count <= 0)
             {
-                item2 = null;
+                return null;
             }
             else
             {
@@ -679,9 +669,8 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                         item = this.ChromeTabItems[i];
                     }
                 }
-                item2 = item;
+                return item;
             }
-            return item2;
         }
         /// <summary>
         /// Works like FindLastItem but skips item1. When item1 is first in the collection, a second
@@ -689,10 +678,9 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         /// </summary>
         public ChromeTabItem FindLastItem(ChromeTabItem item1)
         {
-            ChromeTabItem item3;
             if (this.ChromeTabItems.Count <= 0)
             {
-                item3 = null;
+                return null;
             }
             else
             {
@@ -709,14 +697,13 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                         item = this.ChromeTabItems[i];
                     }
                 }
-                item3 = item;
+                return item;
             }
-            return item3;
         }
         /// <summary>
         /// Linear lookup by NewTabPageIndex; returns null when no item has that index.
         /// </summary>
-        public ChromeTabItem FindItemFroNewPageIndex(int index)
+        public ChromeTabItem FindItemForNewPageIndex(int index)
         {
             int num2 = this.ChromeTabItems.Count - 1;
             for (int i = 0; i <= num2; i++)
@@ -741,9 +728,9 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 if (item != this.ChromeTabItems[i])
                 {
-                    Rectangle clientRectangle = this.ChromeTabItems[i].Item.Bounds;
-                    clientRectangle.Intersect(rectangle);
-                    if ((((double) clientRectangle.Width) * clientRectangle.Height) >= (((((double) rectangle.Width) * 3) / ((double) 5)) * rectangle.Height))
+                    Rectangle overlap = this.ChromeTabItems[i].Item.Bounds;
+                    overlap.Intersect(rectangle);
+                    if ((((double) overlap.Width) * overlap.Height) >= ((((double) rectangle.Width) * 3 / 5) * rectangle.Height))
                     {
                         return this.ChromeTabItems[i];
                     }
@@ -807,9 +794,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 if (this.ChromeTabItems[i].NewTabPageIndex > item.NewTabPageIndex)
                 {
-                    ChromeTabItem local1 = this.ChromeTabItems[i];
-                    int num3 = local1.NewTabPageIndex - 1;
-                    local1.NewTabPageIndex = num3;
+                    this.ChromeTabItems[i].NewTabPageIndex--;
                 }
                 this.ChromeTabItems[i].ChangedMove = true;
             }
@@ -850,7 +835,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     // This is the same width formula as SetPositions, but adding 0.5 before
                     // truncating rounds to the nearest pixel, so 198.75 gives 199 here instead of
                     // 198.
-                    int width = (int) Math.Round((double) Conversion.Fix((double) ((((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count)) + 0.5)));
+                    int width = (int) Conversion.Fix((((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count)) + 0.5);
                     if (width < 35)
                     {
                         width = 35;
@@ -859,21 +844,21 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         width = this.TabItemWidth;
                     }
-                    int num2 = 0;
+                    int tabsWidth = 0;
                     int num3 = this.ChromeTabItems.Count - 1;
                     for (int i = 0; i <= num3; i++)
                     {
                         ChromeTabItems[i].Item.Height = this.ChromeTheme == ChromeTheme.Chrome ? 26 : 35;
                         this.ChromeTabItems[i].Item.Width = width;
                         this.ChromeTabItems[i].Item.Location = new Point(((width * this.ChromeTabItems[i].NewTabPageIndex) - (this.ChromeTabItems[i].NewTabPageIndex * this.OverlapWidth)), 0);
-                        num2 += width - this.OverlapWidth;
+                        tabsWidth += width - this.OverlapWidth;
                     }
                     if (this.SelectedItem != null)
                     {
                         this.SelectedItem.Item.BringToFront();
                     }
 
-                    this.BtnAdd.Left = num2 + (this.ChromeTheme == ChromeTheme.Chrome ? 10 : -1);
+                    this.BtnAdd.Left = tabsWidth + (this.ChromeTheme == ChromeTheme.Chrome ? 10 : -1);
                 }
                 else
                 {
@@ -898,7 +883,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     // tabs leaves 50 px for the add button. For example, Width 800 with 4 tabs and
                     // overlap 15 gives (800 + 45 - 50) / 4 = 198.75, which truncates to 198 and is
                     // then clamped to 35..TabItemWidth.
-                    int width = (int) Math.Round((double) Conversion.Fix((double) (((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count))));
+                    int width = (int) Conversion.Fix(((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count));
                     if (width < 35)
                     {
                         width = 35;
@@ -907,7 +892,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     {
                         width = this.TabItemWidth;
                     }
-                    int newPageindex = 0;
+                    int tabsWidth = 0;
                     int num3 = this.ChromeTabItems.Count - 1;
                     for (int i = 0; i <= num3; i++)
                     {
@@ -918,7 +903,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                         // index 2 sits at x = 366. The position follows NewTabPageIndex, not the
                         // collection order.
                         this.ChromeTabItems[i].Item.Location = new Point(((width * this.ChromeTabItems[i].NewTabPageIndex) - (this.ChromeTabItems[i].NewTabPageIndex * this.OverlapWidth)), 0);
-                        newPageindex += width - this.OverlapWidth;
+                        tabsWidth += width - this.OverlapWidth;
                         // Every tab has been placed at this point, so its pending-move flag is
                         // cleared.
                         this.ChromeTabItems[i].ChangedMove = false;
@@ -929,10 +914,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                         // neighbours.
                         this.SelectedItem.Item.BringToFront();
                     }
-                    // Despite its name, newPageindex is a pixel sum, n * (width - overlap). Four
-                    // tabs of 198 give 732, so the add button goes to 742 in the Chrome theme and
+                    // tabsWidth is a pixel sum, n * (width - overlap). Four tabs of 198 give
+                    // 732, so the add button goes to 742 in the Chrome theme and
                     // 731 in any other.
-                    this.BtnAdd.Left = newPageindex + ((this.ChromeTheme == ChromeTheme.Chrome) ? 10 : -1);
+                    this.BtnAdd.Left = tabsWidth + ((this.ChromeTheme == ChromeTheme.Chrome) ? 10 : -1);
                 }
                 else
                 {
@@ -962,7 +947,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         /// </summary>
         public void SetPosition2()
         {
-            int width =(int)Math.Round((double)Conversion.Fix((double)(((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double)this.ChromeTabItems.Count))));
+            int width =(int) Conversion.Fix(((this.Width + ((this.ChromeTabItems.Count - 1) * this.OverlapWidth)) - 50) / ((double) this.ChromeTabItems.Count));
             if (width < 35)
             {
                 width = 35;
@@ -971,7 +956,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 width = this.TabItemWidth;
             }
-            int newPageindex = 0;
+            int tabsWidth = 0;
             int num3 = this.ChromeTabItems.Count - 1;
             for (int i = 0; i <= num3; i++)
             {
@@ -980,7 +965,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 // Name holds the overlap-aware x as text, NewTabPageIndex * (width - overlap),
                 // while Left below is set from the collection position as i * (width - overlap).
                 c.Name=((width * ChromeTabItems[i].NewTabPageIndex)-(ChromeTabItems[i].NewTabPageIndex*OverlapWidth)).ToString();
-                newPageindex += width - this.OverlapWidth;
+                tabsWidth += width - this.OverlapWidth;
                 if (i==ChromeTabItems.Count-1)
                 {
                    c.DoEffect(c.Width, width, 100, "Width", p => { });
@@ -996,7 +981,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 this.SelectedItem.Item.BringToFront();
             }
-            this.BtnAdd.Left = newPageindex + ((this.ChromeTheme == ChromeTheme.Chrome) ? 10 : -1);
+            this.BtnAdd.Left = tabsWidth + ((this.ChromeTheme == ChromeTheme.Chrome) ? 10 : -1);
         }
         public void SetPosition3()
         {
@@ -1037,7 +1022,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             if (item != null)
             {
-                int nova = item.NewTabPageIndex;
+                int keptIndex = item.NewTabPageIndex;
                 for (int i = 0; i < this.ChromeTabItems.Count; i++)
                 {
                     if (this.ChromeTabItems[i].NewTabPageIndex < item.NewTabPageIndex)
@@ -1063,11 +1048,9 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 int num2 = this.ChromeTabItems.Count - 1;
                 for (int j = 0; j <= num2; j++)
                 {
-                    ChromeTabItem item2 = this.ChromeTabItems[j];
                     // Renumbers so the kept tab becomes 0: with tabs 0..5 and item 3, the
                     // remaining 3, 4 and 5 become 0, 1 and 2.
-                    int num3 = item2.NewTabPageIndex - nova;
-                    item2.NewTabPageIndex = num3;
+                    this.ChromeTabItems[j].NewTabPageIndex -= keptIndex;
                 }
                 // The selection moves to the rightmost tab only when the selected item is not the
                 // argument.
@@ -1171,9 +1154,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 {
                     if (this.ChromeTabItems[j].NewTabPageIndex > newTabPageIndex)
                     {
-                        ChromeTabItem item2 = this.ChromeTabItems[j];
-                        int num4 = item2.NewTabPageIndex - 1;
-                        item2.NewTabPageIndex = num4;
+                        this.ChromeTabItems[j].NewTabPageIndex--;
                     }
                 }
                 if (this.SelectedItem != item)
@@ -1256,9 +1237,8 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     // BrowserBtnStyleChangedEven.
                     selectedTab.TabItem.TabItemType = TabItemType.Html;
                     selectedTab.Controls.Clear();
-                    DSkinPanel panel1 = new DSkinPanel();
-                    panel1.Dock = DockStyle.Fill;
-                    DSkinPanel panel = panel1;
+                    DSkinPanel panel = new DSkinPanel();
+                    panel.Dock = DockStyle.Fill;
                     panel.Controls.Add(selectedTab.WebBrowser);
                     selectedTab.WebBrowser.ScriptErrorsSuppressed = true;
                     selectedTab.WebBrowser.Navigate(url);
@@ -1284,9 +1264,8 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                 {
                     selectedTab.TabItem.TabItemType = TabItemType.Html;
                     selectedTab.Controls.Clear();
-                    DSkinPanel panel1 = new DSkinPanel();
-                    panel1.Dock = DockStyle.Fill;
-                    DSkinPanel panel = panel1;
+                    DSkinPanel panel = new DSkinPanel();
+                    panel.Dock = DockStyle.Fill;
                     panel.Controls.Add(selectedTab.WebBrowser);
                     selectedTab.WebBrowser.ScriptErrorsSuppressed = true;
                     selectedTab.WebBrowser.Navigate(this.HomeUrl);
@@ -1412,7 +1391,6 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             IEnumerator enumerator = null;
             ChromeTabItem item;
-            object obj2 = null;
             try
             {
                 enumerator = this.ChromeTabItems.GetEnumerator();
@@ -1433,7 +1411,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
                     (enumerator as IDisposable).Dispose();
                 }
             }
-            return obj2;
+            return null;
         }
         [Category("选项卡选中改变事件"), Description("选项卡选中下标改变时触发")]
         public event TabItemEvenHandle ItemTabIndexChangedEven
@@ -1683,11 +1661,10 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             Image image;
             Uri uri = new Uri(u);
-            string str2 = "http://" + uri.Host + "/favicon.ico";
-            WebRequest request1 = WebRequest.Create(str2);
+            WebRequest request = WebRequest.Create("http://" + uri.Host + "/favicon.ico");
             try
             {
-                Stream responseStream = request1.GetResponse().GetResponseStream();
+                Stream responseStream = request.GetResponse().GetResponseStream();
                 // GDI+ needs the stream behind an image to stay open for the image's lifetime.
                 image = Image.FromStream(responseStream);
             }

@@ -36,7 +36,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
 
         private string _url = "http://www.baidu.com"; //标签的浏览器地址
         private bool _isLoading = false; //标签是否在加载
-        private int _nowTabPagIndex = -1;     //标签独立索引
+        private int _newTabPageIndex = -1;     //标签独立索引
 
         public Color bColor = Color.White;  //标签背景色
         public bool _isSelected = false;   //标签是否处于被选中状态
@@ -156,15 +156,7 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             {
                 // Null when the button is not hosted in a ChromeTab. Most members check this
                 // before touching the strip.
-                ChromeTab host = this.Item.HostControl as ChromeTab;
-                if (host != null)
-                {
-                    return host;
-                }
-                else
-                {
-                    return null;
-                }
+                return this.Item.HostControl as ChromeTab;
             }
         }
 
@@ -203,11 +195,11 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
         {
             get
             {
-                return _nowTabPagIndex;
+                return _newTabPageIndex;
             }
             set
             {
-                _nowTabPagIndex = value;
+                _newTabPageIndex = value;
             }
         }
 

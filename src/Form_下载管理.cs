@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using DSkin;
 using DSkin.Controls;
 using DSkin.Forms;
-using DSkin.DirectUI;
 using DSkin.Core.Win32;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
@@ -57,7 +56,6 @@ namespace 游隼浏览器
 		/// </summary>
 		public object startDownload(string url, string localPath)
 		{
-			object functionReturnValue = default;
 			DownloadingCount += 1;
 			var TempItem = new 下载中item();
 			TempItem.Text.Text = Conversions.ToString(getFileName(localPath));
@@ -76,7 +74,7 @@ namespace 游隼浏览器
 				if (My.MyProject.Forms.Form_询问框.ShowDialog() != DialogResult.OK)
 				{
 					DownloadingCount -= 1;
-					return functionReturnValue;
+					return null;
 				}
 			}
 
@@ -194,14 +192,13 @@ namespace 游隼浏览器
 			TempItem.Width = DSkinListBox1.Width;
 			DSkinListBox1.Items.Add(TempItem);
 			公共变量.isDownloading = 1;
-			var s = default(WebClient);
-			s = new WebClient();
+			var client = new WebClient();
 			// A null proxy makes the client connect directly, ignoring the system proxy settings.
-			s.Proxy = null;
+			client.Proxy = null;
 			// WebClient raises its progress and completion events through the context captured at
 			// DownloadFileAsync, so when this is called from the UI thread these handlers can
 			// touch controls directly.
-			s.DownloadProgressChanged += delegate (object sender, System.Net.DownloadProgressChangedEventArgs e)
+			client.DownloadProgressChanged += delegate (object sender, System.Net.DownloadProgressChangedEventArgs e)
 			{
 				TempItem.DuiProgressBar1.Value = e.ProgressPercentage;
 				// The percent sign comes first, e.g. "%42".
@@ -210,7 +207,7 @@ namespace 游隼浏览器
 				TempItem.sizeLabel.Text = Conversions.ToString(e.BytesReceived);
 			};
 			
-			s.DownloadFileCompleted += delegate (object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+			client.DownloadFileCompleted += delegate (object sender, System.ComponentModel.AsyncCompletedEventArgs e)
 			{
 				// Single quotes in the path are doubled so a name such as it's.zip stays inside
 				// the SQL string literal. The final path held in Tag is what later listings read
@@ -226,70 +223,63 @@ namespace 游隼浏览器
 				// Still downloading while another download runs.
 				公共变量.isDownloading = DownloadingCount > 0 ? 1 : 0;
 			};
-			s.DownloadFileAsync(new Uri(url), localPath);
-			return functionReturnValue;
+			client.DownloadFileAsync(new Uri(url), localPath);
+			return null;
 		}
 
 		public object getFileSize(string localPath)
 		{
-			object functionReturnValue = default;
+			object size = default;
 			try
 			{
 				var info = new System.IO.FileInfo(localPath);
 				// Sizes use decimal megabytes, e.g. 2,500,000 bytes gives "2.5MB"; a missing file
 				// gives "0.0MB".
-				double tempreturns = Convert.ToDouble(info.Length / 1000000.0d);
-				functionReturnValue = tempreturns.ToString("0.0") + "MB";
+				size = (info.Length / 1000000.0d).ToString("0.0") + "MB";
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
-				functionReturnValue = "0.0MB";
+				size = "0.0MB";
 				ProjectData.ClearProjectError();
 			}
 
-			return functionReturnValue;
+			return size;
 		}
 
 		public object getFileName(string localPath)
 		{
-			object functionReturnValue = default;
 			// Only backslashes split the path; a path without one comes back whole. E.g.
 			// "C:\d\a.zip" gives "a.zip".
-			functionReturnValue = localPath.Split('\\')[Information.UBound(localPath.Split('\\'), 1)];
-			return functionReturnValue;
+			return localPath.Split('\\')[Information.UBound(localPath.Split('\\'), 1)];
 		}
 
 		public Image getFileImage(string localPath)
 		{
-			Image functionReturnValue = default;
+			Image image = default;
 			try
 			{
 				// ExtractAssociatedIcon throws when the file is gone, which yields null and leads
 				// to the extension-based icon.
 				using (var icon = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
-					functionReturnValue = icon.ToBitmap();
+					image = icon.ToBitmap();
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
-				functionReturnValue = null;
+				image = null;
 				ProjectData.ClearProjectError();
 			}
 
-			return functionReturnValue;
+			return image;
 		}
 
 		public string getFileDirectory(string localPath)
 		{
-			string functionReturnValue = default;
 			string filename = Conversions.ToString(getFileName(localPath));
 			// Removes the trailing file name and keeps the backslash, e.g. "C:\d\a.zip" gives
 			// "C:\d\", so a new name can be appended directly.
-			functionReturnValue = localPath.Substring(0, localPath.Length - filename.Length);
-			return functionReturnValue;
+			return localPath.Substring(0, localPath.Length - filename.Length);
 		}
 
 		private void DSkinButton2_Click(object sender, EventArgs e)
@@ -350,10 +340,10 @@ namespace 游隼浏览器
 						// Only finished entries (下载item) are removed; in-progress 下载中item rows
 						// stay in the list.
 						// A copy is walked, as rows are removed on the way.
-						var withBlock = new System.Collections.ArrayList(DSkinListBox1.Items).GetEnumerator();
-						while (withBlock.MoveNext())
+						var rows = new System.Collections.ArrayList(DSkinListBox1.Items).GetEnumerator();
+						while (rows.MoveNext())
 						{
-							var TempItem = (DuiBaseControl)withBlock.Current;
+							var TempItem = (DuiBaseControl)rows.Current;
 							if (TempItem is 下载item)
 							{
 								DSkinListBox1.Items.Remove(TempItem);
@@ -368,25 +358,25 @@ namespace 游隼浏览器
 				{
 					var TempItem = new 下载item();
 					TempItem.Width = DSkinListBox1.Width;
-					var tt = reader["fullpath"].ToString();
+					var fullpath = reader["fullpath"].ToString();
 					try
 					{
-						TempItem.Title.Text = Conversions.ToString(getFileName(tt));
+						TempItem.Title.Text = Conversions.ToString(getFileName(fullpath));
 
 						// InStr returns 0 when the filter text is absent; compare mode 0 is
 						// binary, so the match is case-sensitive. Rejected items are disposed
 						// before moving to the next row.
-						if (Strings.InStr(Conversions.ToString(getFileName(tt)), text, 0) == 0)
+						if (Strings.InStr(Conversions.ToString(getFileName(fullpath)), text, 0) == 0)
 						{
 							TempItem.Dispose();
 							continue;
 						}
 
-						TempItem.Miaoshu.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(getFileSize(tt), "   -   "), reader["status"].ToString()));
-						Image img = getFileImage(tt);
+						TempItem.Miaoshu.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(getFileSize(fullpath), "   -   "), reader["status"].ToString()));
+						Image img = getFileImage(fullpath);
 						if (img is null)
 						{
-							string type = Strings.Split(tt, ".", -1, 0)[Information.UBound(Strings.Split(tt, ".", -1, 0), 1)];
+							string type = Strings.Split(fullpath, ".", -1, 0)[Information.UBound(Strings.Split(fullpath, ".", -1, 0), 1)];
 							switch (type ?? "")
 							{
 								case "zip":
@@ -464,14 +454,13 @@ namespace 游隼浏览器
 						}
 
 						TempItem.Icon.Image = img;
-						TempItem.Tag = tt;
+						TempItem.Tag = fullpath;
 						TempItem.sqlid = reader["id"].ToString();
 					}
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						var ex2 = ex;
-						ProjectData.ClearProjectError();
+								ProjectData.ClearProjectError();
 					}
 
 					// Not waited for: a write on the UI thread (a download ending) waits for this
@@ -526,15 +515,15 @@ namespace 游隼浏览器
             {
                 var TempItem = new 下载item();
                 TempItem.Width = DSkinListBox1.Width;
-                string tt = reader["fullpath"].ToString();
+                string fullpath = reader["fullpath"].ToString();
                 try
                 {
-                    TempItem.Title.Text = Conversions.ToString(getFileName(tt));
-                    TempItem.Miaoshu.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(getFileSize(tt), "   -   "), reader["status"].ToString()));
-                    Image img = getFileImage(tt);
+                    TempItem.Title.Text = Conversions.ToString(getFileName(fullpath));
+                    TempItem.Miaoshu.Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(getFileSize(fullpath), "   -   "), reader["status"].ToString()));
+                    Image img = getFileImage(fullpath);
                     if (img is null)
                     {
-                        string type = Strings.Split(tt, ".", -1, 0)[Information.UBound(Strings.Split(tt, ".", -1, 0), 1)];
+                        string type = Strings.Split(fullpath, ".", -1, 0)[Information.UBound(Strings.Split(fullpath, ".", -1, 0), 1)];
                         switch (type ?? "")
                         {
                             case "zip":
@@ -612,13 +601,12 @@ namespace 游隼浏览器
                     }
 
                     TempItem.Icon.Image = img;
-                    TempItem.Tag = tt;
+                    TempItem.Tag = fullpath;
                     TempItem.sqlid = reader["id"].ToString();
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
 

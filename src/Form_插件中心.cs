@@ -46,8 +46,7 @@ namespace 游隼浏览器
             // thread.
             if (capturePictures.ShowDialog() == DialogResult.OK)
             {
-                System.Drawing.Image img = capturePictures.Image;
-                Clipboard.SetImage(img);
+                Clipboard.SetImage(capturePictures.Image);
             }
         }
 
@@ -62,14 +61,14 @@ namespace 游隼浏览器
             mh.Enabled = false;
             Hide();
 
-            SaveFileDialog path = new SaveFileDialog();
-            path.Title = "选择图片保存位置";
-            path.Filter = "图片文件(*.jpg)|*.jpg";
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Title = "选择图片保存位置";
+            dialog.Filter = "图片文件(*.jpg)|*.jpg";
             // Nothing is saved if the user cancels.
-            if (path.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 Microsoft.VisualBasic.VBMath.Randomize();
-                入口函数.主程序.getWebImage().Save(path.FileName);
+                入口函数.主程序.getWebImage().Save(dialog.FileName);
             }
         }
     }

@@ -64,12 +64,10 @@ namespace 游隼浏览器
 
         public object getFileSize(string localPath)
         {
-            FileInfo fil = new FileInfo(localPath);
+            FileInfo info = new FileInfo(localPath);
             // Uses decimal megabytes, so 2,500,000 bytes gives "2.5MB". FileInfo.Length throws if
             // the file no longer exists.
-            double size = Convert.ToDouble(fil.Length / 1000000d);
-            var fileSize2 = size.ToString("0.0") + "MB";
-            return fileSize2;
+            return (info.Length / 1000000d).ToString("0.0") + "MB";
         }
         public object getFileName(string localPath)
         {
@@ -143,15 +141,8 @@ namespace 游隼浏览器
         {
             try
             {
-                // Tag holds the file path. The late-bound call opens it with its associated
-                // program, and the copy-back writes the argument back into Tag.
-                bool[] argCopyBack = null;
-                object[] arg = new[] { Tag };
-                argCopyBack = new[] { true };
-                NewLateBinding.LateCall(null, typeof(System.Diagnostics.Process), "Start", arg, null, null, argCopyBack, true);
-                if (!argCopyBack[0])
-                    return;
-                Tag = RuntimeHelpers.GetObjectValue(RuntimeHelpers.GetObjectValue(arg[0]));
+                // Tag holds the file path; it opens with its associated program.
+                System.Diagnostics.Process.Start((string)Tag);
             }
             catch (Exception ex)
             {

@@ -46,7 +46,7 @@ namespace 游隼浏览器
             this.SizeChanged += new EventHandler(this.下载中item_Resize);
             // The timer goes into components, so disposing the row stops it.
             Timer timer = new Timer(this.components = new Container()) {
-                Interval = 0x3e8
+                Interval = 1000
             };
             timer.Tick += new EventHandler(this.speedTimer_Tick);
             timer.Enabled = true;
@@ -81,71 +81,71 @@ namespace 游隼浏览器
             this.sizeLabel = new DuiLabel();
             base.SuspendLayout();
             this.Icon.AutoSize = false;
-            this.Icon.BackColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
-            this.Icon.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Icon.BackColor = Color.FromArgb(224, 224, 224);
+            this.Icon.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.Icon.Images = new Image[1];
             this.Icon.Location = new Point(4, 4);
             this.Icon.Name = "Icon";
-            this.Icon.Size = new Size(0x2d, 0x2d);
+            this.Icon.Size = new Size(45, 45);
             this.Icon.SizeMode = PictureBoxSizeMode.StretchImage;
             this.Text.AutoSize = true;
             this.Text.DesignModeCanResize = false;
-            this.Text.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
-            this.Text.Location = new Point(0x34, 5);
+            this.Text.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+            this.Text.Location = new Point(52, 5);
             this.Text.Name = "Text";
-            this.Text.Size = new Size(0x4a, 0x12);
+            this.Text.Size = new Size(74, 18);
             this.Text.Text = "Dui设计模式";
             this.Desc.AutoSize = true;
             this.Desc.DesignModeCanResize = false;
-            this.Desc.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
-            this.Desc.Location = new Point(0x17a, 0x21);
+            this.Desc.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+            this.Desc.Location = new Point(378, 33);
             this.Desc.Name = "Desc";
-            this.Desc.Size = new Size(0x4a, 0x12);
+            this.Desc.Size = new Size(74, 18);
             this.Desc.Text = "Dui设计模式";
             this.CloseBtn.AdaptImage = true;
             this.CloseBtn.BaseColor = Color.Transparent;
-            this.CloseBtn.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
+            this.CloseBtn.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
             this.CloseBtn.HoverColor = Color.Empty;
             this.CloseBtn.Image = (Image) manager.GetObject("CloseBtn.Image");
             this.CloseBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.CloseBtn.IsPureColor = true;
-            this.CloseBtn.Location = new Point(0x1d0, 0x11);
+            this.CloseBtn.Location = new Point(464, 17);
             this.CloseBtn.Name = "CloseBtn";
             this.CloseBtn.PressColor = Color.Empty;
             this.CloseBtn.Radius = 0;
             this.CloseBtn.ShowButtonBorder = false;
-            this.CloseBtn.Size = new Size(20, 0x16);
+            this.CloseBtn.Size = new Size(20, 22);
             this.CloseBtn.TextAlign = ContentAlignment.MiddleCenter;
             this.CloseBtn.TextInnerPadding = new Padding(15, 0, 0, 0);
             this.DuiProgressBar1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.DuiProgressBar1.BackColor = Color.FromArgb(220, 220, 220, 220);
             this.DuiProgressBar1.BackgroundRender.BorderColor = Color.FromArgb(220, 220, 220, 220);
             this.DuiProgressBar1.BackgroundRender.RenderBorders = true;
-            this.DuiProgressBar1.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.DuiProgressBar1.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.DuiProgressBar1.ForeColors = new Color[] { Color.LimeGreen };
             this.DuiProgressBar1.ForeColorsAngle = 90f;
-            this.DuiProgressBar1.Location = new Point(0x36, 0x18);
+            this.DuiProgressBar1.Location = new Point(54, 24);
             this.DuiProgressBar1.Name = "DuiProgressBar1";
-            this.DuiProgressBar1.Size = new Size(0x18c, 6);
+            this.DuiProgressBar1.Size = new Size(396, 6);
             this.DuiProgressBar1.Text = "Dui设计模式";
             this.speedLabel.AutoSize = true;
             this.speedLabel.DesignModeCanResize = false;
-            this.speedLabel.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
-            this.speedLabel.Location = new Point(0x35, 0x20);
+            this.speedLabel.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+            this.speedLabel.Location = new Point(53, 32);
             this.speedLabel.Name = "speedLabel";
-            this.speedLabel.Size = new Size(0x4a, 0x12);
+            this.speedLabel.Size = new Size(74, 18);
             this.speedLabel.Text = "Dui设计模式";
             this.sizeLabel.AutoSize = true;
             this.sizeLabel.DesignModeCanResize = false;
-            this.sizeLabel.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
-            this.sizeLabel.Location = new Point(0x88, 0x20);
+            this.sizeLabel.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+            this.sizeLabel.Location = new Point(136, 32);
             this.sizeLabel.Name = "sizeLabel";
-            this.sizeLabel.Size = new Size(0x4a, 0x12);
+            this.sizeLabel.Size = new Size(74, 18);
             this.sizeLabel.Text = "Dui设计模式";
             this.sizeLabel.Visible = false;
-            this.Borders.BottomColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
+            this.Borders.BottomColor = Color.FromArgb(224, 224, 224);
             this.Controls.AddRange(new DuiBaseControl[] { this.Icon, this.Text, this.Desc, this.CloseBtn, this.DuiProgressBar1, this.speedLabel, this.sizeLabel });
-            base.Size = new Size(0x1ec, 0x35);
+            base.Size = new Size(492, 53);
             base.ResumeLayout();
         }
 
@@ -263,7 +263,7 @@ namespace 游隼浏览器
         {
             this.resizeAll();
             this.SizeChanged += new EventHandler(this.listItem1_SizeChanged);
-            this.CloseBtn.NormalImage = ImageTool.ImageTool.颜色叠加(this.CloseBtn.Image, Color.Gray, 0xff);
+            this.CloseBtn.NormalImage = ImageTool.ImageTool.颜色叠加(this.CloseBtn.Image, Color.Gray, 255);
             this.CloseBtn.Image = null;
         }
 
@@ -320,7 +320,7 @@ namespace 游隼浏览器
 
         private void 浏览器列表项下载_MouseUp(object sender, DuiMouseEventArgs e)
         {
-            this.BackColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
+            this.BackColor = Color.FromArgb(224, 224, 224);
         }
 
         private void CloseBtn_MouseClick(object sender, DuiMouseEventArgs e)

@@ -79,18 +79,18 @@ namespace 游隼浏览器
 			{
 				refreshing = 1;
 
-				Array myIE = XML.readXML("favorite.xml");
+				Array favorites = XML.readXML("favorite.xml");
 				Invoke(new g(() => { this.Controls.Remove(menuButton); }));
 				Invoke(new g(() => { this.DUIControls.Clear(); }));
 				Invoke(new g(() => { this.ListMenu.Items.Clear(); }));
 				totalWidth = 0;
-				if (Information.IsNothing(myIE))
+				if (Information.IsNothing(favorites))
 				{
 					Invoke(new g(() => this.DUIControls.Clear()));
 					refreshing = 0;
 					return;
 				}
-				else if (myIE.Length < 1)
+				else if (favorites.Length < 1)
 				{
 					refreshing = 0;
 					return;
@@ -98,12 +98,12 @@ namespace 游隼浏览器
 				else
 				{
 					string favarName = null;
-					for (var i = 0; i <= myIE.Length - 1; i++)
+					for (var i = 0; i <= favorites.Length - 1; i++)
 					{
 						// Each stored entry is split on "[]" into the URL at index 0 and the name
 						// at index 1.
-						string name = Strings.Split(Conversions.ToString(myIE.GetValue(i)), "[]")[1];
-						string url = Strings.Split(Conversions.ToString(myIE.GetValue(i)), "[]")[0];
+						string name = Strings.Split(Conversions.ToString(favorites.GetValue(i)), "[]")[1];
+						string url = Strings.Split(Conversions.ToString(favorites.GetValue(i)), "[]")[0];
 
 						Image img = mod_WebPic.getCacheImage(url, 1);
 
@@ -252,12 +252,12 @@ namespace 游隼浏览器
 			Timer1.Enabled = false;
 		}
 
-		private void 粘贴并跳转ToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void 加入书签ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			入口函数.主程序.ChromeTab.SelectedItem.网址框.BtnFavor_MouseClick(this, null);
 		}
 
-		private void 剪切ToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void 管理收藏夹ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			if (入口函数.主程序.form_收藏管理.Visible == false)
 			{

@@ -46,9 +46,9 @@ namespace 游隼浏览器
 		private System.Windows.Forms.ToolStripMenuItem _打开ToolStripMenuItem;
 		private DSkinButton _menuButton;
 		private DSkinContextMenuStrip _菜单;
-		private System.Windows.Forms.ToolStripMenuItem _粘贴并跳转ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem _加入书签ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator _ToolStripSeparator1;
-		private System.Windows.Forms.ToolStripMenuItem _剪切ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem _管理收藏夹ToolStripMenuItem;
 		private System.Windows.Forms.Timer _Timer1;
 		// NOTE: The following procedure is required by the Windows Form Designer
 		// It can be modified using the Windows Form Designer.  
@@ -65,9 +65,9 @@ namespace 游隼浏览器
 			this.打开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuButton = new DSkinButton();
 			this.菜单 = new DSkinContextMenuStrip();
-			this.粘贴并跳转ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.加入书签ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.剪切ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.管理收藏夹ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.Timer1 = new System.Windows.Forms.Timer(this.components);
 			this.操作.SuspendLayout();
 			this.菜单.SuspendLayout();
@@ -199,9 +199,9 @@ namespace 游隼浏览器
 			this.菜单.ItemRadius = 4;
 			this.菜单.ItemRadiusStyle = RoundStyle.All;
 			this.菜单.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.粘贴并跳转ToolStripMenuItem,
+				this.加入书签ToolStripMenuItem,
 				this.ToolStripSeparator1,
-				this.剪切ToolStripMenuItem
+				this.管理收藏夹ToolStripMenuItem
 			});
 			this.菜单.ItemSplitter = System.Drawing.Color.FromArgb(60, 148, 212);
 			this.菜单.Name = "网址框菜单";
@@ -213,22 +213,22 @@ namespace 游隼浏览器
 			this.菜单.TitleRadius = 4;
 			this.菜单.TitleRadiusStyle = RoundStyle.All;
 			//
-			//粘贴并跳转ToolStripMenuItem
+			//加入书签ToolStripMenuItem
 			//
-			this.粘贴并跳转ToolStripMenuItem.Name = "粘贴并跳转ToolStripMenuItem";
-			this.粘贴并跳转ToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
-			this.粘贴并跳转ToolStripMenuItem.Text = "当页加入书签(D)";
+			this.加入书签ToolStripMenuItem.Name = "加入书签ToolStripMenuItem";
+			this.加入书签ToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+			this.加入书签ToolStripMenuItem.Text = "当页加入书签(D)";
 			//
 			//ToolStripSeparator1
 			//
 			this.ToolStripSeparator1.Name = "ToolStripSeparator1";
 			this.ToolStripSeparator1.Size = new System.Drawing.Size(162, 6);
 			//
-			//剪切ToolStripMenuItem
+			//管理收藏夹ToolStripMenuItem
 			//
-			this.剪切ToolStripMenuItem.Name = "剪切ToolStripMenuItem";
-			this.剪切ToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
-			this.剪切ToolStripMenuItem.Text = "管理收藏夹(M)";
+			this.管理收藏夹ToolStripMenuItem.Name = "管理收藏夹ToolStripMenuItem";
+			this.管理收藏夹ToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+			this.管理收藏夹ToolStripMenuItem.Text = "管理收藏夹(M)";
 			//
 			//Timer1
 			//
@@ -296,17 +296,17 @@ namespace 游隼浏览器
 			set { _菜单 = value; }
 		}
 
-		internal virtual System.Windows.Forms.ToolStripMenuItem 粘贴并跳转ToolStripMenuItem {
-			get { return _粘贴并跳转ToolStripMenuItem; }
+		internal virtual System.Windows.Forms.ToolStripMenuItem 加入书签ToolStripMenuItem {
+			get { return _加入书签ToolStripMenuItem; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler handler = this.粘贴并跳转ToolStripMenuItem_Click;
-				if (!ReferenceEquals(_粘贴并跳转ToolStripMenuItem, null)) {
-					_粘贴并跳转ToolStripMenuItem.Click -= handler;
+				EventHandler handler = this.加入书签ToolStripMenuItem_Click;
+				if (!ReferenceEquals(_加入书签ToolStripMenuItem, null)) {
+					_加入书签ToolStripMenuItem.Click -= handler;
 				}
-				_粘贴并跳转ToolStripMenuItem = value;
-				if (!ReferenceEquals(_粘贴并跳转ToolStripMenuItem, null)) {
-					_粘贴并跳转ToolStripMenuItem.Click += handler;
+				_加入书签ToolStripMenuItem = value;
+				if (!ReferenceEquals(_加入书签ToolStripMenuItem, null)) {
+					_加入书签ToolStripMenuItem.Click += handler;
 				}
 			}
 		}
@@ -317,17 +317,17 @@ namespace 游隼浏览器
 			set { _ToolStripSeparator1 = value; }
 		}
 
-		internal virtual System.Windows.Forms.ToolStripMenuItem 剪切ToolStripMenuItem {
-			get { return _剪切ToolStripMenuItem; }
+		internal virtual System.Windows.Forms.ToolStripMenuItem 管理收藏夹ToolStripMenuItem {
+			get { return _管理收藏夹ToolStripMenuItem; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler handler = this.剪切ToolStripMenuItem_Click;
-				if (!ReferenceEquals(_剪切ToolStripMenuItem, null)) {
-					_剪切ToolStripMenuItem.Click -= handler;
+				EventHandler handler = this.管理收藏夹ToolStripMenuItem_Click;
+				if (!ReferenceEquals(_管理收藏夹ToolStripMenuItem, null)) {
+					_管理收藏夹ToolStripMenuItem.Click -= handler;
 				}
-				_剪切ToolStripMenuItem = value;
-				if (!ReferenceEquals(_剪切ToolStripMenuItem, null)) {
-					_剪切ToolStripMenuItem.Click += handler;
+				_管理收藏夹ToolStripMenuItem = value;
+				if (!ReferenceEquals(_管理收藏夹ToolStripMenuItem, null)) {
+					_管理收藏夹ToolStripMenuItem.Click += handler;
 				}
 			}
 		}

@@ -24,20 +24,15 @@ namespace 游隼浏览器
             listItem2 goodsitem = new listItem2();
             // Each entry takes the popup's width at the moment it is added.
             goodsitem.Width = Width;
-            var listviewitem = default(listItem2);
-            {
-                var withBlock = goodsitem;
-                withBlock.str = str;
-                withBlock.setText(title);
-                withBlock.MouseClick += event1;
-                DSkinListBox3.Items.Add(withBlock);
-                DSkinListBox3.LayoutContent();
-                // Items[0] always exists because an entry was just added; e.g. 5 entries of 30 px
-                // give 5*30+22 = 172. checked throws on overflow instead of wrapping.
-                Height = checked(DSkinListBox3.Items.Count * DSkinListBox3.Items[0].Height + 22);
-                listviewitem = withBlock;
-                return listviewitem;
-            }
+            goodsitem.str = str;
+            goodsitem.setText(title);
+            goodsitem.MouseClick += event1;
+            DSkinListBox3.Items.Add(goodsitem);
+            DSkinListBox3.LayoutContent();
+            // Items[0] always exists because an entry was just added; e.g. 5 entries of 30 px
+            // give 5*30+22 = 172. checked throws on overflow instead of wrapping.
+            Height = checked(DSkinListBox3.Items.Count * DSkinListBox3.Items[0].Height + 22);
+            return goodsitem;
         }
 
         public string str;

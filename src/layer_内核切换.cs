@@ -112,9 +112,6 @@ namespace 游隼浏览器
         /// </summary>
         public object setChromeMode(int mode)
         {
-            // obj2 is never assigned, so callers always get null.
-            object obj2 = null;
-
             if(mode == 1)
             {
                 //设置为极速模式 
@@ -159,7 +156,7 @@ namespace 游隼浏览器
                     iEModeSetEvent();
                 }
             }
-            return obj2;
+            return null;
         }
 
         private void DSkinButton2_Click(object sender, EventArgs e)

@@ -58,9 +58,7 @@ namespace 游隼浏览器
 		internal void setSelectItem(Keys key)
 		{
 			if (key == Keys.Up) {
-				int i;
-				var loopTo = DSkinListBox3.Items.Count - 1;
-				for (i = 0; i <= loopTo; i++) {
+				for (int i = 0; i < DSkinListBox3.Items.Count; i++) {
 					DSkinListBox3.Items[i].BackColor = Color.White;
 				}
 				// An index of 1 or 0 both become 0.
@@ -71,9 +69,7 @@ namespace 游隼浏览器
 				}
 				DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
 			} else {
-				int i;
-				var loopTo1 = DSkinListBox3.Items.Count - 1;
-				for (i = 0; i <= loopTo1; i++) {
+				for (int i = 0; i < DSkinListBox3.Items.Count; i++) {
 					DSkinListBox3.Items[i].BackColor = Color.White;
 				}
 				if (nowIndex < DSkinListBox3.Items.Count - 1) {
@@ -144,8 +140,7 @@ namespace 游隼浏览器
 			nowIndex = -1;
 			if (mod_缓存数据.sourceArr != null)
 			{
-				var loopTo = mod_缓存数据.sourceArr.Length - 1;
-				for (int i = 0; i <= loopTo; i++)
+				for (int i = 0; i < mod_缓存数据.sourceArr.Length; i++)
 				{
 					// No more than ten matches are listed.
 					if (DSkinListBox3.Items.Count > 9)
@@ -298,8 +293,7 @@ namespace 游隼浏览器
 			}
 			reader.Close();
 			Array favorites = XML.readXML("favorite.xml");
-			var loopTo = favorites.Length - 1;
-			for (int i = 0; i <= loopTo; i++)
+			for (int i = 0; i < favorites.Length; i++)
 			{
 				string first = Strings.Split(Conversions.ToString(favorites.GetValue(i)), "[]", -1, CompareMethod.Binary)[0];
 				string second = Strings.Split(Conversions.ToString(favorites.GetValue(i)), "[]", -1, CompareMethod.Binary)[1];

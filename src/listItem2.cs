@@ -212,12 +212,11 @@ namespace 游隼浏览器
             // The side text always starts at the horizontal middle of the row, e.g. x = 140 at the
             // 280-pixel design width.
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
-            object setText2Result = default;
             // Hidden when the title's text, from its offset, runs past the middle where the side
             // text starts, or the side text runs past the row. With Width 280 the title starts at
             // 46, so a title over 94 pixels wide, or a side text over 140, hides it.
-            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
-            if (width)
+            bool overflows = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
+            if (overflows)
             {
                 rightTextEnable = false;
             }
@@ -225,7 +224,7 @@ namespace 游隼浏览器
             {
                 rightTextEnable = true;
             }
-            return setText2Result;
+            return null;
         }
 
 
@@ -249,10 +248,9 @@ namespace 游隼浏览器
             // The title starts one margin after the icon: 15 * 2 + 16 = 46.
             Text.Left = Icon.Left * 2 + Icon.Width;
             rightLabel.Left = (int)System.Math.Round(Width / 2d);
-            object resizeAllResult = default;
             // The same check as in setText2, on the title's text rather than its label's width.
-            bool width = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
-            if (width)
+            bool overflows = (Text.Left + System.Windows.Forms.TextRenderer.MeasureText(Text.Text, Text.Font).Width) > rightLabel.Left || (rightLabel.Left + rightLabel.Width) > Width;
+            if (overflows)
             {
                 rightTextEnable = false;
             }
@@ -263,7 +261,7 @@ namespace 游隼浏览器
             // The title width leaves room for the icon plus four margins: 280 - (15 * 4 + 16) =
             // 204 at the design width.
             Text.Width = Width - (Icon.Left * 4 + Icon.Width);
-            return resizeAllResult;
+            return null;
         }
 
         [SpecialName()]

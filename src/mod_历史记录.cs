@@ -22,26 +22,22 @@ namespace 游隼浏览器
                 mode_sqlite.setSQLite(string.Format("replace into data_history(name,url,time) values('{0}','{1}','{2}')", (name ?? "").Replace("'", "''"), (url ?? "").Replace("'", "''"), 功能函数_新_.toUnix(DateTime.Now)));
                 mod_缓存数据.sourceArr = null;
             }
-            object a = null;
-            return a;
+            return null;
         }
         public static object 历史del(string url)
         {
             mode_sqlite.setSQLite("delete from data_history where url = '" + (url ?? "").Replace("'", "''") + "'");
             mod_缓存数据.sourceArr = null;
-            object a = null;
-            return a;
+            return null;
         }
         public static object 历史modify(string url, string name)
         {
-            object a = null;
-            return a;
+            return null;
         }
         public static System.Data.SQLite.SQLiteDataReader 历史get()
         {
             // Newest visits come first, sorted by the stored Unix time.
-            System.Data.SQLite.SQLiteDataReader a = mode_sqlite.getSQLite("select * from data_history order by time desc");
-            return a;
+            return mode_sqlite.getSQLite("select * from data_history order by time desc");
         }
     }
 }

@@ -28,8 +28,7 @@ namespace 游隼浏览器
             this.Text.Width = this.Width - this.Text.Left * 2 - this.BtnSearch.Width;
             this.Text.Top = (int)Math.Round((this.Height - this.Text.Height) / 2.0);
             this.BtnSearch.Left = this.Width - this.BtnSearch.Height * 2;
-            Object Result = default(Object);
-            return Result;
+            return null;
         }
         private void BtnSearch_MouseClick(object sender, DuiMouseEventArgs e)
         {
@@ -38,15 +37,13 @@ namespace 游隼浏览器
         private void Text_KeyDown(object sender, KeyEventArgs e)
         {
 
-            bool cond = e.KeyCode == Keys.Enter;
-            if (cond)
+            if (e.KeyCode == Keys.Enter)
             {
                 goSearch();
             }
         }
         public object goSearch()
         {
-            Object Result = default(Object);
             // The keys must match those set in SetSearchEngine, where "biying" stands for Bing.
             // Any other value opens nothing. The typed text goes into the URL encoded.
             switch (nowEngine)
@@ -75,7 +72,7 @@ namespace 游隼浏览器
                         break;
                     }
             }
-            return Result;
+            return null;
         }
 
         public 搜索框()
@@ -164,8 +161,7 @@ namespace 游隼浏览器
         }
         private void Text_MouseClick(object sender, DuiMouseEventArgs e)
         {
-            bool cond = e.Button == MouseButtons.Right;
-            if (cond)
+            if (e.Button == MouseButtons.Right)
             {
                 搜索框菜单.Show(Cursor.Position);
             }
@@ -214,13 +210,9 @@ namespace 游隼浏览器
                 //下拉菜单布局
                 //百度联想搜索接口,搜索引擎
                 var keyword = this.Text.Text;
-                string code;
-                string Uurl;
-                Image Uimage =null;
-          
-                code = "";
-                Uurl = "";
-                Uimage = null ;
+                string code = "";
+                string Uurl = "";
+                Image Uimage = null;
                 try
                 {
                     // Every engine reads suggestions from the same suggestion endpoint. Only the
@@ -261,18 +253,17 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                 }
-                string s1;
                 //获得制定的数组
                 string[] parts = Strings.Split(code, "[");
                 // Takes the text between the first "[" and the next "]". For a response like
                 // s:["ab","abc"] this gives "ab","abc". If the response has no "[" (an empty one
-                // included), s1 is empty and the single-item branch runs.
-                s1 = parts.Length > 1 ? Strings.Split(parts[1], "]")[0] : "";
+                // included), list is empty and the single-item branch runs.
+                string list = parts.Length > 1 ? Strings.Split(parts[1], "]")[0] : "";
 
 
                 // With no suggestions, the list still offers one item: visit the text if it looks
                 // like a URL, otherwise search for it.
-                if (Strings.Trim(s1) == "")
+                if (Strings.Trim(list) == "")
                 {
 
                     this.Invoke(new g(delegate ()
@@ -292,29 +283,23 @@ namespace 游隼浏览器
                 else
                 {
 
-                    string Newcode;
-                    string[] s11;
                     // Continuing the example, removing quotes and splitting on commas turns
                     // "ab","abc" into ab and abc, one item each.
-                    Newcode = Strings.Replace(s1, "\"", "");
-                    s11 = Strings.Split(Newcode, ",");
+                    string[] words = Strings.Split(Strings.Replace(list, "\"", ""), ",");
 
                     // Old items are removed first so the list holds only the suggestions for the
                     // current text.
                     this.Invoke(new g(ClearDropDownItems));
 
-                    var cond = s11.Length - 1;
-                    int i;
-                    var loopTo = cond;
-                    for (i = 0; i <= loopTo; i++)
+                    for (int i = 0; i <= words.Length - 1; i++)
                     {
                         {
                             // A suggestion that looks like a URL opens directly, and its Tag holds
                             // the suggestion itself. Other suggestions carry the full search URL
                             // in their Tag.
-                            if (功能函数_新_.checkIsUrl(s11[i]))
+                            if (功能函数_新_.checkIsUrl(words[i]))
                             {
-                                下拉菜单.Items.Add("访问" + Conversions.ToString(s11[i]), My.Resources.Resources.跳转, OpenUrlItem_Click).Tag = s11[i];
+                                下拉菜单.Items.Add("访问" + words[i], My.Resources.Resources.跳转, OpenUrlItem_Click).Tag = words[i];
                             }
                             else
                             {
@@ -323,31 +308,31 @@ namespace 游隼浏览器
                                 {
                                     case "baidu":
                                         {
-                                            urlName = Conversions.ToString("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(s11[i]));
+                                            urlName = ("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(words[i]));
                                             Uimage = My.Resources.Resources.baidu;
                                             break;
                                         }
                                     case "biying":
                                         {
-                                            urlName = Conversions.ToString("http://cn.bing.com/search?q=" + Uri.EscapeDataString(s11[i]));
+                                            urlName = ("http://cn.bing.com/search?q=" + Uri.EscapeDataString(words[i]));
                                             Uimage = My.Resources.Resources.bing;
                                             break;
                                         }
                                     case "google":
                                         {
-                                            urlName = Conversions.ToString("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(s11[i]));
+                                            urlName = ("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(words[i]));
                                             Uimage = My.Resources.Resources.google;
                                             break;
                                         }
                                     case "taobao":
                                         {
-                                            urlName = Conversions.ToString("https://s.taobao.com/search?q=" + Uri.EscapeDataString(s11[i]));
+                                            urlName = ("https://s.taobao.com/search?q=" + Uri.EscapeDataString(words[i]));
                                             Uimage = My.Resources.Resources.taobao;
                                             break;
                                         }
                                 }
 
-                                 下拉菜单.Items.Add(Conversions.ToString(s11[i]), Uimage, OpenSearchItem_Click).Tag = urlName;
+                                 下拉菜单.Items.Add(words[i], Uimage, OpenSearchItem_Click).Tag = urlName;
                             }
                         }
                     }

@@ -458,14 +458,14 @@ namespace 游隼浏览器.DSkinChrome.ChromeTab
             this.BtnAdd.Font = new Font("Arial", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
             this.BtnAdd.TextRenderMode = TextRenderingHint.ClearTypeGridFit;
             this.BtnAdd.BaseColor = Color.Transparent;
-            this.BtnAdd.HoverColor = Color.FromArgb(100, 0xff, 0xff, 0xff);
-            this.BtnAdd.PressColor = Color.FromArgb(150, 0xff, 0xff, 0xff);
+            this.BtnAdd.HoverColor = Color.FromArgb(100, 255, 255, 255);
+            this.BtnAdd.PressColor = Color.FromArgb(150, 255, 255, 255);
             this.BtnAdd.ButtonBorderWidth = 0;
             this.BtnAdd.ImageAlign = ContentAlignment.MiddleCenter;
             this.BtnAdd.AdaptImage = true;
             this.BtnAdd.NormalImage = Resources.加2;
             this.BtnAdd.HoverImage =Resources.加3;//加号
-            this.BtnAdd.Size = new Size(0x20, 0x20);
+            this.BtnAdd.Size = new Size(32, 32);
             this.BtnAdd.Top = 0;
             if (this.SelectedItem != null)
             {

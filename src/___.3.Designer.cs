@@ -152,25 +152,25 @@ namespace 游隼浏览器
             }
 
             this.browser.Dock = DockStyle.Fill;
-            var tab = new aq { pn = this, pl = this.browser, pm = url };
+            var tab = new TabState { Owner = this, Browser = this.browser, StartUrl = url };
             var events = new TabBrowserEvents { Browser = this.browser, Url = url, Owner = this };
-            this.browser.Browser_WebBrowser.LoadError += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.LoadErrorEventArgs>(bp.un.uu);
+            this.browser.Browser_WebBrowser.LoadError += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.LoadErrorEventArgs>(SharedHandlers.Instance.OnLoadError);
             this.browser.Browser_WebBrowser.LoadingStateChanged += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.LoadingStateChangedEventArgs>(events.OnLoading);
             this.browser.Browser_WebBrowser.loadStart += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.loadStartEventArgs>(events.OnLoadStart);
             this.browser.Browser_WebBrowser.TargetUrlChanged += CefBrowserEx_With_events_TargetUrlChanged;
             this.browser.Browser_WebBrowser.BrowserNewWindow += CefBrowserEx_With_events_OpenPopup;
             this.browser.Browser_WebBrowser.AddressChanged += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.AddressChangedEventArgs>(events.OnAddressChanged);
-            this.browser.Browser_WebBrowser.AddressChanged += (s, e) => Invoke(new g(new aw(null) { rw = e, rx = tab }.rz));
+            this.browser.Browser_WebBrowser.AddressChanged += (s, e) => Invoke(new g(new AddressUpdate(null) { Args = e, Tab = tab }.ShowAddress));
             this.browser.Browser_WebBrowser.TitleChanged += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.TitleChangedEventArgs>(events.OnTitleChanged);
-            this.browser.Browser_WebBrowser.TitleChanged += (s, e) => Invoke(new g(new az(null) { sh = e, si = tab }.sj));
+            this.browser.Browser_WebBrowser.TitleChanged += (s, e) => Invoke(new g(new TitleUpdate(null) { Args = e, Tab = tab }.ShowTitle));
             this.browser.Browser_WebBrowser.LoadEnd += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.LoadEndEventArgs>(events.OnLoadEnd);
-            this.browser.Browser_WebBrowser.FaviconUrlChange += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.FaviconUrlChangeEventArgs>(tab.rd);
-            this.browser.Browser_WebBrowser.BeforeContextMenu += tab.re;
-            this.browser.Browser_WebBrowser.BeforeDownload += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.BeforeDownloadEventArgs>(bp.un.uz);
+            this.browser.Browser_WebBrowser.FaviconUrlChange += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.FaviconUrlChangeEventArgs>(tab.OnFaviconUrlChange);
+            this.browser.Browser_WebBrowser.BeforeContextMenu += tab.OnBeforeContextMenu;
+            this.browser.Browser_WebBrowser.BeforeDownload += new System.EventHandler<global::Xilium.CefGlue.Demo.Browser.BeforeDownloadEventArgs>(SharedHandlers.Instance.OnBeforeDownload);
             this.browser.Browser_WebBrowser.JsDialog += CefBrowserEx_With_events_WebJSPromat;
             try
             {
-                功能函数_新_.MyThread(tab.rf);
+                功能函数_新_.MyThread(tab.OnCreateTabParts);
             }
             catch (Exception ex)
             {

@@ -133,7 +133,7 @@ namespace 游隼浏览器
 		{
 			this.FavorBar1.refreshALL();
 			this.form_收藏管理.refreshALL();
-			功能函数_新_.MyThread(new EventHandler(pg));
+			功能函数_新_.MyThread(new EventHandler(CheckHistoryOnUiThread));
 			object result = null;
 			return result;
 		}

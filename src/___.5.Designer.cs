@@ -176,18 +176,18 @@ namespace 游隼浏览器
 
         private void CefBrowserEx_With_events_TargetUrlChanged(object s1, TargetUrlChangedEventArgs e1)
         {
-            主程序.au closure = new 主程序.au(null);
-            closure.rr = this;
-            closure.rq = e1;
-            base.Invoke(new 无参委托(closure.rs));
+            主程序.StatusUpdate closure = new 主程序.StatusUpdate(null);
+            closure.Owner = this;
+            closure.Args = e1;
+            base.Invoke(new 无参委托(closure.ShowTargetUrl));
         }
 
         private void CefBrowserEx_With_events_OpenPopup(object s1, NewWindowEventArgs e1)
         {
-            主程序.av closure = new 主程序.av(null);
-            closure.ru = this;
-            closure.rt = e1;
-            base.Invoke(new 无参委托(closure.rv));
+            主程序.PopupOpen closure = new 主程序.PopupOpen(null);
+            closure.Owner = this;
+            closure.Args = e1;
+            base.Invoke(new 无参委托(closure.OpenInNewTab));
         }
 
         [DebuggerHidden]
@@ -392,12 +392,12 @@ namespace 游隼浏览器
 
         private void listItem3_本地_另存为_MouseClick(object s, DuiMouseEventArgs e)
         {
-            主程序.bf closure = new 主程序.bf(null);
-            closure.tb = s;
-            closure.tc = new SaveFileDialog();
-            if (closure.tc.ShowDialog() == DialogResult.OK && Operators.CompareString(closure.tc.FileName, "", false) != 0)
+            主程序.ImageRowSave closure = new 主程序.ImageRowSave(null);
+            closure.Row = s;
+            closure.Dialog = new SaveFileDialog();
+            if (closure.Dialog.ShowDialog() == DialogResult.OK && Operators.CompareString(closure.Dialog.FileName, "", false) != 0)
             {
-                功能函数_新_.MyThread(new EventHandler(closure.td));
+                功能函数_新_.MyThread(new EventHandler(closure.OnSave));
             }
             this.谷歌菜单2.Hide();
             this.谷歌菜单2.Timer1.Enabled = false;
@@ -412,10 +412,10 @@ namespace 游隼浏览器
 
         private void listItem3_本地_在文件夹中显示_MouseClick(object s, DuiMouseEventArgs e)
         {
-            主程序.bg closure = new 主程序.bg(null);
-            closure.tg = this;
-            closure.tf = s;
-            功能函数_新_.MyThread(new EventHandler(closure.th));
+            主程序.ImageRowCopy closure = new 主程序.ImageRowCopy(null);
+            closure.Owner = this;
+            closure.Row = s;
+            功能函数_新_.MyThread(new EventHandler(closure.OnCopy));
             this.谷歌菜单2.Hide();
             this.谷歌菜单2.Timer1.Enabled = false;
         }
@@ -427,10 +427,10 @@ namespace 游隼浏览器
 
         private void Bdss8_Click(object s2, EventArgs e2)
         {
-            主程序.bj closure = new 主程序.bj(null);
-            closure.tq = this;
-            closure.tp = s2;
-            功能函数_新_.MyThread(new EventHandler(closure.tr));
+            主程序.ImageMenuItemCopy closure = new 主程序.ImageMenuItemCopy(null);
+            closure.Owner = this;
+            closure.MenuItem = s2;
+            功能函数_新_.MyThread(new EventHandler(closure.OnCopy));
         }
 
         private void listItem3_Baidu_查找_MouseClick(object s, DuiMouseEventArgs e)
@@ -456,26 +456,26 @@ namespace 游隼浏览器
         {
             if (Strings.InStr(e1.message_text, "[=]", CompareMethod.Binary) > 0)
             {
-                主程序.bl closure = new 主程序.bl(null);
-                closure.tw = this;
+                主程序.BackgroundSet closure = new 主程序.BackgroundSet(null);
+                closure.Owner = this;
                 string 命令 = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[0];
-                closure.tv = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
+                closure.ImageUrl = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
                 if (Operators.CompareString(命令, "usingBKG", false) != 0)
                 {
                     if (Operators.CompareString(命令, "downloadImage", false) == 0)
                     {
-                        主程序.bn imageClosure = new 主程序.bn(null);
-                        imageClosure.uc = Strings.Split(closure.tv, ",", -1, CompareMethod.Binary);
-                        imageClosure.ud = new FolderBrowserDialog();
-                        if (imageClosure.ud.ShowDialog(入口函数.主程序) == DialogResult.OK)
+                        主程序.PageImagesSave imageClosure = new 主程序.PageImagesSave(null);
+                        imageClosure.ImageUrls = Strings.Split(closure.ImageUrl, ",", -1, CompareMethod.Binary);
+                        imageClosure.Dialog = new FolderBrowserDialog();
+                        if (imageClosure.Dialog.ShowDialog(入口函数.主程序) == DialogResult.OK)
                         {
-                            功能函数_新_.MyThread(new EventHandler(imageClosure.ue));
+                            功能函数_新_.MyThread(new EventHandler(imageClosure.OnSaveAll));
                         }
                     }
                 }
                 else
                 {
-                    功能函数_新_.MyThread(new EventHandler(closure.tx));
+                    功能函数_新_.MyThread(new EventHandler(closure.OnSetBackground));
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace 游隼浏览器
 {
     public partial class 主程序 : DSkin.Forms.DSkinForm
     {
-        internal sealed partial class aq
+        internal sealed partial class TabState
         {
             /// <summary>
             /// Saves every open tab's main-frame address as one comma-joined string. It then resets
@@ -26,13 +26,13 @@ namespace 游隼浏览器
             /// order.
             /// </summary>
             [SpecialName]
-            internal void qy()
+            internal void SaveTabList()
             {
                 IEnumerator enumerator = null;
                 string text = "";
                 try
                 {
-                    enumerator = pn.ChromeTab.ChromeTabItems.GetEnumerator();
+                    enumerator = Owner.ChromeTab.ChromeTabItems.GetEnumerator();
                     while (enumerator.MoveNext())
                     {
                         ChromeTabItem item = (ChromeTabItem)enumerator.Current;
@@ -48,50 +48,50 @@ namespace 游隼浏览器
                 Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", text);
                 // Only a tab still showing the loading animation gets the default tab icon here. A
                 // favicon that is already set is left alone.
-                if (功能函数_新_.ImageSame(pl.ChromeTabItem.Icon, My.Resources.Resources.loading5))
+                if (功能函数_新_.ImageSame(Browser.ChromeTabItem.Icon, My.Resources.Resources.loading5))
                 {
                     // Invoke runs the delegate on the form's UI thread and blocks until it
-                    // finishes. The delegate is created once and cached in qa.
-                    this.pn.Invoke(qa = ((qa != null) ? qa : new 主程序.g(qz)));
+                    // finishes. The delegate is created once and cached in ResetIconCall.
+                    this.Owner.Invoke(ResetIconCall = ((ResetIconCall != null) ? ResetIconCall : new 主程序.g(ResetLoadingIcon)));
                 }
-                // Same caching, in qb, for the notice update.
-                this.pn.Invoke(qb = ((qb != null) ? qb : new 主程序.g(ra)));
+                // Same caching, in NoticeCall, for the notice update.
+                this.Owner.Invoke(NoticeCall = ((NoticeCall != null) ? NoticeCall : new 主程序.g(UpdateNotice)));
             }
 
             [SpecialName]
-            internal void qz()
+            internal void ResetLoadingIcon()
             {
-                this.pl.ChromeTabItem.Icon = My.Resources.Resources.新建3;
+                this.Browser.ChromeTabItem.Icon = My.Resources.Resources.新建3;
             }
 
             [SpecialName]
-            internal void ra()
+            internal void UpdateNotice()
             {
                 // The notice label is updated only when that panel exists and is hidden.
-                if (pl.ChromeTabItem.网址框.e != null && (pl.ChromeTabItem.网址框.e.Visible == false))
+                if (Browser.ChromeTabItem.网址框.e != null && (Browser.ChromeTabItem.网址框.e.Visible == false))
                 {
                     // Conversion.Int(Rnd() * 100) gives a whole number from 0 to 99, appended
                     // without padding. So 7 reads as "0.7" and 42 as "0.42".
-                    pl.ChromeTabItem.网址框.e.DSkinLabel1.Text = "已启用智能云端加速， 此次加载为您节省0." + Conversion.Int(VBMath.Rnd() * 100f).ToString() + "秒";
+                    Browser.ChromeTabItem.网址框.e.DSkinLabel1.Text = "已启用智能云端加速， 此次加载为您节省0." + Conversion.Int(VBMath.Rnd() * 100f).ToString() + "秒";
                 }
             }
 
             /// <summary>
-            /// Event-handler form of rc. It runs on the raising thread, with the delegate cached in
-            /// qe.
+            /// Event-handler form of TakePicture. It runs on the raising thread, with the delegate cached in
+            /// PictureCall.
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void rb(object a0, EventArgs a1)
+            internal void OnTakePicture(object a0, EventArgs a1)
             {
-                (qe ?? (qe = new 主程序.g(rc))).Invoke();
+                (PictureCall ?? (PictureCall = new 主程序.g(TakePicture))).Invoke();
             }
 
             [SpecialName]
-            internal void rc()
+            internal void TakePicture()
             {
-                // Runs on whatever thread raised rb, not through Invoke.
-                pl.image = this.pn.getWebImage();
+                // Runs on whatever thread raised OnTakePicture, not through Invoke.
+                Browser.image = this.Owner.getWebImage();
             }
 
             /// <summary>
@@ -99,15 +99,15 @@ namespace 游隼浏览器
             /// the default icon, and their favicon list is ignored.
             /// </summary>
             [SpecialName]
-            internal void rd(object s1, global::Xilium.CefGlue.Demo.Browser.FaviconUrlChangeEventArgs e1)
+            internal void OnFaviconUrlChange(object s1, global::Xilium.CefGlue.Demo.Browser.FaviconUrlChangeEventArgs e1)
             {
                 // InStr is 1-based and returns 0 when the text is absent. So > 0 means a
                 // case-sensitive match anywhere in the address.
                 if (Strings.InStr(e1.browser.GetMainFrame().Url, @"/browser_pc/", CompareMethod.Binary) > 0)
                 {
-                    this.pn.Invoke(new 主程序.g(delegate
+                    this.Owner.Invoke(new 主程序.g(delegate
                     {
-                        this.pl.ChromeTabItem.Icon = My.Resources.Resources.新建3;
+                        this.Browser.ChromeTabItem.Icon = My.Resources.Resources.新建3;
                     }));
                     // The return keeps the favicon loop from overwriting the default icon.
                     return;
@@ -132,9 +132,9 @@ namespace 游隼浏览器
                             // Invoke, because Windows Forms controls must be touched from the
                             // thread that owns them.
                             Image img = mod_WebPic.getCacheImage(imgUrl, 1);
-                            this.pn.Invoke(new 主程序.g(delegate
+                            this.Owner.Invoke(new 主程序.g(delegate
                             {
-                                this.pl.ChromeTabItem.Icon = img;
+                                this.Browser.ChromeTabItem.Icon = img;
                             }));
                         };
                         bw.RunWorkerAsync();
@@ -143,23 +143,23 @@ namespace 游隼浏览器
             }
 
             /// <summary>
-            /// Replaces CEF's native context menu with the program's own menus. pn.isRightMouseDown
+            /// Replaces CEF's native context menu with the program's own menus. Owner.isRightMouseDown
             /// is 1 only while a menu is being built and shown. A second request during that time
             /// gets an empty model and so shows no menu at all.
             /// </summary>
             [SpecialName]
-            internal void re(object s1, global::Xilium.CefGlue.Demo.Browser.BeforeContextMenuEventArgs e1)
+            internal void OnBeforeContextMenu(object s1, global::Xilium.CefGlue.Demo.Browser.BeforeContextMenuEventArgs e1)
             {
                 try
                 {
                     // When the tab's own flag is set, the model is left untouched and the native
                     // menu appears.
-                    if (pl.isRightMouseDown == 1)
+                    if (Browser.isRightMouseDown == 1)
                     {
                         return;
                     }
 
-                    if (pn.isRightMouseDown == 1)
+                    if (Owner.isRightMouseDown == 1)
                     {
                         // Clearing the model makes CEF show no native menu for this request.
                         e1.model.Clear();
@@ -167,29 +167,29 @@ namespace 游隼浏览器
                     }
 
                     // The page menu is built once and reused. Its first two items must stay
-                    // forward then back, because ar.rm enables Items[0] with CanGoForward and
+                    // forward then back, because HistoryButtonsUpdate.UpdateButtons enables Items[0] with CanGoForward and
                     // Items[1] with CanGoBack.
-                    if (pn.谷歌菜单 == null)
+                    if (Owner.谷歌菜单 == null)
                     {
-                        pn.谷歌菜单 = new layer_chrome菜单(pn);
-                        pn.谷歌菜单._add菜单项目("前进(B)", pn.mr, 0);
-                        pn.谷歌菜单._add菜单项目("后退(F)", pn.mt, 0);
-                        pn.谷歌菜单._add菜单项目("刷新(R)", pn.mv, 0);
-                        pn.谷歌菜单._add菜单项目("保存到书签", pn.mx, 1);
-                        pn.谷歌菜单._add菜单项目("全选", pn.mz, 0);
-                        pn.谷歌菜单._add菜单项目("打印", pn.nb, 0);
-                        pn.谷歌菜单._add菜单项目("查看源码", pn.nd, 0);
-                        pn.谷歌菜单._add菜单项目("网页截屏复制", pn.nf, 1);
-                        pn.谷歌菜单._add菜单项目("网页截屏保存", pn.nh, 0);
-                        pn.谷歌菜单._add菜单项目("审查元素", pn.nj, 0);
+                        Owner.谷歌菜单 = new layer_chrome菜单(Owner);
+                        Owner.谷歌菜单._add菜单项目("前进(B)", Owner.页面菜单_前进, 0);
+                        Owner.谷歌菜单._add菜单项目("后退(F)", Owner.页面菜单_后退, 0);
+                        Owner.谷歌菜单._add菜单项目("刷新(R)", Owner.页面菜单_刷新, 0);
+                        Owner.谷歌菜单._add菜单项目("保存到书签", Owner.页面菜单_保存到书签, 1);
+                        Owner.谷歌菜单._add菜单项目("全选", Owner.页面菜单_全选, 0);
+                        Owner.谷歌菜单._add菜单项目("打印", Owner.页面菜单_打印, 0);
+                        Owner.谷歌菜单._add菜单项目("查看源码", Owner.页面菜单_查看源码, 0);
+                        Owner.谷歌菜单._add菜单项目("网页截屏复制", Owner.页面菜单_网页截屏复制, 1);
+                        Owner.谷歌菜单._add菜单项目("网页截屏保存", Owner.页面菜单_网页截屏保存, 0);
+                        Owner.谷歌菜单._add菜单项目("审查元素", Owner.页面菜单_审查元素, 0);
                     }
 
                     // Menus open 5 pixels below the cursor.
                     Size add = new Size(0, 5);
                     // Set before the blocking Invoke and cleared after it returns. This way the
                     // flag covers exactly the time the menu is being built and shown.
-                    pn.isRightMouseDown = 1;
-                    pn.Invoke(new 主程序.g(delegate
+                    Owner.isRightMouseDown = 1;
+                    Owner.Invoke(new 主程序.g(delegate
                         {
                             // Cleared on the UI thread before the menu shows. Because Invoke
                             // blocks, this finishes before the handler returns to CEF.
@@ -203,16 +203,16 @@ namespace 游隼浏览器
                             {
                                 case "1":
                                     {
-                                        if (pn.谷歌菜单 == null)
+                                        if (Owner.谷歌菜单 == null)
                                         {
-                                            pn.谷歌菜单 = new layer_chrome菜单(pn);
+                                            Owner.谷歌菜单 = new layer_chrome菜单(Owner);
                                         }
 
-                                        pn.谷歌菜单.Location = Cursor.Position + add;
-                                        pn.谷歌菜单.Show(pn);
-                                        if (pn.谷歌菜单.mh != null)
+                                        Owner.谷歌菜单.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单.Show(Owner);
+                                        if (Owner.谷歌菜单.mh != null)
                                         {
-                                            pn.谷歌菜单.mh.Enabled = true;
+                                            Owner.谷歌菜单.mh.Enabled = true;
                                         }
 
                                         break;
@@ -221,24 +221,24 @@ namespace 游隼浏览器
                                 case "33":
                                 case "49":
                                     {
-                                        if (pn.谷歌菜单2 == null)
+                                        if (Owner.谷歌菜单2 == null)
                                         {
-                                            pn.谷歌菜单2 = new layer_chrome菜单2(pn);
+                                            Owner.谷歌菜单2 = new layer_chrome菜单2(Owner);
                                         }
 
                                         // 谷歌菜单2 is shared by every menu kind, so its list is
                                         // emptied before each fill. Without this, items from
                                         // earlier menus would pile up.
-                                        pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                                        pn.谷歌菜单2._add菜单项目("全选(A)", pn.nl, "");
-                                        pn.谷歌菜单2._add菜单项目("复制(C)", pn.nn, "");
-                                        pn.谷歌菜单2._add菜单项目("剪切(U)", pn.np, "");
-                                        pn.谷歌菜单2._add菜单项目("粘贴(P)", pn.nr, "");
-                                        pn.谷歌菜单2.Location = Cursor.Position + add;
-                                        pn.谷歌菜单2.Show(pn);
-                                        if (pn.谷歌菜单2.mh != null)
+                                        Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                                        Owner.谷歌菜单2._add菜单项目("全选(A)", Owner.文本菜单_全选, "");
+                                        Owner.谷歌菜单2._add菜单项目("复制(C)", Owner.文本菜单_复制, "");
+                                        Owner.谷歌菜单2._add菜单项目("剪切(U)", Owner.文本菜单_剪切, "");
+                                        Owner.谷歌菜单2._add菜单项目("粘贴(P)", Owner.文本菜单_粘贴, "");
+                                        Owner.谷歌菜单2.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单2.Show(Owner);
+                                        if (Owner.谷歌菜单2.mh != null)
                                         {
-                                            pn.谷歌菜单2.mh.Enabled = true;
+                                            Owner.谷歌菜单2.mh.Enabled = true;
                                         }
 
                                         break;
@@ -247,19 +247,19 @@ namespace 游隼浏览器
                                 // argument.
                                 case "5":
                                     {
-                                        if (pn.谷歌菜单2 == null)
+                                        if (Owner.谷歌菜单2 == null)
                                         {
-                                            pn.谷歌菜单2 = new layer_chrome菜单2(pn);
+                                            Owner.谷歌菜单2 = new layer_chrome菜单2(Owner);
                                         }
 
-                                        pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                                        pn.谷歌菜单2._add菜单项目("新标签打开链接(G)", pn.nt, e1.state.LinkUrl);
-                                        pn.谷歌菜单2._add菜单项目("复制链接地址(C)", pn.nu, e1.state.LinkUrl);
-                                        pn.谷歌菜单2.Location = Cursor.Position + add;
-                                        pn.谷歌菜单2.Show(pn);
-                                        if (pn.谷歌菜单2.mh != null)
+                                        Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                                        Owner.谷歌菜单2._add菜单项目("新标签打开链接(G)", Owner.链接菜单_新标签打开, e1.state.LinkUrl);
+                                        Owner.谷歌菜单2._add菜单项目("复制链接地址(C)", Owner.链接菜单_复制链接地址, e1.state.LinkUrl);
+                                        Owner.谷歌菜单2.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单2.Show(Owner);
+                                        if (Owner.谷歌菜单2.mh != null)
                                         {
-                                            pn.谷歌菜单2.mh.Enabled = true;
+                                            Owner.谷歌菜单2.mh.Enabled = true;
                                         }
 
                                         break;
@@ -268,21 +268,21 @@ namespace 游隼浏览器
                                 // their argument.
                                 case "9":
                                     {
-                                        if (pn.谷歌菜单2 == null)
+                                        if (Owner.谷歌菜单2 == null)
                                         {
-                                            pn.谷歌菜单2 = new layer_chrome菜单2(pn);
+                                            Owner.谷歌菜单2 = new layer_chrome菜单2(Owner);
                                         }
 
-                                        pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                                        pn.谷歌菜单2._add菜单项目("新标签打开图片(O)", pn.nw, e1.state.SourceUrl);
-                                        pn.谷歌菜单2._add菜单项目("图片另存为(S)", pn.nx, e1.state.SourceUrl);
-                                        pn.谷歌菜单2._add菜单项目("复制图片地址(C)", pn.ny, e1.state.SourceUrl);
-                                        pn.谷歌菜单2._add菜单项目("复制图片(P)", pn.nz, e1.state.SourceUrl);
-                                        pn.谷歌菜单2.Location = Cursor.Position + add;
-                                        pn.谷歌菜单2.Show(pn);
-                                        if (pn.谷歌菜单2.mh != null)
+                                        Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                                        Owner.谷歌菜单2._add菜单项目("新标签打开图片(O)", Owner.图片菜单_新标签打开, e1.state.SourceUrl);
+                                        Owner.谷歌菜单2._add菜单项目("图片另存为(S)", Owner.图片菜单_图片另存为, e1.state.SourceUrl);
+                                        Owner.谷歌菜单2._add菜单项目("复制图片地址(C)", Owner.图片菜单_复制图片地址, e1.state.SourceUrl);
+                                        Owner.谷歌菜单2._add菜单项目("复制图片(P)", Owner.图片菜单_复制图片, e1.state.SourceUrl);
+                                        Owner.谷歌菜单2.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单2.Show(Owner);
+                                        if (Owner.谷歌菜单2.mh != null)
                                         {
-                                            pn.谷歌菜单2.mh.Enabled = true;
+                                            Owner.谷歌菜单2.mh.Enabled = true;
                                         }
 
                                         break;
@@ -290,35 +290,35 @@ namespace 游隼浏览器
                                 // Selection menu. Both items receive the selected text.
                                 case "17":
                                     {
-                                        if (pn.谷歌菜单2 == null)
+                                        if (Owner.谷歌菜单2 == null)
                                         {
-                                            pn.谷歌菜单2 = new layer_chrome菜单2(pn);
+                                            Owner.谷歌菜单2 = new layer_chrome菜单2(Owner);
                                         }
 
-                                        pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                                        pn.谷歌菜单2._add菜单项目("百度搜索选中文字(S)", pn.oc, e1.state.SelectionText);
-                                        pn.谷歌菜单2._add菜单项目("复制选中的文字(C)", pn.od, e1.state.SelectionText);
-                                        pn.谷歌菜单2.Location = Cursor.Position + add;
-                                        pn.谷歌菜单2.Show(pn);
-                                        if (pn.谷歌菜单2.mh != null)
+                                        Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                                        Owner.谷歌菜单2._add菜单项目("百度搜索选中文字(S)", Owner.选中菜单_百度搜索, e1.state.SelectionText);
+                                        Owner.谷歌菜单2._add菜单项目("复制选中的文字(C)", Owner.选中菜单_复制文字, e1.state.SelectionText);
+                                        Owner.谷歌菜单2.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单2.Show(Owner);
+                                        if (Owner.谷歌菜单2.mh != null)
                                         {
-                                            pn.谷歌菜单2.mh.Enabled = true;
+                                            Owner.谷歌菜单2.mh.Enabled = true;
                                         }
 
                                         break;
                                     }
                                 default:
                                     {
-                                        if (pn.谷歌菜单 == null)
+                                        if (Owner.谷歌菜单 == null)
                                         {
-                                            pn.谷歌菜单 = new layer_chrome菜单(pn);
+                                            Owner.谷歌菜单 = new layer_chrome菜单(Owner);
                                         }
 
-                                        pn.谷歌菜单.Location = Cursor.Position + add;
-                                        pn.谷歌菜单.Show(pn);
-                                        if (pn.谷歌菜单.mh != null)
+                                        Owner.谷歌菜单.Location = Cursor.Position + add;
+                                        Owner.谷歌菜单.Show(Owner);
+                                        if (Owner.谷歌菜单.mh != null)
                                         {
-                                            pn.谷歌菜单.mh.Enabled = true;
+                                            Owner.谷歌菜单.mh.Enabled = true;
                                         }
 
                                         break;
@@ -327,7 +327,7 @@ namespace 游隼浏览器
                         }
                     ));
                     // Reset so the next right-click is handled normally.
-                    pn.isRightMouseDown = 0;
+                    Owner.isRightMouseDown = 0;
                 }
                 catch (Exception ex)
                 {
@@ -335,19 +335,19 @@ namespace 游隼浏览器
                     // cannot leave later menus suppressed.
                     ProjectData.SetProjectError(ex);
                     Exception ex2 = ex;
-                    pn.isRightMouseDown = 0;
+                    Owner.isRightMouseDown = 0;
                     ProjectData.ClearProjectError();
                 }
             }
 
             /// <summary>
-            /// Event-handler form of rg.
+            /// Event-handler form of CreateTabParts.
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void rf(object a0, EventArgs a1)
+            internal void OnCreateTabParts(object a0, EventArgs a1)
             {
-                rg();
+                CreateTabParts();
             }
 
             /// <summary>
@@ -355,82 +355,82 @@ namespace 游隼浏览器
             /// steps passed to Invoke run on the UI thread and block until done.
             /// </summary>
             [SpecialName]
-            internal void rg()
+            internal void CreateTabParts()
             {
-                var tabState = new 主程序.bo(null);
-                tabState.uj = this;
-                tabState.ui = new ChromeTabItem();
-                tabState.ui.cefBrowser = pl;
-                tabState.ug = new 网址框(pn);
-                tabState.ug.browser = pl;
-                this.pn.Invoke(new 主程序.g(tabState.uk));
-                tabState.ui.网址框 = tabState.ug;
-                tabState.uh = new 控制栏(pn);
-                tabState.uh.网址框 = tabState.ug;
-                tabState.uh.Dock = DockStyle.Fill;
-                this.pn.Invoke(new 主程序.g(tabState.ul));
-                tabState.ui.控制栏 = tabState.uh;
+                var tabState = new 主程序.TabParts(null);
+                tabState.Tab = this;
+                tabState.Item = new ChromeTabItem();
+                tabState.Item.cefBrowser = Browser;
+                tabState.AddressBox = new 网址框(Owner);
+                tabState.AddressBox.browser = Browser;
+                this.Owner.Invoke(new 主程序.g(tabState.ShowAddressBox));
+                tabState.Item.网址框 = tabState.AddressBox;
+                tabState.ControlBar = new 控制栏(Owner);
+                tabState.ControlBar.网址框 = tabState.AddressBox;
+                tabState.ControlBar.Dock = DockStyle.Fill;
+                this.Owner.Invoke(new 主程序.g(tabState.ShowControlBar));
+                tabState.Item.控制栏 = tabState.ControlBar;
                 // The handlers in this file reach the address box and control bar through
-                // pl.ChromeTabItem. The tab item and its parts are therefore attached before the
+                // Browser.ChromeTabItem. The tab item and its parts are therefore attached before the
                 // start address is set.
-                pl.ChromeTabItem = tabState.ui;
-                pl.主程序 = this.pn;
-                this.pn.Invoke(new 主程序.g(tabState.um));
+                Browser.ChromeTabItem = tabState.Item;
+                Browser.主程序 = this.Owner;
+                this.Owner.Invoke(new 主程序.g(tabState.AddItem));
                 // Set last, after every reference the load handlers use is in place.
-                pl.StartUrl = pm;
+                Browser.StartUrl = StartUrl;
             }
         }
 
         /// <summary>
         /// Holds a loading-state event for one tab and applies it on the UI thread. The copy
-        /// constructor copies only rh; ri and rj start as null.
+        /// constructor copies only Args; Tab and UpdateCall start as null.
         /// </summary>
-        internal sealed class ar
+        internal sealed class HistoryButtonsUpdate
         {
-            public global::Xilium.CefGlue.Demo.Browser.LoadingStateChangedEventArgs rh;
-            public 主程序.aq ri;
-            public 主程序.g rj;
+            public global::Xilium.CefGlue.Demo.Browser.LoadingStateChangedEventArgs Args;
+            public 主程序.TabState Tab;
+            public 主程序.g UpdateCall;
 
-            public ar(主程序.ar arg0)
+            public HistoryButtonsUpdate(主程序.HistoryButtonsUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    rh = arg0.rh;
+                    Args = arg0.Args;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void rk(object a0, EventArgs a1)
+            internal void OnUpdate(object a0, EventArgs a1)
             {
-                rl();
+                UpdateOnUiThread();
             }
 
             [SpecialName]
-            internal void rl()
+            internal void UpdateOnUiThread()
             {
-                // The UI delegate is created on first use and cached in rj.
-                ri.pn.Invoke(
-                    rj = ((rj != null)
-                        ? rj
-                        : new 主程序.g(rm)
+                // The UI delegate is created on first use and cached in UpdateCall.
+                Tab.Owner.Invoke(
+                    UpdateCall = ((UpdateCall != null)
+                        ? UpdateCall
+                        : new 主程序.g(UpdateButtons)
                     )
                 );
             }
 
             [SpecialName]
-            internal void rm()
+            internal void UpdateButtons()
             {
                 // The back and forward buttons follow the browser's history state on every loading
                 // change.
-                ri.pl.ChromeTabItem.控制栏.Back.setEnable(rh.CanGoBack);
-                ri.pl.ChromeTabItem.控制栏.Forward.setEnable(rh.CanGoForward);
+                Tab.Browser.ChromeTabItem.控制栏.Back.setEnable(Args.CanGoBack);
+                Tab.Browser.ChromeTabItem.控制栏.Forward.setEnable(Args.CanGoForward);
                 // The page menu exists only after the first right-click. Its Items[0] is forward
-                // and Items[1] is back, matching the order set in aq.re.
-                if (ri.pn.谷歌菜单 != null)
+                // and Items[1] is back, matching the order set in TabState.OnBeforeContextMenu.
+                if (Tab.Owner.谷歌菜单 != null)
                 {
-                    ((listItem2)(object)ri.pn.谷歌菜单.DSkinListBox3.Items[0]).setEnable = rh.CanGoForward;
-                    ((listItem2)(object)ri.pn.谷歌菜单.DSkinListBox3.Items[1]).setEnable = rh.CanGoBack;
+                    ((listItem2)(object)Tab.Owner.谷歌菜单.DSkinListBox3.Items[0]).setEnable = Args.CanGoForward;
+                    ((listItem2)(object)Tab.Owner.谷歌菜单.DSkinListBox3.Items[1]).setEnable = Args.CanGoBack;
                 }
             }
         }
@@ -438,70 +438,70 @@ namespace 游隼浏览器
         /// <summary>
         /// Holds an icon and assigns it to one tab.
         /// </summary>
-        internal sealed class at
+        internal sealed class TabIconUpdate
         {
-            public Image rn;
-            public 主程序.aq ro;
+            public Image Icon;
+            public 主程序.TabState Tab;
 
-            public at(主程序.at arg0)
+            public TabIconUpdate(主程序.TabIconUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    rn = arg0.rn;
+                    Icon = arg0.Icon;
                 }
             }
 
             [SpecialName]
-            internal void rp()
+            internal void SetIcon()
             {
-                ro.pl.ChromeTabItem.Icon = rn;
+                Tab.Browser.ChromeTabItem.Icon = Icon;
             }
         }
 
         /// <summary>
-        /// Shows the hovered link's target address in the status bar. bd.sx reads this text to
+        /// Shows the hovered link's target address in the status bar. ContextMenuCommand.ShowMenu reads this text to
         /// decide which menu to show.
         /// </summary>
-        internal sealed class au
+        internal sealed class StatusUpdate
         {
-            public global::Xilium.CefGlue.Demo.Browser.TargetUrlChangedEventArgs rq;
-            public 主程序 rr;
+            public global::Xilium.CefGlue.Demo.Browser.TargetUrlChangedEventArgs Args;
+            public 主程序 Owner;
 
-            public au(主程序.au arg0)
+            public StatusUpdate(主程序.StatusUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    rq = arg0.rq;
+                    Args = arg0.Args;
                 }
             }
 
             [SpecialName]
-            internal void rs()
+            internal void ShowTargetUrl()
             {
-                rr.Status.Text = rq.TargetUrl;
+                Owner.Status.Text = Args.TargetUrl;
             }
         }
 
         /// <summary>
         /// A request for a new window opens the target address as a new tab in this window instead.
         /// </summary>
-        internal sealed class av
+        internal sealed class PopupOpen
         {
-            public global::Xilium.CefGlue.Demo.Browser.NewWindowEventArgs rt;
-            public 主程序 ru;
+            public global::Xilium.CefGlue.Demo.Browser.NewWindowEventArgs Args;
+            public 主程序 Owner;
 
-            public av(主程序.av arg0)
+            public PopupOpen(主程序.PopupOpen arg0)
             {
                 if (arg0 != null)
                 {
-                    rt = arg0.rt;
+                    Args = arg0.Args;
                 }
             }
 
             [SpecialName]
-            internal void rv()
+            internal void OpenInNewTab()
             {
-                ru.Newtab(rt.targetUrl, null);
+                Owner.Newtab(Args.targetUrl, null);
             }
         }
 
@@ -509,16 +509,16 @@ namespace 游隼浏览器
         /// Address-box updates for one tab. Both methods discard any exception and leave the box as
         /// it was.
         /// </summary>
-        internal sealed class aw
+        internal sealed class AddressUpdate
         {
-            public global::Xilium.CefGlue.Demo.Browser.AddressChangedEventArgs rw;
-            public 主程序.aq rx;
+            public global::Xilium.CefGlue.Demo.Browser.AddressChangedEventArgs Args;
+            public 主程序.TabState Tab;
 
-            public aw(主程序.aw arg0)
+            public AddressUpdate(主程序.AddressUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    rw = arg0.rw;
+                    Args = arg0.Args;
                 }
             }
 
@@ -527,13 +527,13 @@ namespace 游隼浏览器
             /// visible text.
             /// </summary>
             [SpecialName]
-            internal void ry()
+            internal void ClearAddressBox()
             {
                 try
                 {
-                    rx.pl.ChromeTabItem.网址框.Text1.Text = "";
-                    rx.pl.ChromeTabItem.网址框.Text1.Focus();
-                    rx.pl.ChromeTabItem.网址框.Text1.Tag = rw.Address;
+                    Tab.Browser.ChromeTabItem.网址框.Text1.Text = "";
+                    Tab.Browser.ChromeTabItem.网址框.Text1.Focus();
+                    Tab.Browser.ChromeTabItem.网址框.Text1.Tag = Args.Address;
                 }
                 catch (Exception ex)
                 {
@@ -544,11 +544,11 @@ namespace 游隼浏览器
             }
 
             [SpecialName]
-            internal void rz()
+            internal void ShowAddress()
             {
                 try
                 {
-                    rx.pl.ChromeTabItem.网址框.Text1.Text = rw.Address;
+                    Tab.Browser.ChromeTabItem.网址框.Text1.Text = Args.Address;
                 }
                 catch (Exception ex)
                 {
@@ -560,33 +560,33 @@ namespace 游隼浏览器
         }
 
         /// <summary>
-        /// Any value of sa other than 1 is passed on as 0.
+        /// Any value of IsFavourite other than 1 is passed on as 0.
         /// </summary>
-        internal sealed class ax
+        internal sealed class FavouriteButtonUpdate
         {
-            public int sa;
-            public 主程序.aq sb;
+            public int IsFavourite;
+            public 主程序.TabState Tab;
 
-            public ax(主程序.ax arg0)
+            public FavouriteButtonUpdate(主程序.FavouriteButtonUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    sa = arg0.sa;
+                    IsFavourite = arg0.IsFavourite;
                 }
             }
 
             [SpecialName]
-            internal void sc()
+            internal void SetFavouriteButton()
             {
                 try
                 {
-                    if (sa == 1)
+                    if (IsFavourite == 1)
                     {
-                        sb.pl.ChromeTabItem.网址框.setUIFaver(1);
+                        Tab.Browser.ChromeTabItem.网址框.setUIFaver(1);
                     }
                     else
                     {
-                        sb.pl.ChromeTabItem.网址框.setUIFaver(0);
+                        Tab.Browser.ChromeTabItem.网址框.setUIFaver(0);
                     }
                 }
                 catch (Exception ex)
@@ -599,40 +599,40 @@ namespace 游隼浏览器
         }
 
         /// <summary>
-        /// sd and se are passed to setWebInfo in that order.
+        /// InfoTag and InfoName are passed to setWebInfo in that order.
         /// </summary>
-        internal sealed class ay
+        internal sealed class WebInfoUpdate
         {
-            public string sd;
-            public string se;
-            public 主程序.aq sf;
+            public string InfoTag;
+            public string InfoName;
+            public 主程序.TabState Tab;
 
-            public ay(主程序.ay arg0)
+            public WebInfoUpdate(主程序.WebInfoUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    sd = arg0.sd;
-                    se = arg0.se;
+                    InfoTag = arg0.InfoTag;
+                    InfoName = arg0.InfoName;
                 }
             }
 
             [SpecialName]
-            internal void sg()
+            internal void ShowWebInfo()
             {
-                sf.pl.ChromeTabItem.网址框.setWebInfo(sd, se);
+                Tab.Browser.ChromeTabItem.网址框.setWebInfo(InfoTag, InfoName);
             }
         }
 
-        internal sealed class az
+        internal sealed class TitleUpdate
         {
-            public global::Xilium.CefGlue.Demo.Browser.TitleChangedEventArgs sh;
-            public 主程序.aq si;
+            public global::Xilium.CefGlue.Demo.Browser.TitleChangedEventArgs Args;
+            public 主程序.TabState Tab;
 
-            public az(主程序.az arg0)
+            public TitleUpdate(主程序.TitleUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    sh = arg0.sh;
+                    Args = arg0.Args;
                 }
             }
 
@@ -641,271 +641,271 @@ namespace 游隼浏览器
             /// tab is selected, so background tabs don't rename the window.
             /// </summary>
             [SpecialName]
-            internal void sj()
+            internal void ShowTitle()
             {
-                si.pl.ChromeTabItem.Title = sh.Title;
-                if (si.pn.ChromeTab.SelectedItem == si.pl.ChromeTabItem)
+                Tab.Browser.ChromeTabItem.Title = Args.Title;
+                if (Tab.Owner.ChromeTab.SelectedItem == Tab.Browser.ChromeTabItem)
                 {
-                    si.pn.Text = sh.Title;
+                    Tab.Owner.Text = Args.Title;
                 }
             }
         }
 
-        internal sealed class ba
+        internal sealed class FaviconUpdate
         {
-            public Image sk;
-            public 主程序.aq sl;
+            public Image Icon;
+            public 主程序.TabState Tab;
 
-            public ba(主程序.ba arg0)
+            public FaviconUpdate(主程序.FaviconUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    sk = arg0.sk;
+                    Icon = arg0.Icon;
                 }
             }
 
             [SpecialName]
-            internal void sm()
+            internal void SetIcon()
             {
-                sl.pl.ChromeTabItem.Icon = sk;
+                Tab.Browser.ChromeTabItem.Icon = Icon;
             }
         }
 
         /// <summary>
-        /// Fetches one favicon on a BackgroundWorker thread (through sp) and sets it through
+        /// Fetches one favicon on a BackgroundWorker thread (through OnFetchIcon) and sets it through
         /// Invoke.
         /// </summary>
-        internal sealed class bb
+        internal sealed class FaviconFetch
         {
-            public string sn;
-            public 主程序.aq so;
+            public string IconUrl;
+            public 主程序.TabState Tab;
 
-            public bb(主程序.bb arg0)
+            public FaviconFetch(主程序.FaviconFetch arg0)
             {
                 if (arg0 != null)
                 {
-                    sn = arg0.sn;
+                    IconUrl = arg0.IconUrl;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void sp(object a0, DoWorkEventArgs a1)
+            internal void OnFetchIcon(object a0, DoWorkEventArgs a1)
             {
-                sq();
+                FetchIcon();
             }
 
             [SpecialName]
-            internal void sq()
+            internal void FetchIcon()
             {
-                var img = mod_WebPic.getCacheImage(sn, 1);
-                this.so.pn.Invoke(new 主程序.g(delegate
+                var img = mod_WebPic.getCacheImage(IconUrl, 1);
+                this.Tab.Owner.Invoke(new 主程序.g(delegate
                 {
-                    this.so.pl.ChromeTabItem.Icon = img;
+                    this.Tab.Browser.ChromeTabItem.Icon = img;
                 }));
             }
         }
 
 
-        internal sealed class bc
+        internal sealed class FetchedIconUpdate
         {
-            public Image sr;
-            public 主程序.bb ss;
+            public Image Icon;
+            public 主程序.FaviconFetch Fetch;
 
-            public bc(主程序.bc arg0)
+            public FetchedIconUpdate(主程序.FetchedIconUpdate arg0)
             {
                 if (arg0 != null)
                 {
-                    sr = arg0.sr;
+                    Icon = arg0.Icon;
                 }
             }
 
             [SpecialName]
-            internal void st()
+            internal void SetIcon()
             {
-                ss.so.pl.ChromeTabItem.Icon = sr;
+                Fetch.Tab.Browser.ChromeTabItem.Icon = Icon;
             }
         }
 
-        internal sealed class bd
+        internal sealed class ContextMenuCommand
         {
-            public global::Xilium.CefGlue.Demo.Browser.BeforeContextMenuEventArgs su;
-            public string sv;
-            public 主程序.aq sw;
+            public global::Xilium.CefGlue.Demo.Browser.BeforeContextMenuEventArgs Args;
+            public string Command;
+            public 主程序.TabState Tab;
 
-            public bd(主程序.bd arg0)
+            public ContextMenuCommand(主程序.ContextMenuCommand arg0)
             {
                 if (arg0 != null)
                 {
-                    su = arg0.su;
-                    sv = arg0.sv;
+                    Args = arg0.Args;
+                    Command = arg0.Command;
                 }
             }
 
             /// <summary>
-            /// Chooses a native menu by the label in sv. The comparison is ordinal and
+            /// Chooses a native menu by the label in Command. The comparison is ordinal and
             /// case-sensitive, and any label other than "&amp;Back" or "&amp;Undo" shows nothing.
             /// </summary>
             [SpecialName]
-            internal void sx()
+            internal void ShowMenu()
             {
-                string text = sv;
+                string text = Command;
                 if (Operators.CompareString(text, "&Back", false) == 0)
                 {
-                    // Status holds the hovered link address written by au.rs. Non-empty text
+                    // Status holds the hovered link address written by StatusUpdate.ShowTargetUrl. Non-empty text
                     // selects 主菜单2 instead of 主菜单.
-                    bool flag = Operators.CompareString(sw.pn.Status.Text, "", false) != 0;
+                    bool flag = Operators.CompareString(Tab.Owner.Status.Text, "", false) != 0;
                     if (flag)
                     {
-                        sw.pn.主菜单2.Show(Cursor.Position);
+                        Tab.Owner.主菜单2.Show(Cursor.Position);
                     }
                     else
                     {
-                        sw.pn.主菜单.Show(Cursor.Position);
+                        Tab.Owner.主菜单.Show(Cursor.Position);
                     }
                 }
                 else if (Operators.CompareString(text, "&Undo", false) == 0)
                 {
-                    sw.pn.文本框菜单.Show(Cursor.Position);
+                    Tab.Owner.文本框菜单.Show(Cursor.Position);
                 }
             }
         }
 
         /// <summary>
-        /// Same menu dispatch as in aq.re, with sy as the cursor offset. Keep both in step when
+        /// Same menu dispatch as in TabState.OnBeforeContextMenu, with Offset as the cursor offset. Keep both in step when
         /// adding a menu kind.
         /// </summary>
-        internal sealed class be
+        internal sealed class ContextMenuShow
         {
-            public Size sy;
-            public 主程序.bd sz;
+            public Size Offset;
+            public 主程序.ContextMenuCommand Command;
 
-            public be(主程序.be arg0)
+            public ContextMenuShow(主程序.ContextMenuShow arg0)
             {
                 if (arg0 != null)
                 {
-                    sy = arg0.sy;
+                    Offset = arg0.Offset;
                 }
             }
 
             [SpecialName]
-            internal void ta()
+            internal void ShowMenu()
             {
-                sz.su.model.Clear();
-                int num = Conversions.ToInteger(sz.su.state.ContextMenuType);
+                Command.Args.model.Clear();
+                int num = Conversions.ToInteger(Command.Args.state.ContextMenuType);
                 int num2 = num;
                 switch (num2.ToString())
                 {
                     case "1":
                         {
-                            bool flag = sz.sw.pn.谷歌菜单 == null;
+                            bool flag = Command.Tab.Owner.谷歌菜单 == null;
                             if (flag)
                             {
-                                sz.sw.pn.谷歌菜单 = new layer_chrome菜单(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单 = new layer_chrome菜单(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单.Show(sz.sw.pn);
-                            bool flag2 = sz.sw.pn.谷歌菜单.mh != null;
+                            Command.Tab.Owner.谷歌菜单.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单.Show(Command.Tab.Owner);
+                            bool flag2 = Command.Tab.Owner.谷歌菜单.mh != null;
                             if (flag2)
                             {
-                                sz.sw.pn.谷歌菜单.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单.mh.Enabled = true;
                             }
                             break;
                         }
                     case "33":
                     case "49":
                         {
-                            bool flag3 = sz.sw.pn.谷歌菜单2 == null;
+                            bool flag3 = Command.Tab.Owner.谷歌菜单2 == null;
                             if (flag3)
                             {
-                                sz.sw.pn.谷歌菜单2 = new layer_chrome菜单2(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                            sz.sw.pn.谷歌菜单2._add菜单项目("全选(A)", sz.sw.pn.nl, "");
-                            sz.sw.pn.谷歌菜单2._add菜单项目("复制(C)", sz.sw.pn.nn, "");
-                            sz.sw.pn.谷歌菜单2._add菜单项目("剪切(U)", sz.sw.pn.np, "");
-                            sz.sw.pn.谷歌菜单2._add菜单项目("粘贴(P)", sz.sw.pn.nr, "");
-                            sz.sw.pn.谷歌菜单2.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单2.Show(sz.sw.pn);
-                            bool flag4 = sz.sw.pn.谷歌菜单2.mh != null;
+                            Command.Tab.Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("全选(A)", Command.Tab.Owner.文本菜单_全选, "");
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("复制(C)", Command.Tab.Owner.文本菜单_复制, "");
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("剪切(U)", Command.Tab.Owner.文本菜单_剪切, "");
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("粘贴(P)", Command.Tab.Owner.文本菜单_粘贴, "");
+                            Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
+                            bool flag4 = Command.Tab.Owner.谷歌菜单2.mh != null;
                             if (flag4)
                             {
-                                sz.sw.pn.谷歌菜单2.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
                             break;
                         }
                     case "5":
                         {
-                            bool flag5 = sz.sw.pn.谷歌菜单2 == null;
+                            bool flag5 = Command.Tab.Owner.谷歌菜单2 == null;
                             if (flag5)
                             {
-                                sz.sw.pn.谷歌菜单2 = new layer_chrome菜单2(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                            sz.sw.pn.谷歌菜单2._add菜单项目("新标签打开链接(G)", sz.sw.pn.nt, sz.su.state.LinkUrl);
-                            sz.sw.pn.谷歌菜单2._add菜单项目("复制链接地址(C)", sz.sw.pn.nu, sz.su.state.LinkUrl);
-                            sz.sw.pn.谷歌菜单2.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单2.Show(sz.sw.pn);
-                            bool flag6 = sz.sw.pn.谷歌菜单2.mh != null;
+                            Command.Tab.Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("新标签打开链接(G)", Command.Tab.Owner.链接菜单_新标签打开, Command.Args.state.LinkUrl);
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("复制链接地址(C)", Command.Tab.Owner.链接菜单_复制链接地址, Command.Args.state.LinkUrl);
+                            Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
+                            bool flag6 = Command.Tab.Owner.谷歌菜单2.mh != null;
                             if (flag6)
                             {
-                                sz.sw.pn.谷歌菜单2.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
                             break;
                         }
                     case "9":
                         {
-                            bool flag7 = sz.sw.pn.谷歌菜单2 == null;
+                            bool flag7 = Command.Tab.Owner.谷歌菜单2 == null;
                             if (flag7)
                             {
-                                sz.sw.pn.谷歌菜单2 = new layer_chrome菜单2(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                            sz.sw.pn.谷歌菜单2._add菜单项目("新标签打开图片(O)", sz.sw.pn.nw, sz.su.state.SourceUrl);
-                            sz.sw.pn.谷歌菜单2._add菜单项目("图片另存为(S)", sz.sw.pn.nx, sz.su.state.SourceUrl);
-                            sz.sw.pn.谷歌菜单2._add菜单项目("复制图片地址(C)", sz.sw.pn.ny, sz.su.state.SourceUrl);
-                            sz.sw.pn.谷歌菜单2._add菜单项目("复制图片(P)", sz.sw.pn.nz, sz.su.state.SourceUrl);
-                            sz.sw.pn.谷歌菜单2.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单2.Show(sz.sw.pn);
-                            bool flag8 = sz.sw.pn.谷歌菜单2.mh != null;
+                            Command.Tab.Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("新标签打开图片(O)", Command.Tab.Owner.图片菜单_新标签打开, Command.Args.state.SourceUrl);
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("图片另存为(S)", Command.Tab.Owner.图片菜单_图片另存为, Command.Args.state.SourceUrl);
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("复制图片地址(C)", Command.Tab.Owner.图片菜单_复制图片地址, Command.Args.state.SourceUrl);
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("复制图片(P)", Command.Tab.Owner.图片菜单_复制图片, Command.Args.state.SourceUrl);
+                            Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
+                            bool flag8 = Command.Tab.Owner.谷歌菜单2.mh != null;
                             if (flag8)
                             {
-                                sz.sw.pn.谷歌菜单2.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
                             break;
                         }
                     case "17":
                         {
-                            bool flag9 = sz.sw.pn.谷歌菜单2 == null;
+                            bool flag9 = Command.Tab.Owner.谷歌菜单2 == null;
                             if (flag9)
                             {
-                                sz.sw.pn.谷歌菜单2 = new layer_chrome菜单2(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单2.DSkinListBox3.Items.Clear();
-                            sz.sw.pn.谷歌菜单2._add菜单项目("百度搜索选中文字(S)", sz.sw.pn.oc, sz.su.state.SelectionText);
-                            sz.sw.pn.谷歌菜单2._add菜单项目("复制选中的文字(C)", sz.sw.pn.od, sz.su.state.SelectionText);
-                            sz.sw.pn.谷歌菜单2.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单2.Show(sz.sw.pn);
-                            bool flag10 = sz.sw.pn.谷歌菜单2.mh != null;
+                            Command.Tab.Owner.谷歌菜单2.DSkinListBox3.Items.Clear();
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("百度搜索选中文字(S)", Command.Tab.Owner.选中菜单_百度搜索, Command.Args.state.SelectionText);
+                            Command.Tab.Owner.谷歌菜单2._add菜单项目("复制选中的文字(C)", Command.Tab.Owner.选中菜单_复制文字, Command.Args.state.SelectionText);
+                            Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
+                            bool flag10 = Command.Tab.Owner.谷歌菜单2.mh != null;
                             if (flag10)
                             {
-                                sz.sw.pn.谷歌菜单2.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
                             break;
                         }
                     default:
                         {
-                            bool flag11 = sz.sw.pn.谷歌菜单 == null;
+                            bool flag11 = Command.Tab.Owner.谷歌菜单 == null;
                             if (flag11)
                             {
-                                sz.sw.pn.谷歌菜单 = new layer_chrome菜单(sz.sw.pn);
+                                Command.Tab.Owner.谷歌菜单 = new layer_chrome菜单(Command.Tab.Owner);
                             }
-                            sz.sw.pn.谷歌菜单.Location = Cursor.Position + sy;
-                            sz.sw.pn.谷歌菜单.Show(sz.sw.pn);
-                            bool flag12 = sz.sw.pn.谷歌菜单.mh != null;
+                            Command.Tab.Owner.谷歌菜单.Location = Cursor.Position + Offset;
+                            Command.Tab.Owner.谷歌菜单.Show(Command.Tab.Owner);
+                            bool flag12 = Command.Tab.Owner.谷歌菜单.mh != null;
                             if (flag12)
                             {
-                                sz.sw.pn.谷歌菜单.mh.Enabled = true;
+                                Command.Tab.Owner.谷歌菜单.mh.Enabled = true;
                             }
                             break;
                         }
@@ -915,58 +915,58 @@ namespace 游隼浏览器
 
         /// <summary>
         /// Saves the image whose address a listItem2 menu item carries in str to the file chosen in
-        /// tc. tb must be a listItem2, or the cast throws.
+        /// Dialog. Row must be a listItem2, or the cast throws.
         /// </summary>
-        internal sealed class bf
+        internal sealed class ImageRowSave
         {
-            public object tb;
-            public SaveFileDialog tc;
+            public object Row;
+            public SaveFileDialog Dialog;
 
-            public bf(主程序.bf arg0)
+            public ImageRowSave(主程序.ImageRowSave arg0)
             {
                 if (arg0 != null)
                 {
-                    tb = arg0.tb;
-                    tc = arg0.tc;
+                    Row = arg0.Row;
+                    Dialog = arg0.Dialog;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void td(object a0, EventArgs a1)
+            internal void OnSave(object a0, EventArgs a1)
             {
-                te();
+                Save();
             }
 
             [SpecialName]
-            internal void te()
+            internal void Save()
             {
-                Image img = mod_WebPic.getdImageFromUrl(((listItem2)tb).str);
+                Image img = mod_WebPic.getdImageFromUrl(((listItem2)Row).str);
                 // Image.Save(string) keeps the image's own format, so the chosen file extension
                 // does not change the encoding.
-                img.Save(tc.FileName);
+                img.Save(Dialog.FileName);
                 img.Dispose();
             }
         }
 
-        internal sealed class bg
+        internal sealed class ImageRowCopy
         {
-            public object tf;
-            public 主程序 tg;
+            public object Row;
+            public 主程序 Owner;
 
-            public bg(主程序.bg arg0)
+            public ImageRowCopy(主程序.ImageRowCopy arg0)
             {
                 if (arg0 != null)
                 {
-                    tf = arg0.tf;
+                    Row = arg0.Row;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void th(object a0, EventArgs a1)
+            internal void OnCopy(object a0, EventArgs a1)
             {
-                ti();
+                Copy();
             }
 
             /// <summary>
@@ -974,144 +974,144 @@ namespace 游隼浏览器
             /// form's thread, because Clipboard calls need an STA thread.
             /// </summary>
             [SpecialName]
-            internal void ti()
+            internal void Copy()
             {
-                var img = mod_WebPic.getdImageFromUrl(((listItem2)tf).str);
-                this.tg.Invoke(new 主程序.g(delegate
+                var img = mod_WebPic.getdImageFromUrl(((listItem2)Row).str);
+                this.Owner.Invoke(new 主程序.g(delegate
                 {
                     Clipboard.SetImage(img);
                 }));
             }
         }
 
-        internal sealed class bh
+        internal sealed class ImageCopy
         {
-            public Image tj;
+            public Image Image;
 
-            public bh(主程序.bh arg0)
+            public ImageCopy(主程序.ImageCopy arg0)
             {
                 if (arg0 != null)
                 {
-                    tj = arg0.tj;
+                    Image = arg0.Image;
                 }
             }
 
             [SpecialName]
-            internal void tk()
+            internal void Copy()
             {
                 // Clipboard.SetImage requires the caller to be on an STA thread.
-                Clipboard.SetImage(tj);
+                Clipboard.SetImage(Image);
             }
         }
 
         /// <summary>
-        /// Same save as bf, but the address comes from a ToolStripMenuItem's Tag.
+        /// Same save as ImageRowSave, but the address comes from a ToolStripMenuItem's Tag.
         /// </summary>
-        internal sealed class bi
+        internal sealed class ImageMenuItemSave
         {
-            public object tl;
-            public SaveFileDialog tm;
+            public object MenuItem;
+            public SaveFileDialog Dialog;
 
-            public bi(主程序.bi arg0)
+            public ImageMenuItemSave(主程序.ImageMenuItemSave arg0)
             {
                 if (arg0 != null)
                 {
-                    tl = arg0.tl;
-                    tm = arg0.tm;
+                    MenuItem = arg0.MenuItem;
+                    Dialog = arg0.Dialog;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void tn(object a0, EventArgs a1)
+            internal void OnSave(object a0, EventArgs a1)
             {
-                to();
+                Save();
             }
 
             [SpecialName]
-            internal void to()
+            internal void Save()
             {
-                Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(((ToolStripMenuItem)tl).Tag));
-                img.Save(tm.FileName);
+                Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(((ToolStripMenuItem)MenuItem).Tag));
+                img.Save(Dialog.FileName);
                 img.Dispose();
             }
         }
 
-        internal sealed class bj
+        internal sealed class ImageMenuItemCopy
         {
-            public object tp;
-            public 主程序 tq;
+            public object MenuItem;
+            public 主程序 Owner;
 
-            public bj(主程序.bj arg0)
+            public ImageMenuItemCopy(主程序.ImageMenuItemCopy arg0)
             {
                 if (arg0 != null)
                 {
-                    tp = arg0.tp;
+                    MenuItem = arg0.MenuItem;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void tr(object a0, EventArgs a1)
+            internal void OnCopy(object a0, EventArgs a1)
             {
-                ts();
+                Copy();
             }
 
             /// <summary>
-            /// Same as bg.ti, with the address taken from a ToolStripMenuItem's Tag.
+            /// Same as ImageRowCopy.Copy, with the address taken from a ToolStripMenuItem's Tag.
             /// </summary>
             [SpecialName]
-            internal void ts()
+            internal void Copy()
             {
-                var img = mod_WebPic.getdImageFromUrl(Conversions.ToString(((ToolStripMenuItem)tp).Tag));
-                this.tq.Invoke(new 主程序.g(delegate
+                var img = mod_WebPic.getdImageFromUrl(Conversions.ToString(((ToolStripMenuItem)MenuItem).Tag));
+                this.Owner.Invoke(new 主程序.g(delegate
                 {
                     Clipboard.SetImage(img);
                 }));
             }
         }
 
-        internal sealed class bk
+        internal sealed class CopiedImage
         {
-            public Image tt;
+            public Image Image;
 
-            public bk(主程序.bk arg0)
+            public CopiedImage(主程序.CopiedImage arg0)
             {
                 if (arg0 != null)
                 {
-                    tt = arg0.tt;
+                    Image = arg0.Image;
                 }
             }
 
             [SpecialName]
-            internal void tu()
+            internal void Copy()
             {
                 // Clipboard.SetImage requires the caller to be on an STA thread.
-                Clipboard.SetImage(tt);
+                Clipboard.SetImage(Image);
             }
         }
 
-        internal sealed partial class bl
+        internal sealed partial class BackgroundSet
         {
-            public string tv;
-            public 主程序 tw;
+            public string ImageUrl;
+            public 主程序 Owner;
 
-            public bl(主程序.bl arg0)
+            public BackgroundSet(主程序.BackgroundSet arg0)
             {
                 if (arg0 != null)
                 {
-                    tv = arg0.tv;
+                    ImageUrl = arg0.ImageUrl;
                 }
             }
 
             /// <summary>
-            /// Event-handler form of ty.
+            /// Event-handler form of SetBackground.
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void tx(object a0, EventArgs a1)
+            internal void OnSetBackground(object a0, EventArgs a1)
             {
-                ty();
+                SetBackground();
             }
         }
     }

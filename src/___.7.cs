@@ -17,21 +17,21 @@ namespace 游隼浏览器
     {
         private delegate void setRichTexBox(Image image);
 
-        internal sealed partial class bl
+        internal sealed partial class BackgroundSet
         {
             [SpecialName]
-            internal void ty()
+            internal void SetBackground()
             {
-                bm state = default(bm);
+                BackgroundShow state = default(BackgroundShow);
                 IEnumerator e = default(IEnumerator);
-                // Nested state object for ty. It starts with no image and points back to this
-                // instance so ub can reach tw.
-                state = new bm(state);
-                state.ua = this;
-                state.tz = null;
+                // Nested state object for SetBackground. It starts with no image and points back to this
+                // instance so ShowBackground can reach Owner.
+                state = new BackgroundShow(state);
+                state.Setting = this;
+                state.Image = null;
 
                 PictureBox p = new PictureBox();
-                p.Load(tv);
+                p.Load(ImageUrl);
                 // Only an image that loaded non-null is saved and applied. Otherwise the user gets
                 // a message box and nothing changes.
                 bool fp = ((object)p.Image) == ((object)null);
@@ -41,7 +41,7 @@ namespace 游隼浏览器
                 }
                 else
                 {
-                    state.tz = p.Image;
+                    state.Image = p.Image;
 
                     try
                     {
@@ -62,14 +62,14 @@ namespace 游隼浏览器
                     {
                         p.Image.Save(Application.StartupPath + "\\bkg.png");
 
-                        // Both the local file path and the source tv are stored, so later new-tab
+                        // Both the local file path and the source ImageUrl are stored, so later new-tab
                         // loads can rebuild the background from the saved bkgUrl.
                         Interaction.SaveSetting("ysbrowser", "setting", "bkgPath", Application.StartupPath + "\\bkg.png");
-                        Interaction.SaveSetting("ysbrowser", "setting", "bkgUrl", tv);
+                        Interaction.SaveSetting("ysbrowser", "setting", "bkgUrl", ImageUrl);
 
                         try
                         {
-                            e = tw.ChromeTab.ChromeTabItems.GetEnumerator();
+                            e = Owner.ChromeTab.ChromeTabItems.GetEnumerator();
                             while (e.MoveNext())
                             {
                                 ChromeTabItem item = (ChromeTabItem)e.Current;
@@ -86,11 +86,11 @@ namespace 游隼浏览器
                                     bool fp3 = (Operators.CompareString(Strings.Trim(b), "", false) == 0);
                                     if (fp3)
                                     {
-                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(tw.homePage);
+                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(Owner.homePage);
                                     }
                                     else
                                     {
-                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(tw.homePage + "?bkg=" + Uri.EscapeDataString(b));
+                                        item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(Owner.homePage + "?bkg=" + Uri.EscapeDataString(b));
                                     }
                                 }
                             }
@@ -110,75 +110,75 @@ namespace 游隼浏览器
                         ProjectData.ClearProjectError();
                     }
 
-                    // Invoke runs ub on the thread that owns tw, since the form's background may
-                    // only be changed there. It returns only after ub finishes.
-                    tw.Invoke(new g(state.ub));
+                    // Invoke runs ShowBackground on the thread that owns Owner, since the form's background may
+                    // only be changed there. It returns only after ShowBackground finishes.
+                    Owner.Invoke(new g(state.ShowBackground));
                     p.Dispose();
                 }
             }
         }
 
-        internal sealed class bm
+        internal sealed class BackgroundShow
         {
-            public Image tz;
-            public bl ua;
+            public Image Image;
+            public BackgroundSet Setting;
 
             /// <summary>
-            /// Copies only tz. The back reference ua must be set by the caller.
+            /// Copies only Image. The back reference Setting must be set by the caller.
             /// </summary>
-            public bm(bm source)
+            public BackgroundShow(BackgroundShow source)
             {
                 if (source != null)
                 {
-                    tz = source.tz;
+                    Image = source.Image;
                 }
             }
             [SpecialName]
-            internal void ub()
+            internal void ShowBackground()
             {
-                // Clearing first makes the setter see a change even when tz is the same object as
+                // Clearing first makes the setter see a change even when Image is the same object as
                 // before, so the form repaints.
-                ua.tw.BackgroundImage = null;
-                ua.tw.BackgroundImage = tz;
+                Setting.Owner.BackgroundImage = null;
+                Setting.Owner.BackgroundImage = Image;
             }
         }
 
-        internal sealed class bn
+        internal sealed class PageImagesSave
         {
-            public Array uc;
-            public FolderBrowserDialog ud;
+            public Array ImageUrls;
+            public FolderBrowserDialog Dialog;
 
-            public bn(bn source)
+            public PageImagesSave(PageImagesSave source)
             {
                 if (source != null)
                 {
-                    uc = source.uc;
-                    ud = source.ud;
+                    ImageUrls = source.ImageUrls;
+                    Dialog = source.Dialog;
                 }
             }
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void ue(object sender, EventArgs e)
+            internal void OnSaveAll(object sender, EventArgs e)
             {
-                uf();
+                SaveAll();
             }
 
             [SpecialName]
-            internal void uf()
+            internal void SaveAll()
             {
-                // Highest index of uc. An empty array gives -1, so nothing is saved but the
+                // Highest index of ImageUrls. An empty array gives -1, so nothing is saved but the
                 // completion dialog still shows.
-                int fd = (checked(uc.Length - 1));
+                int fd = (checked(ImageUrls.Length - 1));
                 int i = 0;
                 for (; i <= fd; i = checked(i + 1))
                 {
-                    // uc is an untyped Array, so each entry is read by late binding and turned
+                    // ImageUrls is an untyped Array, so each entry is read by late binding and turned
                     // into a URL string.
-                    Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(NewLateBinding.LateIndexGet(uc, new object[] { i }, null)));
+                    Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(NewLateBinding.LateIndexGet(ImageUrls, new object[] { i }, null)));
                     // Files are named by position, so three URLs give 0.jpg, 1.jpg and 2.jpg.
                     // Existing files with those names are overwritten.
-                    img.Save(ud.SelectedPath + "\\" + i.ToString() + ".jpg");
+                    img.Save(Dialog.SelectedPath + "\\" + i.ToString() + ".jpg");
                     img.Dispose();
                 }
                 My.MyProject.Forms.Form_提示框.content = "保存完成~";
@@ -187,113 +187,113 @@ namespace 游隼浏览器
         }
 
 
-        internal sealed class bo
+        internal sealed class TabParts
         {
-            public 网址框 ug;
-            public 控制栏 uh;
-            public ChromeTabItem ui;
-            public aq uj;
+            public 网址框 AddressBox;
+            public 控制栏 ControlBar;
+            public ChromeTabItem Item;
+            public TabState Tab;
 
             /// <summary>
-            /// uj is not copied and must be set before uk, ul or um run.
+            /// Tab is not copied and must be set before ShowAddressBox, ShowControlBar or AddItem run.
             /// </summary>
-            public bo(bo source)
+            public TabParts(TabParts source)
             {
                 if ((source != null))
                 {
-                    ug = source.ug;
-                    uh = source.uh;
-                    ui = source.ui;
+                    AddressBox = source.AddressBox;
+                    ControlBar = source.ControlBar;
+                    Item = source.Item;
                 }
             }
             [SpecialName]
-            internal void uk()
+            internal void ShowAddressBox()
             {
-                ug.Dock = DockStyle.Fill;
+                AddressBox.Dock = DockStyle.Fill;
                 // The panel is cleared so this address bar becomes its only child.
-                uj.pn.网址框Panel.Controls.Clear();
-                ug.Parent = uj.pn.网址框Panel;
-                ug.BringToFront();
-                uj.pn.网址框Panel.Refresh();
+                Tab.Owner.网址框Panel.Controls.Clear();
+                AddressBox.Parent = Tab.Owner.网址框Panel;
+                AddressBox.BringToFront();
+                Tab.Owner.网址框Panel.Refresh();
             }
 
             [SpecialName]
-            internal void ul()
+            internal void ShowControlBar()
             {
-                // Same as uk: the control bar replaces whatever the panel held.
-                uj.pn.Panel控制栏.Controls.Clear();
-                uj.pn.Panel控制栏.Controls.Add(uh);
-                uh.BringToFront();
-                uj.pn.Panel控制栏.Refresh();
+                // Same as ShowAddressBox: the control bar replaces whatever the panel held.
+                Tab.Owner.Panel控制栏.Controls.Clear();
+                Tab.Owner.Panel控制栏.Controls.Add(ControlBar);
+                ControlBar.BringToFront();
+                Tab.Owner.Panel控制栏.Refresh();
             }
 
             [SpecialName]
-            internal void um()
+            internal void AddItem()
             {
-                uj.pn.ChromeTab.ChromeTabItems.Add(ui);
+                Tab.Owner.ChromeTab.ChromeTabItems.Add(Item);
             }
         }
 
         [Serializable()]
-        internal sealed class bp
+        internal sealed class SharedHandlers
         {
             /// <summary>
             /// Single shared instance. The static fields below cache handlers bound to it.
             /// </summary>
-            public static readonly 主程序.bp un = new 主程序.bp();
-            public static EventHandler<LoadErrorEventArgs> uo;
-            public static EventHandler up;
-            public static EventHandler uq;
-            public static EventHandler ur;
-            public static EventHandler us;
-            public static EventHandler<BeforeDownloadEventArgs> ut;
+            public static readonly 主程序.SharedHandlers Instance = new 主程序.SharedHandlers();
+            public static EventHandler<LoadErrorEventArgs> LoadErrorCall;
+            public static EventHandler CopyLinkCall;
+            public static EventHandler SaveImageCall;
+            public static EventHandler CopyImageAddressCall;
+            public static EventHandler CopyTextCall;
+            public static EventHandler<BeforeDownloadEventArgs> BeforeDownloadCall;
 
             [SpecialName]
-            internal void uu(object s1, LoadErrorEventArgs e1)
+            internal void OnLoadError(object s1, LoadErrorEventArgs e1)
             {
              
             }
 
             [SpecialName]
-            internal void uv(object s2, EventArgs e2)
+            internal void CopyLinkAddress(object s2, EventArgs e2)
             {
                 // The sender must be a ToolStripMenuItem whose Tag holds the text to copy.
                 Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)s2).Tag));
             }
 
             [SpecialName]
-            internal void uw(object s2, EventArgs e2)
+            internal void SaveImageAs(object s2, EventArgs e2)
             {
-                bi state = new bi(null);
-                state.tl = s2;
-                state.tm = new SaveFileDialog();
-                bool fp2 = (state.tm.ShowDialog() == DialogResult.OK);
+                ImageMenuItemSave state = new ImageMenuItemSave(null);
+                state.MenuItem = s2;
+                state.Dialog = new SaveFileDialog();
+                bool fp2 = (state.Dialog.ShowDialog() == DialogResult.OK);
                 if (fp2)
                 {
                     // The save work starts on a separate thread only after OK with a non-empty
                     // file name.
-                    bool fp = (Operators.CompareString(state.tm.FileName, "", false) != 0);
+                    bool fp = (Operators.CompareString(state.Dialog.FileName, "", false) != 0);
                     if (fp)
                     {
-                        功能函数_新_.MyThread(new EventHandler(state.tn));
+                        功能函数_新_.MyThread(new EventHandler(state.OnSave));
                     }
                 }
             }
 
             [SpecialName]
-            internal void ux(object s2, EventArgs e2)
+            internal void CopyImageAddress(object s2, EventArgs e2)
             {
                 Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)s2).Tag));
             }
 
             [SpecialName]
-            internal void uy(object s2, EventArgs e2)
+            internal void CopySelectedText(object s2, EventArgs e2)
             {
                 Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)s2).Tag));
             }
 
             [SpecialName]
-            internal void uz(object s1, BeforeDownloadEventArgs e1)
+            internal void OnBeforeDownload(object s1, BeforeDownloadEventArgs e1)
             {
                 try
                 {
@@ -322,46 +322,46 @@ namespace 游隼浏览器
             }
         }
 
-        internal sealed class bq
+        internal sealed class ClosedTabRecord
         {
-            public string va;
-            public string vb;
+            public string Url;
+            public string Title;
             [SpecialName]
             [DebuggerHidden()]
-            internal void vc(object sender, EventArgs e)
+            internal void OnRecordClosed(object sender, EventArgs e)
             {
-                vd();
+                RecordClosed();
             }
 
             [SpecialName]
-            internal void vd()
+            internal void RecordClosed()
             {
-                mod_恢复记录.恢复add(va, vb);
+                mod_恢复记录.恢复add(Url, Title);
             }
         }
-        internal sealed class br
+        internal sealed class SelectedFavouriteButtonUpdate
         {
-            public int ve;
-            public 主程序 vf;
-            public br(br source)
+            public int IsFavourite;
+            public 主程序 Owner;
+            public SelectedFavouriteButtonUpdate(SelectedFavouriteButtonUpdate source)
             {
                 if (source != null)
                 {
-                    ve = source.ve;
+                    IsFavourite = source.IsFavourite;
                 }
             }
             [SpecialName]
-            internal void vg()
+            internal void SetFavouriteButton()
             {
-                // ve = 1 passes 1 to setUIFaver. Any other value, 0 or 2 for example, passes 0.
-                bool fp = (ve == 1);
+                // IsFavourite = 1 passes 1 to setUIFaver. Any other value, 0 or 2 for example, passes 0.
+                bool fp = (IsFavourite == 1);
                 if (fp)
                 {
-                    vf.ChromeTab.SelectedItem.cefBrowser.ChromeTabItem.网址框.setUIFaver(1);
+                    Owner.ChromeTab.SelectedItem.cefBrowser.ChromeTabItem.网址框.setUIFaver(1);
                 }
                 else
                 {
-                    vf.ChromeTab.SelectedItem.cefBrowser.ChromeTabItem.网址框.setUIFaver(0);
+                    Owner.ChromeTab.SelectedItem.cefBrowser.ChromeTabItem.网址框.setUIFaver(0);
                 }
             }
 

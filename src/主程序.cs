@@ -11,14 +11,14 @@ namespace 游隼浏览器
         public delegate void g();
 
         /// <summary>The state of one tab: the form, the tab's browser, its start address, and cached delegates.</summary>
-        internal sealed partial class aq
+        internal sealed partial class TabState
         {
-            public 主程序 pn;
-            public 游隼浏览器.Xilium.CefGlue.Demo.CefWebBrowser pl;
-            public string pm;
-            public 主程序.g qa;
-            public 主程序.g qb;
-            public 主程序.g qe;
+            public 主程序 Owner;
+            public 游隼浏览器.Xilium.CefGlue.Demo.CefWebBrowser Browser;
+            public string StartUrl;
+            public 主程序.g ResetIconCall;
+            public 主程序.g NoticeCall;
+            public 主程序.g PictureCall;
         }
 
         internal sealed partial class TabBrowserEvents
@@ -26,9 +26,9 @@ namespace 游隼浏览器
             /// <summary>The tab's after-load work: the saved tab list, the loading icon, the notice and the page picture.</summary>
             internal void AfterLoadEnd(object sender, EventArgs e)
             {
-                var tab = new aq { pn = Owner, pl = Browser };
-                tab.qy();
-                tab.rb(sender, e);
+                var tab = new TabState { Owner = Owner, Browser = Browser };
+                tab.SaveTabList();
+                tab.OnTakePicture(sender, e);
             }
         }
 
@@ -44,46 +44,46 @@ namespace 游隼浏览器
             }
         }
 
-        /// <summary>Runs ar.rm for the tab: Back, Forward and the page menu's first two rows follow the history.</summary>
+        /// <summary>Runs HistoryButtonsUpdate.UpdateButtons for the tab: Back, Forward and the page menu's first two rows follow the history.</summary>
         internal void WebBrowser_LoadingStateChange(游隼浏览器.Xilium.CefGlue.Demo.CefWebBrowser browser, object sender, global::Xilium.CefGlue.Demo.Browser.LoadingStateChangedEventArgs e)
         {
-            var state = new ar(null) { rh = e, ri = new aq { pn = this, pl = browser } };
-            state.rl();
+            var state = new HistoryButtonsUpdate(null) { Args = e, Tab = new TabState { Owner = this, Browser = browser } };
+            state.UpdateOnUiThread();
         }
 
-        // The rows of the page menus (aq.re), in their order.
-        private void mr(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌前进_MouseClick(s, e);
-        private void mt(object s, DuiMouseEventArgs e) => 谷歌菜单按钮_后退_MouseClick(s, e);
-        private void mv(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌刷新_MouseClick(s, e);
-        private void mx(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌收藏_MouseClick(s, e);
-        private void mz(object s, DuiMouseEventArgs e) => 查看源代码ToolStripMenuItem_MouseClick(s, e);
-        private void nb(object s, DuiMouseEventArgs e) => ToolStripMenuItem_网页设置_MouseClick(s, e);
-        private void nd(object s, DuiMouseEventArgs e) => 打印ToolStripMenuItem_MouseClick(s, e);
-        private void nf(object s, DuiMouseEventArgs e) => listItem2_退出_MouseClick(s, e);
-        private void nh(object s, DuiMouseEventArgs e) => listItem2_设置_MouseClick(s, e);
-        private void nj(object s, DuiMouseEventArgs e) => listItem2_左边栏_MouseClick(s, e);
-        private void nl(object s, DuiMouseEventArgs e) => 全选ToolStripMenuItem_MouseClick(s, e);
-        private void nn(object s, DuiMouseEventArgs e) => 复制ToolStripMenuItem1_MouseClick(s, e);
-        private void np(object s, DuiMouseEventArgs e) => 剪切ToolStripMenuItem1_MouseClick(s, e);
-        private void nr(object s, DuiMouseEventArgs e) => 粘贴ToolStripMenuItem1_MouseClick(s, e);
-        private void nt(object s, DuiMouseEventArgs e) => listItem3_本地_MouseClick(s, e);
-        private void nu(object s, DuiMouseEventArgs e) => listItem3_本地_复制_MouseClick(s, e);
-        private void nw(object s, DuiMouseEventArgs e) => listItem3_本地_打开文件_MouseClick(s, e);
-        private void nx(object s, DuiMouseEventArgs e) => listItem3_本地_另存为_MouseClick(s, e);
-        private void ny(object s, DuiMouseEventArgs e) => listItem3_本地_复制文件_MouseClick(s, e);
-        private void nz(object s, DuiMouseEventArgs e) => listItem3_本地_在文件夹中显示_MouseClick(s, e);
-        private void oc(object s, DuiMouseEventArgs e) => listItem3_Baidu_查找_MouseClick(s, e);
-        private void od(object s, DuiMouseEventArgs e) => listItem3_Baidu_复制_MouseClick(s, e);
+        // The rows of the page menus (TabState.OnBeforeContextMenu), in their order.
+        private void 页面菜单_前进(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌前进_MouseClick(s, e);
+        private void 页面菜单_后退(object s, DuiMouseEventArgs e) => 谷歌菜单按钮_后退_MouseClick(s, e);
+        private void 页面菜单_刷新(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌刷新_MouseClick(s, e);
+        private void 页面菜单_保存到书签(object s, DuiMouseEventArgs e) => ToolStripMenuItem_谷歌收藏_MouseClick(s, e);
+        private void 页面菜单_全选(object s, DuiMouseEventArgs e) => 查看源代码ToolStripMenuItem_MouseClick(s, e);
+        private void 页面菜单_打印(object s, DuiMouseEventArgs e) => ToolStripMenuItem_网页设置_MouseClick(s, e);
+        private void 页面菜单_查看源码(object s, DuiMouseEventArgs e) => 打印ToolStripMenuItem_MouseClick(s, e);
+        private void 页面菜单_网页截屏复制(object s, DuiMouseEventArgs e) => listItem2_退出_MouseClick(s, e);
+        private void 页面菜单_网页截屏保存(object s, DuiMouseEventArgs e) => listItem2_设置_MouseClick(s, e);
+        private void 页面菜单_审查元素(object s, DuiMouseEventArgs e) => listItem2_左边栏_MouseClick(s, e);
+        private void 文本菜单_全选(object s, DuiMouseEventArgs e) => 全选ToolStripMenuItem_MouseClick(s, e);
+        private void 文本菜单_复制(object s, DuiMouseEventArgs e) => 复制ToolStripMenuItem1_MouseClick(s, e);
+        private void 文本菜单_剪切(object s, DuiMouseEventArgs e) => 剪切ToolStripMenuItem1_MouseClick(s, e);
+        private void 文本菜单_粘贴(object s, DuiMouseEventArgs e) => 粘贴ToolStripMenuItem1_MouseClick(s, e);
+        private void 链接菜单_新标签打开(object s, DuiMouseEventArgs e) => listItem3_本地_MouseClick(s, e);
+        private void 链接菜单_复制链接地址(object s, DuiMouseEventArgs e) => listItem3_本地_复制_MouseClick(s, e);
+        private void 图片菜单_新标签打开(object s, DuiMouseEventArgs e) => listItem3_本地_打开文件_MouseClick(s, e);
+        private void 图片菜单_图片另存为(object s, DuiMouseEventArgs e) => listItem3_本地_另存为_MouseClick(s, e);
+        private void 图片菜单_复制图片地址(object s, DuiMouseEventArgs e) => listItem3_本地_复制文件_MouseClick(s, e);
+        private void 图片菜单_复制图片(object s, DuiMouseEventArgs e) => listItem3_本地_在文件夹中显示_MouseClick(s, e);
+        private void 选中菜单_百度搜索(object s, DuiMouseEventArgs e) => listItem3_Baidu_查找_MouseClick(s, e);
+        private void 选中菜单_复制文字(object s, DuiMouseEventArgs e) => listItem3_Baidu_复制_MouseClick(s, e);
 
         private void 恢复页面(object sender, EventArgs e) => DSkinButton1_Click();
 
-        private void pg(object sender, EventArgs e) => Invoke(new g(() => CheckHistory(sender, e)));
+        private void CheckHistoryOnUiThread(object sender, EventArgs e) => Invoke(new g(() => CheckHistory(sender, e)));
 
         private void FavorBar1_barClick(string url) => Newtab(url, null);
 
         private void ChromeTab_addClick() => OpenHomePage();
 
-        private void ChromeTab_ItemRemove(string url, string name) => new bq { va = url, vb = name }.vd();
+        private void ChromeTab_ItemRemove(string url, string name) => new ClosedTabRecord { Url = url, Title = name }.RecordClosed();
 
         private void ChromeTab_itemmousedown(MouseEventArgs e) => ChromeTab_MouseDown(e);
 

@@ -334,7 +334,6 @@ namespace 游隼浏览器
                     // Any failure is discarded after the flag is cleared, so one failed request
                     // cannot leave later menus suppressed.
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     Owner.isRightMouseDown = 0;
                     ProjectData.ClearProjectError();
                 }
@@ -538,7 +537,6 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -553,7 +551,6 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -592,7 +589,6 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -754,8 +750,7 @@ namespace 游隼浏览器
                 {
                     // Status holds the hovered link address written by StatusUpdate.ShowTargetUrl. Non-empty text
                     // selects 主菜单2 instead of 主菜单.
-                    bool flag = Operators.CompareString(Tab.Owner.Status.Text, "", false) != 0;
-                    if (flag)
+                    if (Operators.CompareString(Tab.Owner.Status.Text, "", false) != 0)
                     {
                         Tab.Owner.主菜单2.Show(Cursor.Position);
                     }
@@ -798,15 +793,13 @@ namespace 游隼浏览器
                 {
                     case "1":
                         {
-                            bool flag = Command.Tab.Owner.谷歌菜单 == null;
-                            if (flag)
+                            if (Command.Tab.Owner.谷歌菜单 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单 = new layer_chrome菜单(Command.Tab.Owner);
                             }
                             Command.Tab.Owner.谷歌菜单.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单.Show(Command.Tab.Owner);
-                            bool flag2 = Command.Tab.Owner.谷歌菜单.mh != null;
-                            if (flag2)
+                            if (Command.Tab.Owner.谷歌菜单.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单.mh.Enabled = true;
                             }
@@ -815,8 +808,7 @@ namespace 游隼浏览器
                     case "33":
                     case "49":
                         {
-                            bool flag3 = Command.Tab.Owner.谷歌菜单2 == null;
-                            if (flag3)
+                            if (Command.Tab.Owner.谷歌菜单2 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
@@ -827,8 +819,7 @@ namespace 游隼浏览器
                             Command.Tab.Owner.谷歌菜单2._add菜单项目("粘贴(P)", Command.Tab.Owner.文本菜单_粘贴, "");
                             Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
-                            bool flag4 = Command.Tab.Owner.谷歌菜单2.mh != null;
-                            if (flag4)
+                            if (Command.Tab.Owner.谷歌菜单2.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
@@ -836,8 +827,7 @@ namespace 游隼浏览器
                         }
                     case "5":
                         {
-                            bool flag5 = Command.Tab.Owner.谷歌菜单2 == null;
-                            if (flag5)
+                            if (Command.Tab.Owner.谷歌菜单2 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
@@ -846,8 +836,7 @@ namespace 游隼浏览器
                             Command.Tab.Owner.谷歌菜单2._add菜单项目("复制链接地址(C)", Command.Tab.Owner.链接菜单_复制链接地址, Command.Args.state.LinkUrl);
                             Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
-                            bool flag6 = Command.Tab.Owner.谷歌菜单2.mh != null;
-                            if (flag6)
+                            if (Command.Tab.Owner.谷歌菜单2.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
@@ -855,8 +844,7 @@ namespace 游隼浏览器
                         }
                     case "9":
                         {
-                            bool flag7 = Command.Tab.Owner.谷歌菜单2 == null;
-                            if (flag7)
+                            if (Command.Tab.Owner.谷歌菜单2 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
@@ -867,8 +855,7 @@ namespace 游隼浏览器
                             Command.Tab.Owner.谷歌菜单2._add菜单项目("复制图片(P)", Command.Tab.Owner.图片菜单_复制图片, Command.Args.state.SourceUrl);
                             Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
-                            bool flag8 = Command.Tab.Owner.谷歌菜单2.mh != null;
-                            if (flag8)
+                            if (Command.Tab.Owner.谷歌菜单2.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
@@ -876,8 +863,7 @@ namespace 游隼浏览器
                         }
                     case "17":
                         {
-                            bool flag9 = Command.Tab.Owner.谷歌菜单2 == null;
-                            if (flag9)
+                            if (Command.Tab.Owner.谷歌菜单2 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单2 = new layer_chrome菜单2(Command.Tab.Owner);
                             }
@@ -886,8 +872,7 @@ namespace 游隼浏览器
                             Command.Tab.Owner.谷歌菜单2._add菜单项目("复制选中的文字(C)", Command.Tab.Owner.选中菜单_复制文字, Command.Args.state.SelectionText);
                             Command.Tab.Owner.谷歌菜单2.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单2.Show(Command.Tab.Owner);
-                            bool flag10 = Command.Tab.Owner.谷歌菜单2.mh != null;
-                            if (flag10)
+                            if (Command.Tab.Owner.谷歌菜单2.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单2.mh.Enabled = true;
                             }
@@ -895,15 +880,13 @@ namespace 游隼浏览器
                         }
                     default:
                         {
-                            bool flag11 = Command.Tab.Owner.谷歌菜单 == null;
-                            if (flag11)
+                            if (Command.Tab.Owner.谷歌菜单 == null)
                             {
                                 Command.Tab.Owner.谷歌菜单 = new layer_chrome菜单(Command.Tab.Owner);
                             }
                             Command.Tab.Owner.谷歌菜单.Location = Cursor.Position + Offset;
                             Command.Tab.Owner.谷歌菜单.Show(Command.Tab.Owner);
-                            bool flag12 = Command.Tab.Owner.谷歌菜单.mh != null;
-                            if (flag12)
+                            if (Command.Tab.Owner.谷歌菜单.mh != null)
                             {
                                 Command.Tab.Owner.谷歌菜单.mh.Enabled = true;
                             }

@@ -22,11 +22,10 @@ namespace 游隼浏览器
             [SpecialName]
             internal void SetBackground()
             {
-                BackgroundShow state = default(BackgroundShow);
-                IEnumerator e = default(IEnumerator);
+                IEnumerator e = null;
                 // Nested state object for SetBackground. It starts with no image and points back to this
                 // instance so ShowBackground can reach Owner.
-                state = new BackgroundShow(state);
+                BackgroundShow state = new BackgroundShow(null);
                 state.Setting = this;
                 state.Image = null;
 
@@ -34,8 +33,7 @@ namespace 游隼浏览器
                 p.Load(ImageUrl);
                 // Only an image that loaded non-null is saved and applied. Otherwise the user gets
                 // a message box and nothing changes.
-                bool fp = ((object)p.Image) == ((object)null);
-                if (fp)
+                if (p.Image == null)
                 {
                     Interaction.MsgBox("图片不可用", MsgBoxStyle.OkOnly, null);
                 }
@@ -53,7 +51,6 @@ namespace 游隼浏览器
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -75,16 +72,13 @@ namespace 游隼浏览器
                                 ChromeTabItem item = (ChromeTabItem)e.Current;
                                 // Only tabs whose main-frame URL contains the new-tab page path
                                 // are reloaded. Other pages keep their content.
-                                bool fp4 = (Strings.InStr(item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url, "browser_pc/newtab.php", CompareMethod.Binary) > 0);
-                                if (fp4)
+                                if (Strings.InStr(item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url, "browser_pc/newtab.php", CompareMethod.Binary) > 0)
                                 {
-                                    string fp2 = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
-                                    string b = fp2;
+                                    string b = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
                                     // A blank or whitespace bkgUrl loads the plain home page.
                                     // Otherwise the value is appended as ?bkg=, for example
                                     // homePage + "?bkg=" + the stored URL.
-                                    bool fp3 = (Operators.CompareString(Strings.Trim(b), "", false) == 0);
-                                    if (fp3)
+                                    if (Operators.CompareString(Strings.Trim(b), "", false) == 0)
                                     {
                                         item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(Owner.homePage);
                                     }
@@ -106,7 +100,6 @@ namespace 游隼浏览器
                     catch (Exception ex3)
                     {
                         ProjectData.SetProjectError(ex3);
-                        Exception ex4 = ex3;
                         ProjectData.ClearProjectError();
                     }
 
@@ -267,13 +260,11 @@ namespace 游隼浏览器
                 ImageMenuItemSave state = new ImageMenuItemSave(null);
                 state.MenuItem = s2;
                 state.Dialog = new SaveFileDialog();
-                bool fp2 = (state.Dialog.ShowDialog() == DialogResult.OK);
-                if (fp2)
+                if (state.Dialog.ShowDialog() == DialogResult.OK)
                 {
                     // The save work starts on a separate thread only after OK with a non-empty
                     // file name.
-                    bool fp = (Operators.CompareString(state.Dialog.FileName, "", false) != 0);
-                    if (fp)
+                    if (Operators.CompareString(state.Dialog.FileName, "", false) != 0)
                     {
                         功能函数_新_.MyThread(new EventHandler(state.OnSave));
                     }
@@ -313,9 +304,8 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     // Any failure while filling the form shows its message in the prompt form.
-                    My.MyProject.Forms.Form_提示框.Text = ex2.Message.ToString();
+                    My.MyProject.Forms.Form_提示框.Text = ex.Message.ToString();
                     My.MyProject.Forms.Form_提示框.ShowDialog();
                     ProjectData.ClearProjectError();
                 }
@@ -354,8 +344,7 @@ namespace 游隼浏览器
             internal void SetFavouriteButton()
             {
                 // IsFavourite = 1 passes 1 to setUIFaver. Any other value, 0 or 2 for example, passes 0.
-                bool fp = (IsFavourite == 1);
-                if (fp)
+                if (IsFavourite == 1)
                 {
                     Owner.ChromeTab.SelectedItem.cefBrowser.ChromeTabItem.网址框.setUIFaver(1);
                 }

@@ -205,7 +205,6 @@ namespace 游隼浏览器
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -329,7 +328,6 @@ namespace 游隼浏览器
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			return result;

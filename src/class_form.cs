@@ -94,13 +94,12 @@ namespace 游隼浏览器
         /// </summary>
         public object _changeCloseStyle(int style)
         {
-            object obj = null;
             if (style == 2)
             {
                 this.关闭按钮2.Visible = true;
                 this.关闭按钮.Visible = false;
             }
-            return obj;
+            return null;
         }
 
         public class_form()
@@ -235,8 +234,7 @@ namespace 游隼浏览器
         /// </summary>
         private void class_form_VisibleChanged(System.Object sender, EventArgs e)
         {
-            Boolean flag = !base.DesignMode & customeEnableAnimation == 1;
-            if (flag)
+            if (!base.DesignMode & customeEnableAnimation == 1)
             {
                 this.Opacity = 0.1d;
                 this.DoEffect(() =>
@@ -266,8 +264,7 @@ namespace 游隼浏览器
         /// </summary>
         private void class_form_Closing(System.Object sender, CancelEventArgs e)
         {
-            Boolean flag = !base.DesignMode & customeEnableAnimation == 1;
-            if (flag)
+            if (!base.DesignMode & customeEnableAnimation == 1)
             {
                 e.Cancel = false;
                 this.DoEffect(() =>

@@ -35,8 +35,7 @@ namespace 游隼浏览器
                 {
                     flag = false;
                 }
-                bool flag2 = flag;
-                if (flag2)
+                if (flag)
                 {
                     this.components.Dispose();
                 }
@@ -97,8 +96,7 @@ namespace 游隼浏览器
         {
             base.Visible = true;
             base.Text = "";
-            Boolean flag = this.mh == null;
-            if (flag)
+            if (this.mh == null)
             {
                 this.h = new GlobalHooker();
                 this.mh = new MouseHookListener(this.h);
@@ -109,8 +107,7 @@ namespace 游隼浏览器
 
         private void class_layer_form_VisibleChanged(System.Object sender, EventArgs e)
         {
-            Boolean flag = !base.DesignMode & this.customeEnableAnimation == 1;
-            if (flag)
+            if (!base.DesignMode & this.customeEnableAnimation == 1)
             {
                 this.Opacity = 0.1d;
                 this.DoEffect(() =>
@@ -136,12 +133,10 @@ namespace 游隼浏览器
 
         private void mh_MouseDown(System.Object s1, MouseEventArgs e1)
         {
-            bool flag = !base.RectangleToScreen(base.ClientRectangle).Contains(System.Windows.Forms.Cursor.Position);
-            if (flag)
+            if (!base.RectangleToScreen(base.ClientRectangle).Contains(System.Windows.Forms.Cursor.Position))
             {
                 base.TopMost = true;
-                bool flag2 = !base.DesignMode & this.customeEnableAnimation == 1;
-                if (flag2)
+                if (!base.DesignMode & this.customeEnableAnimation == 1)
                 {
                     this.Opacity = 1d;
                     this.DoEffect(() =>

@@ -25,8 +25,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.Controls.DSkinButton dSkinButton = this._关闭按钮2;
-                return dSkinButton;
+                return this._关闭按钮2;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -52,8 +51,7 @@ namespace 游隼浏览器
         {
             get
             {
-                按钮 button = this._关闭按钮;
-                return button;
+                return this._关闭按钮;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -80,8 +78,7 @@ namespace 游隼浏览器
         {
             get
             {
-                Boolean visible = this.关闭按钮.Visible;
-                return visible;
+                return this.关闭按钮.Visible;
             }
             set
             {

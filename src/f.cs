@@ -92,8 +92,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _TabPage;
-                return returnTemp;
+                return _TabPage;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -120,15 +119,13 @@ namespace 游隼浏览器
 
         public DSkinTabControl ChromeTab()
         {
-            var ctab = TabPage;
-            return ctab;
+            return TabPage;
         }
 
         [DebuggerStepThrough()]
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            var result = base.ProcessCmdKey(ref msg, keyData);
-            return result;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void form2_Closing(object sender, CancelEventArgs e)

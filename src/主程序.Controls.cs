@@ -18,8 +18,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinPanel result = this._panel1;
-				return result;
+				return this._panel1;
 			}
 			// Synchronized on an instance setter locks this form object for the whole setter. The
 			// getter takes no lock, so a read racing a set may see either the old or the new
@@ -35,8 +34,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinChrome.ChromeTab.ChromeTab result = this._ChromeTab;
-				return result;
+				return this._ChromeTab;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -49,8 +47,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮1;
-				return result;
+				return this._按钮1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -84,8 +81,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮2;
-				return result;
+				return this._按钮2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -109,8 +105,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮3;
-				return result;
+				return this._按钮3;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -138,8 +133,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				global::DSkin.Controls.DSkinLabel result = this._Status;
-				return result;
+				return this._Status;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -152,8 +146,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinPanel result = this._HeaderPanel;
-				return result;
+				return this._HeaderPanel;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -166,8 +159,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				搜索框 result = this._搜索框1;
-				return result;
+				return this._搜索框1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -180,8 +172,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinPanel result = this._网址框Panel;
-				return result;
+				return this._网址框Panel;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -194,8 +185,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮8;
-				return result;
+				return this._按钮8;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -219,8 +209,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮9;
-				return result;
+				return this._按钮9;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -252,8 +241,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮10;
-				return result;
+				return this._按钮10;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -277,8 +265,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinPanel result = this._Panel控制栏;
-				return result;
+				return this._Panel控制栏;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -291,8 +278,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				global::游隼浏览器.FavorBar result = this._FavorBar1;
-				return result;
+				return this._FavorBar1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -305,8 +291,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮4;
-				return result;
+				return this._按钮4;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -332,8 +317,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮5;
-				return result;
+				return this._按钮5;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -348,8 +332,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				按钮 result = this._按钮6;
-				return result;
+				return this._按钮6;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -377,8 +360,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinContextMenuStrip result = this._主菜单;
-				return result;
+				return this._主菜单;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -391,8 +373,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._复制ToolStripMenuItem;
-				return result;
+				return this._复制ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -421,8 +402,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._后退ToolStripMenuItem;
-				return result;
+				return this._后退ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -446,8 +426,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._刷新ToolStripMenuItem;
-				return result;
+				return this._刷新ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -471,8 +450,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._全选ToolStripMenuItem;
-				return result;
+				return this._全选ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -496,8 +474,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._查看源码ToolStripMenuItem;
-				return result;
+				return this._查看源码ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -524,8 +501,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinContextMenuStrip result = this._标签栏菜单;
-				return result;
+				return this._标签栏菜单;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -538,8 +514,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._关闭右侧菜单ToolStripMenuItem;
-				return result;
+				return this._关闭右侧菜单ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -565,8 +540,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem2;
-				return result;
+				return this._ToolStripMenuItem2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -590,8 +564,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem3;
-				return result;
+				return this._ToolStripMenuItem3;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -619,8 +592,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinContextMenuStrip result = this._文本框菜单;
-				return result;
+				return this._文本框菜单;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -633,8 +605,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._复制ToolStripMenuItem1;
-				return result;
+				return this._复制ToolStripMenuItem1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -660,8 +631,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._全选ToolStripMenuItem1;
-				return result;
+				return this._全选ToolStripMenuItem1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -685,8 +655,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._剪切ToolStripMenuItem;
-				return result;
+				return this._剪切ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -710,8 +679,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._粘贴ToolStripMenuItem;
-				return result;
+				return this._粘贴ToolStripMenuItem;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -735,8 +703,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				DSkinContextMenuStrip result = this._主菜单2;
-				return result;
+				return this._主菜单2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -752,8 +719,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripSeparator result = this._ToolStripSeparator1;
-				return result;
+				return this._ToolStripSeparator1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -766,8 +732,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem4;
-				return result;
+				return this._ToolStripMenuItem4;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -791,8 +756,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripSeparator result = this._ToolStripSeparator3;
-				return result;
+				return this._ToolStripSeparator3;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -805,8 +769,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripSeparator result = this._ToolStripSeparator2;
-				return result;
+				return this._ToolStripSeparator2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -819,8 +782,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem5;
-				return result;
+				return this._ToolStripMenuItem5;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -846,8 +808,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem6;
-				return result;
+				return this._ToolStripMenuItem6;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -873,8 +834,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripSeparator result = this._ToolStripSeparator4;
-				return result;
+				return this._ToolStripSeparator4;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -887,8 +847,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem7;
-				return result;
+				return this._ToolStripMenuItem7;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -914,8 +873,7 @@ namespace 游隼浏览器
 		{
 			get
 			{
-				ToolStripMenuItem result = this._ToolStripMenuItem8;
-				return result;
+				return this._ToolStripMenuItem8;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set

@@ -134,8 +134,7 @@ namespace 游隼浏览器
 			this.FavorBar1.refreshALL();
 			this.form_收藏管理.refreshALL();
 			功能函数_新_.MyThread(new EventHandler(CheckHistoryOnUiThread));
-			object result = null;
-			return result;
+			return null;
 		}
 
 		private void 按钮9_MouseDown(object sender, MouseEventArgs e)

@@ -18,8 +18,7 @@ namespace 游隼浏览器
         {
             get
             {
-                ToolStripMenuItem toolStripMenuItem = this._ToolStripMenuItem9;
-                return toolStripMenuItem;
+                return this._ToolStripMenuItem9;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -43,8 +42,7 @@ namespace 游隼浏览器
         {
             get
             {
-                ToolStripMenuItem toolStripMenuItem = this._ToolStripMenuItem1;
-                return toolStripMenuItem;
+                return this._ToolStripMenuItem1;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -68,8 +66,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.DirectUI.DuiPictureBox duiPictureBox = this._DuiPictureBox1;
-                return duiPictureBox;
+                return this._DuiPictureBox1;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -82,8 +79,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.Controls.DSkinPanel dSkinPanel = this._logoPanel;
-                return dSkinPanel;
+                return this._logoPanel;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -96,8 +92,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.Controls.DSkinButton dSkinButton = this._DSkinButton1;
-                return dSkinButton;
+                return this._DSkinButton1;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -121,8 +116,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.Controls.DSkinContextMenuStrip dSkinContextMenuStrip = this._恢复记录菜单;
-                return dSkinContextMenuStrip;
+                return this._恢复记录菜单;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -135,8 +129,7 @@ namespace 游隼浏览器
         {
             get
             {
-                DSkin.Controls.DSkinButton dSkinButton = this._logoButton;
-                return dSkinButton;
+                return this._logoButton;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set

@@ -342,8 +342,7 @@ namespace 游隼浏览器
                 var rect = default(GetFormDemo.Comm.RECT);
                 GetFormDemo.Comm.窗体截图类 sc = new GetFormDemo.Comm.窗体截图类();
                 sc.SetRECT(ref rect, this.panel1.ClientRectangle.Left, this.panel1.ClientRectangle.Bottom, this.panel1.ClientRectangle.Right, this.panel1.ClientRectangle.Top);
-                var windowImg = sc.CaptureWindow(this.f.Handle, rect);
-                return windowImg;
+                return sc.CaptureWindow(this.f.Handle, rect);
             }
             catch (Exception ex)
             {

@@ -99,8 +99,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _Text;
-                return returnTemp;
+                return _Text;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -114,8 +113,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _Icon;
-                return returnTemp;
+                return _Icon;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -129,8 +127,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _rightLabel;
-                return returnTemp;
+                return _rightLabel;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -142,8 +139,7 @@ namespace 游隼浏览器
         public bool setEnable {
             get
             {
-                var enable = Enabled;
-                return enable;
+                return Enabled;
             }
             set
             {
@@ -166,8 +162,7 @@ namespace 游隼浏览器
         public bool rightTextEnable {
             get
             {
-                var enable = rightLabel.Visible;
-                return enable;
+                return rightLabel.Visible;
             }
             set
             {

@@ -175,8 +175,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _DSkinLabel1;
-                return returnTemp;
+                return _DSkinLabel1;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -190,8 +189,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _DSkinButton1;
-                return returnTemp;
+                return _DSkinButton1;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -223,8 +221,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _DSkinButton2;
-                return returnTemp;
+                return _DSkinButton2;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -253,8 +250,7 @@ namespace 游隼浏览器
             [DebuggerNonUserCode()]
             get
             {
-                var returnTemp = _DSkinButton3;
-                return returnTemp;
+                return _DSkinButton3;
             }
             [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
             set

@@ -82,7 +82,7 @@ namespace 游隼浏览器
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnTakePicture(object a0, EventArgs a1)
+            internal void OnTakePicture(object sender, EventArgs e)
             {
                 (PictureCall ?? (PictureCall = new 主程序.g(TakePicture))).Invoke();
             }
@@ -344,7 +344,7 @@ namespace 游隼浏览器
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnCreateTabParts(object a0, EventArgs a1)
+            internal void OnCreateTabParts(object sender, EventArgs e)
             {
                 CreateTabParts();
             }
@@ -400,7 +400,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnUpdate(object a0, EventArgs a1)
+            internal void OnUpdate(object sender, EventArgs e)
             {
                 UpdateOnUiThread();
             }
@@ -686,7 +686,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnFetchIcon(object a0, DoWorkEventArgs a1)
+            internal void OnFetchIcon(object sender, DoWorkEventArgs e)
             {
                 FetchIcon();
             }
@@ -916,7 +916,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnSave(object a0, EventArgs a1)
+            internal void OnSave(object sender, EventArgs e)
             {
                 Save();
             }
@@ -947,7 +947,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnCopy(object a0, EventArgs a1)
+            internal void OnCopy(object sender, EventArgs e)
             {
                 Copy();
             }
@@ -1006,7 +1006,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnSave(object a0, EventArgs a1)
+            internal void OnSave(object sender, EventArgs e)
             {
                 Save();
             }
@@ -1035,7 +1035,7 @@ namespace 游隼浏览器
 
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnCopy(object a0, EventArgs a1)
+            internal void OnCopy(object sender, EventArgs e)
             {
                 Copy();
             }
@@ -1092,7 +1092,7 @@ namespace 游隼浏览器
             /// </summary>
             [SpecialName]
             [DebuggerHidden()]
-            internal void OnSetBackground(object a0, EventArgs a1)
+            internal void OnSetBackground(object sender, EventArgs e)
             {
                 SetBackground();
             }

@@ -310,7 +310,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void CheckHistory(object a0, EventArgs a1)
+        private void CheckHistory(object sender, EventArgs e)
         {
             CheckHistoryInvoke();
         }

@@ -165,7 +165,7 @@ namespace 游隼浏览器
 							uiitem.setText(name);
 							uiitem.setText2(url);
 							uiitem.str = name;
-							uiitem.MouseClick += (object a0, DuiMouseEventArgs a1) => 
+							uiitem.MouseClick += (object sender, DuiMouseEventArgs e) => 
 							{
 								form.Newtab(uiitem.str, null);
 								this.Hide();
@@ -183,7 +183,7 @@ namespace 游隼浏览器
 						uiitem.setText(url);
 						uiitem.setText2(name);
 						uiitem.str = name;
-						uiitem.MouseClick += (object a0, DuiMouseEventArgs a1) => 
+						uiitem.MouseClick += (object sender, DuiMouseEventArgs e) => 
 						{
 							form.Newtab(uiitem.str, null);
 							this.Hide();
@@ -216,7 +216,7 @@ namespace 游隼浏览器
 							uiitem.setText("搜索 " + key);
 							uiitem.str = searchUrl;
 						}
-						uiitem.MouseClick += (object a0, DuiMouseEventArgs a1) => 
+						uiitem.MouseClick += (object sender, DuiMouseEventArgs e) => 
 						{
 							form.Newtab(uiitem.str, null);
 							this.Hide();

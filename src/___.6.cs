@@ -115,7 +115,7 @@ namespace 游隼浏览器
 
                 string[] iconUrls = e1.iconUrls;
                 // An empty iconUrls array skips the loop and leaves the icon unchanged.
-                for (int i = 0, loopTo = checked(iconUrls.Length - 1); i <= loopTo; i = checked(i + 1))
+                for (int i = 0; i < iconUrls.Length; i++)
                 {
                     // imgUrl is declared inside the loop so each worker's closure captures its own
                     // address rather than the last one.

@@ -325,7 +325,7 @@ namespace 游隼浏览器
                 // A page counts as a favourite when some entry in favorite.xml contains the page
                 // URL immediately followed by "[]". The match is ordinal and case-sensitive, and
                 // the first hit ends the loop.
-                if ((Strings.InStr(Conversions.ToString(RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(tmpArr, new object[] { i }, null))), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                 {
                     breakFlag = 1;
                     break;
@@ -415,7 +415,7 @@ namespace 游隼浏览器
                         var breakFlag = 0;
                         for (var i = 0; i <= (tmpArr.Length - 1); i++)
                         {
-                            if ((Strings.InStr(Conversions.ToString(RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(tmpArr, new object[] { i }, null))), (url + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                            if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (url + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                             {
                                 breakFlag = 1;
                                 break;
@@ -560,7 +560,7 @@ namespace 游隼浏览器
                             int breakFlag = 0;
                             for (int i = 0; i <= (tmpArr.Length - 1); i++)
                             {
-                                if ((Strings.InStr(Conversions.ToString(RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(tmpArr, new object[] { i }, null))), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                                if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                                 {
                                     breakFlag = 1;
                                     break;

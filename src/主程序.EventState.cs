@@ -160,15 +160,11 @@ namespace 游隼浏览器
             [SpecialName]
             internal void SaveAll()
             {
-                // Highest index of ImageUrls. An empty array gives -1, so nothing is saved but the
-                // completion dialog still shows.
-                int fd = (checked(ImageUrls.Length - 1));
-                int i = 0;
-                for (; i <= fd; i = checked(i + 1))
+                // An empty array saves nothing, but the completion dialog still shows.
+                for (int i = 0; i < ImageUrls.Length; i++)
                 {
-                    // ImageUrls is an untyped Array, so each entry is read by late binding and turned
-                    // into a URL string.
-                    Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(NewLateBinding.LateIndexGet(ImageUrls, new object[] { i }, null)));
+                    // ImageUrls is an untyped Array, so each entry is turned into a URL string.
+                    Image img = mod_WebPic.getdImageFromUrl(Conversions.ToString(ImageUrls.GetValue(i)));
                     // Files are named by position, so three URLs give 0.jpg, 1.jpg and 2.jpg.
                     // Existing files with those names are overwritten.
                     img.Save(Dialog.SelectedPath + "\\" + i.ToString() + ".jpg");

@@ -39,7 +39,6 @@ namespace 游隼浏览器
                         // The ProjectData calls mirror VB error state; the exception itself is
                         // discarded.
                         Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                        var checkException = ex;
                         Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                     }
                 }
@@ -61,7 +60,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException1 = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
@@ -74,7 +72,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException2 = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
@@ -88,13 +85,13 @@ namespace 游隼浏览器
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.starturl, "", false) != 0)
             {
                 this.Newtab(this.starturl, null);
-                count = checked(count + 1);
+                count++;
             }
 
             if (this.startbrowser != null)
             {
                 this.Newtab("", this.startbrowser);
-                count = checked(count + 1);
+                count++;
             }
 
             if (count == 0)
@@ -133,9 +130,8 @@ namespace 游隼浏览器
                 {
                     if (游隼浏览器.My.MyProject.Forms.Form_询问框.ShowDialog() == DialogResult.OK)
                     {
-                        var loopTo = checked(list.Length - 1);
-                        for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i = checked(i + 1))
-                            Newtab((string)Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(list, new object[] { i }, null).ToString(), null);
+                        for (int i = 0; i < list.Length; i++)
+                            Newtab(list[i], null);
                         Microsoft.VisualBasic.Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", "");
                     }
                     else
@@ -145,9 +141,8 @@ namespace 游隼浏览器
                 }
                 else
                 {
-                    var loopTo2 = checked(list.Length - 1);
-                    for (int i = 0, loopTo3 = loopTo2; i <= loopTo3; i = checked(i + 1))
-                        Newtab((string)Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(list, new object[] { i }, null).ToString(), null);
+                    for (int i = 0; i < list.Length; i++)
+                        Newtab(list[i], null);
                     Microsoft.VisualBasic.Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", "");
                 }
             }
@@ -189,7 +184,7 @@ namespace 游隼浏览器
             this.f = 游隼浏览器.My.MyProject.Forms.f; // 窗体上层遮罩 为了监听浏览器内部鼠标事件
             // Showing f owned by this keeps it above the main window and makes it minimize and
             // restore with its owner. Its bounds copy panel1's, as in OnMove.
-            this.f.Show((IWin32Window)this);
+            this.f.Show(this);
             this.f.Left = this.panel1.Left + this.Left;
             this.f.Top = this.panel1.Top + this.Top;
             this.f.Size = this.panel1.Size;
@@ -206,7 +201,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
@@ -245,7 +239,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
@@ -263,7 +256,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
@@ -319,7 +311,6 @@ namespace 游隼浏览器
                     catch (Exception ex)
                     {
                         Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                        var checkException = ex;
                         Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                     }
                 }
@@ -347,7 +338,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return null;
             }
@@ -461,7 +451,6 @@ namespace 游隼浏览器
                         catch (Exception ex)
                         {
                             Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                            var checkException = ex;
                             Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                         }
                         break;
@@ -518,7 +507,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
@@ -541,7 +529,7 @@ namespace 游隼浏览器
             游隼浏览器.My.MyProject.Forms.fullscreen.TopMost = true;
             游隼浏览器.My.MyProject.Forms.fullscreen.Show();
             this.isFullScreen = 1;
-            游隼浏览器.My.MyProject.Forms.tip_Full_Screen.Show((IWin32Window)this);
+            游隼浏览器.My.MyProject.Forms.tip_Full_Screen.Show(this);
             游隼浏览器.My.MyProject.Forms.tip_Full_Screen.Left = checked((int)Math.Round((Screen.PrimaryScreen.WorkingArea.Width - 游隼浏览器.My.MyProject.Forms.tip_Full_Screen.Width) / 2.0));
             游隼浏览器.My.MyProject.Forms.tip_Full_Screen.Top = 220;
         }
@@ -594,7 +582,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
@@ -607,7 +594,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var checkException = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
@@ -670,7 +656,6 @@ namespace 游隼浏览器
                 catch (Exception ex)
                 {
                     Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                    var checkException = ex;
                     Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
 

@@ -426,7 +426,6 @@ namespace 游隼浏览器
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e2 = ex;
                 ProjectData.ClearProjectError();
             }
         }

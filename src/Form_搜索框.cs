@@ -41,7 +41,7 @@ namespace 游隼浏览器
             if (e.KeyCode == Keys.Enter)
             {
                 // Enter acts as the next-match button.
-                DSkinButton2_Click(RuntimeHelpers.GetObjectValue(sender), new System.EventArgs());
+                DSkinButton2_Click(sender, new System.EventArgs());
             }
         }
 

@@ -256,21 +256,21 @@ namespace 游隼浏览器
             EventHandler reload = (s1, e1) =>
             {
                 this.Invoke(new g(() => { List.Items.Clear(); }));
-                var dt = mode_sqlite.getSQLite("select * from data_history order by time desc");
-                while (dt.Read())
+                var reader = mode_sqlite.getSQLite("select * from data_history order by time desc");
+                while (reader.Read())
                 {
-                    var url = dt["url"].ToString();
-                    var name = dt["name"].ToString();
-                    Image Image = mod_WebPic.getCacheImage(dt["url"].ToString(), 1);
+                    var url = reader["url"].ToString();
+                    var name = reader["name"].ToString();
+                    Image icon = mod_WebPic.getCacheImage(url, 1);
                     var 历史项 = new listItem1();
-                    历史项.Icon.Image = DSkin.Common.SkinTools.ResizeBitmap((Bitmap)Image, 历史项.Icon.Width, 历史项.Icon.Height);
+                    历史项.Icon.Image = DSkin.Common.SkinTools.ResizeBitmap((Bitmap)icon, 历史项.Icon.Width, 历史项.Icon.Height);
                     历史项.Text.Text = name;
                     历史项.Width = List.Width;
                     历史项.Height = 32;
                     历史项.Tag = url;
-                    历史项.MouseClick += (s1_1, e1_1) =>
+                    历史项.MouseClick += (sender, e) =>
                     {
-                        if (e1_1.Button == MouseButtons.Left)
+                        if (e.Button == MouseButtons.Left)
                         {
                             // Tag holds the page url. A left click opens it in a new tab and hides
                             // this panel.
@@ -303,25 +303,25 @@ namespace 游隼浏览器
                 // control. The list is cleared first, so each refresh replaces it rather than
                 // adding to it.
                 this.Invoke(new g(() => { List.Items.Clear(); }));
-                var dt = mode_sqlite.getSQLite("select * from data_history order by time desc");
-                while (dt.Read())
+                var reader = mode_sqlite.getSQLite("select * from data_history order by time desc");
+                while (reader.Read())
                 {
-                    var url = dt["url"].ToString();
-                    var name = dt["name"].ToString();
-                    Image Image = mod_WebPic.getCacheImage(dt["url"].ToString(), 1);
+                    var url = reader["url"].ToString();
+                    var name = reader["name"].ToString();
+                    Image icon = mod_WebPic.getCacheImage(url, 1);
                     // InStr is 1-based and returns 0 when the key is absent. An empty key returns
                     // 1, so a blank search box lists every entry. The match is case-sensitive.
                     if (Strings.InStr(name, key) > 0)
                     {
                         var 历史项 = new listItem1();
-                        历史项.Icon.Image = DSkin.Common.SkinTools.ResizeBitmap((Bitmap)Image, 历史项.Icon.Width, 历史项.Icon.Height);
+                        历史项.Icon.Image = DSkin.Common.SkinTools.ResizeBitmap((Bitmap)icon, 历史项.Icon.Width, 历史项.Icon.Height);
                         历史项.Text.Text = name;
                         历史项.Width = List.Width;
                         历史项.Height = 35;
                         历史项.Tag = url;
-                        历史项.MouseClick += (s1_1, e1_1) =>
+                        历史项.MouseClick += (sender, e) =>
                         {
-                            if (e1_1.Button == MouseButtons.Left)
+                            if (e.Button == MouseButtons.Left)
                             {
                                 form.Newtab(历史项.Tag.ToString(), null);
                                 this.Visible = false;

@@ -108,34 +108,33 @@ namespace 游隼浏览器
             void loadSuggestions(object sender, EventArgs e)
             {
                 var html = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + key);
-                string arr;
-                arr = Strings.Replace(Strings.Split(Strings.Split(html, "[")[1], "]")[0], "\"", "");
-                var arr2 = Strings.Split(arr, ",");
-                var th = 0;
-                var thh = 0;
+                string list = Strings.Replace(Strings.Split(Strings.Split(html, "[")[1], "]")[0], "\"", "");
+                var words = Strings.Split(list, ",");
+                var index = 0;
+                var rowHeight = 0;
                 Invoke(new Action(clearItems));
-                foreach (var i in arr2)
+                foreach (var i in words)
                 {
                     Invoke(new Action(addItem));
-                    th = th + 1;
+                    index = index + 1;
                 }
 
                 Invoke(new Action(resizeList));
 
                 void addItem()
                 {
-                    var a = new listItem1();
-                    a.setImage(null);
-                    a.setText(Conversions.ToString(arr2.GetValue(th)));
-                    a.Width = Width;
-                    DSkinListBox1.Items.Add(a);
-                    thh = a.Height;
+                    var item = new listItem1();
+                    item.setImage(null);
+                    item.setText(words[index]);
+                    item.Width = Width;
+                    DSkinListBox1.Items.Add(item);
+                    rowHeight = item.Height;
                 }
 
                 void resizeList()
                 {
                     DSkinListBox1.LayoutContent();
-                    DSkinListBox1.Height = DSkinListBox1.Items.Count * thh;
+                    DSkinListBox1.Height = DSkinListBox1.Items.Count * rowHeight;
                 }
             }
 

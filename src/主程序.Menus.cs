@@ -479,12 +479,12 @@ namespace 游隼浏览器
         }
 
         [DebuggerHidden]
-        private void nv_bt_favorMouseClick(object sender, MouseEventArgs e)
+        private void 放置收藏管理(object sender, MouseEventArgs e)
         {
-            this.nv_bt_favorMouseClick();
+            this.放置收藏管理();
         }
 
-        private void nv_bt_favorMouseClick()
+        private void 放置收藏管理()
         {
             this.form_收藏管理.Left = checked(base.Left + 1);
             this.form_收藏管理.Top = checked(base.Top + this.FavorBar1.Top + this.FavorBar1.Height);
@@ -518,12 +518,12 @@ namespace 游隼浏览器
         }
 
         [DebuggerHidden]
-        private void button1_MouseClick(object sender, MouseEventArgs e)
+        private void 放置历史管理(object sender, MouseEventArgs e)
         {
-            this.button1_MouseClick();
+            this.放置历史管理();
         }
 
-        private void button1_MouseClick()
+        private void 放置历史管理()
         {
             this.form_历史管理.Left = checked(base.Left + 1);
             this.form_历史管理.Top = checked(base.Top + this.FavorBar1.Top + this.FavorBar1.Height);

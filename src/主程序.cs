@@ -99,11 +99,11 @@ namespace 游隼浏览器
         private void 识别器_Gesture(object sender, MouseGestures.MouseGestureEventArgs e) => ChromeTab_gestures(sender, e);
 
         // The favourites and history panels and the overlay f follow the window.
-        private void 主程序_MouseMove(object sender, MouseEventArgs e) => nv_bt_favorMouseClick();
-        private void 主程序_MouseMove1(object sender, MouseEventArgs e) => button1_MouseClick();
-        private void 主程序_LocationChanged(object sender, EventArgs e) => nv_bt_favorMouseClick();
-        private void 主程序_LocationChanged1(object sender, EventArgs e) => button1_MouseClick();
-        private void 主程序_SizeChanged1(object sender, EventArgs e) => button1_MouseClick();
+        private void 主程序_MouseMove(object sender, MouseEventArgs e) => 放置收藏管理();
+        private void 主程序_MouseMove1(object sender, MouseEventArgs e) => 放置历史管理();
+        private void 主程序_LocationChanged(object sender, EventArgs e) => 放置收藏管理();
+        private void 主程序_LocationChanged1(object sender, EventArgs e) => 放置历史管理();
+        private void 主程序_SizeChanged1(object sender, EventArgs e) => 放置历史管理();
         private void 主程序_SizeChanged2(object sender, EventArgs e) => Form1_Resize(sender, e);
 
         /// <summary>A background makes the tab strip transparent and tints the window buttons white on a dark picture, black on a light one.</summary>

@@ -17,9 +17,9 @@ namespace 游隼浏览器
 {
     public partial class 主程序 : DSkinForm
     {
-        private void ChromeTab_gestures(object s1, MouseGestureEventArgs e1)
+        private void ChromeTab_gestures(object sender, MouseGestureEventArgs e)
         {
-            var gesture = e1.Gesture.Motions;
+            var gesture = e.Gesture.Motions;
             // Motions is matched exactly. R is forward, L is back, D and U scroll, and RL or LR
             // reloads while bypassing the cache. Any other motion string does nothing.
             switch (gesture)
@@ -192,7 +192,7 @@ namespace 游隼浏览器
             });
         }
 
-        private void ChromeTab_MouseDown(MouseEventArgs e1)
+        private void ChromeTab_MouseDown(MouseEventArgs e)
         {
             try
             {
@@ -212,7 +212,7 @@ namespace 游隼浏览器
             {
             }
 
-            if (e1.Button == System.Windows.Forms.MouseButtons.Right)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 this.标签栏菜单.Show(System.Windows.Forms.Cursor.Position);
             }
@@ -224,7 +224,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void DSkinChrome_MouseDown(object s1, MouseEventArgs e1)
+        private void DSkinChrome_MouseDown(object sender, MouseEventArgs e)
         {
             // When canMoveMode is 0, nothing else in this handler runs, including the URL box
             // reparenting and the right-click menu.
@@ -233,14 +233,14 @@ namespace 游隼浏览器
                 return;
             }
 
-            if (e1.Button == System.Windows.Forms.MouseButtons.Left)
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                // The grab point is stored as a negated form-relative offset: e1.X is relative to
+                // The grab point is stored as a negated form-relative offset: e.X is relative to
                 // ChromeTab, so ChromeTab.Left is added before negating. The cursor position plus
                 // this offset is the new form Location. For example, ChromeTab.Left = 10 and a
                 // click at X = 40 give an offset of -50, and a cursor at screen X 600 puts the
                 // form's Left at 550.
-                this.mouseOff = new Point(checked(-e1.X - this.ChromeTab.Left), checked(-e1.Y - this.ChromeTab.Top));
+                this.mouseOff = new Point(checked(-e.X - this.ChromeTab.Left), checked(-e.Y - this.ChromeTab.Top));
                 this.leftFlag = true;
             }
 
@@ -253,7 +253,7 @@ namespace 游隼浏览器
             {
             }
 
-            if (e1.Button == System.Windows.Forms.MouseButtons.Right)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 this.标签栏菜单.Show(System.Windows.Forms.Cursor.Position);
             }
@@ -264,7 +264,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void DSkinChrome_MouseMove(object s2, MouseEventArgs e2)
+        private void DSkinChrome_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.leftFlag)
             {
@@ -276,7 +276,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void DSkinChrome_MouseUp(object s3, MouseEventArgs e3)
+        private void DSkinChrome_MouseUp(object sender, MouseEventArgs e)
         {
             if (this.leftFlag)
                 this.leftFlag = false;
@@ -295,7 +295,7 @@ namespace 游隼浏览器
             }
         }
 
-        private void Form1_Resize(object s1, EventArgs e1)
+        private void Form1_Resize(object sender, EventArgs e)
         {
             try
             {
@@ -318,16 +318,16 @@ namespace 游隼浏览器
         private void CheckHistoryInvoke()
         {
             string pageUrl = ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url.ToString();
-            Array tmpArr = XML.readXML("favorite.xml");
-            var breakFlag = 0;
-            for (var i = 0; i <= (tmpArr.Length - 1); i++)
+            Array favorites = XML.readXML("favorite.xml");
+            var found = 0;
+            for (var i = 0; i <= (favorites.Length - 1); i++)
             {
                 // A page counts as a favourite when some entry in favorite.xml contains the page
                 // URL immediately followed by "[]". The match is ordinal and case-sensitive, and
                 // the first hit ends the loop.
-                if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                if ((Strings.InStr(Conversions.ToString(favorites.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                 {
-                    breakFlag = 1;
+                    found = 1;
                     break;
                 }
             }
@@ -336,7 +336,7 @@ namespace 游隼浏览器
             // on the calling thread.
             this.Invoke(new g(delegate()
             {
-                if ((breakFlag == 1))
+                if ((found == 1))
                 {
                     this.ChromeTab.favoriteBtn.Image = My.Resources.Resources.favorite_00;
                 }
@@ -353,15 +353,15 @@ namespace 游隼浏览器
             public string Url;
             public 主程序 Owner;
 
-            internal void OnLoading(object s1, LoadingStateChangedEventArgs e1)
+            internal void OnLoading(object sender, LoadingStateChangedEventArgs e)
             {
                 功能函数_新_.MyThread(delegate
                 {
-                    Owner.WebBrowser_LoadingStateChange(Browser, s1, e1);
+                    Owner.WebBrowser_LoadingStateChange(Browser, sender, e);
                 });
             }
 
-            internal void OnLoadStart(object s1, loadStartEventArgs e1)
+            internal void OnLoadStart(object sender, loadStartEventArgs e)
             {
                 功能函数_新_.MyThread(delegate
                 {
@@ -391,11 +391,11 @@ namespace 游隼浏览器
                 });
             }
 
-            internal void OnAddressChanged(object s1, AddressChangedEventArgs e1)
+            internal void OnAddressChanged(object sender, AddressChangedEventArgs e)
             {
                 // An address found in YSStringArr shows the frame URL with an empty name. The
                 // favourite check and the name lookup are skipped for it.
-                if ((功能函数_新_.instrArraySub(Owner.YSStringArr, e1.Address) > 0))
+                if ((功能函数_新_.instrArraySub(Owner.YSStringArr, e.Address) > 0))
                 {
                     Owner.Invoke(new g(delegate()
                     {
@@ -411,13 +411,13 @@ namespace 游隼浏览器
                     功能函数_新_.MyThread(delegate
                     {
                         var url = Browser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url.ToString();
-                        var tmpArr = XML.readXML("favorite.xml");
-                        var breakFlag = 0;
-                        for (var i = 0; i <= (tmpArr.Length - 1); i++)
+                        var favorites = XML.readXML("favorite.xml");
+                        var found = 0;
+                        for (var i = 0; i <= (favorites.Length - 1); i++)
                         {
-                            if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (url + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                            if ((Strings.InStr(Conversions.ToString(favorites.GetValue(i)), (url + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                             {
-                                breakFlag = 1;
+                                found = 1;
                                 break;
                             }
                         }
@@ -426,7 +426,7 @@ namespace 游隼浏览器
                         {
                             try
                             {
-                                if ((breakFlag == 1))
+                                if ((found == 1))
                                 {
                                     Browser.ChromeTab.favoriteBtn.Image = My.Resources.Resources.favorite_00;
                                 }
@@ -492,7 +492,7 @@ namespace 游隼浏览器
                 }
             }
 
-            internal void OnTitleChanged(object s1, TitleChangedEventArgs e1)
+            internal void OnTitleChanged(object sender, TitleChangedEventArgs e)
             {
                 // A tab is labelled as a new tab if either its URL or the new title appears in
                 // newTabStringArr. Otherwise it takes the page title.
@@ -505,7 +505,7 @@ namespace 游隼浏览器
                 }
                 else
                 {
-                    if ((功能函数_新_.instrArraySub(Owner.newTabStringArr, e1.Title) > 0))
+                    if ((功能函数_新_.instrArraySub(Owner.newTabStringArr, e.Title) > 0))
                     {
                         Owner.Invoke(new g(delegate
                         {
@@ -516,17 +516,17 @@ namespace 游隼浏览器
                     {
                         Owner.Invoke(new g(delegate
                         {
-                            Browser.ChromeTabItem.Title = e1.Title;
+                            Browser.ChromeTabItem.Title = e.Title;
                         }));
                     }
                 }
             }
 
-            internal void OnLoadEnd(object s1, LoadEndEventArgs e1)
+            internal void OnLoadEnd(object sender, LoadEndEventArgs e)
             {
                 // A status of 400 or above replaces the page with a failure heading and resets the
                 // loading icon. History and the favourite check are not updated for it.
-                if ((e1.httpstatusCode >= 400))
+                if ((e.httpstatusCode >= 400))
                 {
                     Browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadString("<h1>加载失败<h1>", Browser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url);
                     Browser.ChromeTabItem.LoadingPictureBox.Image = global::游隼浏览器.My.Resources.Resources.新建;
@@ -556,18 +556,18 @@ namespace 游隼浏览器
                             // This copy of the favourite check runs entirely inside Invoke, so
                             // favorite.xml is read on the UI thread.
                             string pageUrl = Browser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url.ToString();
-                            Array tmpArr = XML.readXML("favorite.xml");
-                            int breakFlag = 0;
-                            for (int i = 0; i <= (tmpArr.Length - 1); i++)
+                            Array favorites = XML.readXML("favorite.xml");
+                            int found = 0;
+                            for (int i = 0; i <= (favorites.Length - 1); i++)
                             {
-                                if ((Strings.InStr(Conversions.ToString(tmpArr.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
+                                if ((Strings.InStr(Conversions.ToString(favorites.GetValue(i)), (pageUrl + @"[]"), Microsoft.VisualBasic.CompareMethod.Binary) != 0))
                                 {
-                                    breakFlag = 1;
+                                    found = 1;
                                     break;
                                 }
                             }
 
-                            if ((breakFlag == 1))
+                            if ((found == 1))
                             {
                                 Browser.ChromeTab.favoriteBtn.Image = My.Resources.Resources.favorite_00;
                             }

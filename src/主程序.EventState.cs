@@ -238,7 +238,7 @@ namespace 游隼浏览器
             public static EventHandler<BeforeDownloadEventArgs> BeforeDownloadCall;
 
             [SpecialName]
-            internal void OnLoadError(object s1, LoadErrorEventArgs e1)
+            internal void OnLoadError(object sender, LoadErrorEventArgs e)
             {
              
             }
@@ -251,10 +251,10 @@ namespace 游隼浏览器
             }
 
             [SpecialName]
-            internal void SaveImageAs(object s2, EventArgs e2)
+            internal void SaveImageAs(object sender, EventArgs e)
             {
                 ImageMenuItemSave state = new ImageMenuItemSave(null);
-                state.MenuItem = s2;
+                state.MenuItem = sender;
                 state.Dialog = new SaveFileDialog();
                 if (state.Dialog.ShowDialog() == DialogResult.OK)
                 {
@@ -268,28 +268,28 @@ namespace 游隼浏览器
             }
 
             [SpecialName]
-            internal void CopyImageAddress(object s2, EventArgs e2)
+            internal void CopyImageAddress(object sender, EventArgs e)
             {
-                Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)s2).Tag));
+                Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)sender).Tag));
             }
 
             [SpecialName]
-            internal void CopySelectedText(object s2, EventArgs e2)
+            internal void CopySelectedText(object sender, EventArgs e)
             {
-                Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)s2).Tag));
+                Clipboard.SetText(Conversions.ToString(((ToolStripMenuItem)sender).Tag));
             }
 
             [SpecialName]
-            internal void OnBeforeDownload(object s1, BeforeDownloadEventArgs e1)
+            internal void OnBeforeDownload(object sender, BeforeDownloadEventArgs e)
             {
                 try
                 {
                     // Fills the download form with the item URL, the suggested file name and the
                     // desktop folder as the default target.
-                    My.MyProject.Forms.form_新建下载.DuiTextBox1.Text = e1.downloadItem.Url;
+                    My.MyProject.Forms.form_新建下载.DuiTextBox1.Text = e.downloadItem.Url;
 
 
-                    My.MyProject.Forms.form_新建下载.DuiTextBox2.Text = e1.suggestedName;
+                    My.MyProject.Forms.form_新建下载.DuiTextBox2.Text = e.suggestedName;
 
 
                     My.MyProject.Forms.form_新建下载.DuiTextBox3.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);

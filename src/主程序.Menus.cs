@@ -167,19 +167,19 @@ namespace 游隼浏览器
             }
         }
 
-        private void CefBrowserEx_With_events_TargetUrlChanged(object s1, TargetUrlChangedEventArgs e1)
+        private void CefBrowserEx_With_events_TargetUrlChanged(object sender, TargetUrlChangedEventArgs e)
         {
             主程序.StatusUpdate closure = new 主程序.StatusUpdate(null);
             closure.Owner = this;
-            closure.Args = e1;
+            closure.Args = e;
             base.Invoke(new 无参委托(closure.ShowTargetUrl));
         }
 
-        private void CefBrowserEx_With_events_OpenPopup(object s1, NewWindowEventArgs e1)
+        private void CefBrowserEx_With_events_OpenPopup(object sender, NewWindowEventArgs e)
         {
             主程序.PopupOpen closure = new 主程序.PopupOpen(null);
             closure.Owner = this;
-            closure.Args = e1;
+            closure.Args = e;
             base.Invoke(new 无参委托(closure.OpenInNewTab));
         }
 
@@ -371,9 +371,9 @@ namespace 游隼浏览器
             this.谷歌菜单2.Timer1.Enabled = false;
         }
 
-        private void Bdss_Click(object s2, EventArgs e2)
+        private void Bdss_Click(object sender, EventArgs e)
         {
-            this.Newtab(Conversions.ToString(((ToolStripMenuItem)s2).Tag), null);
+            this.Newtab(Conversions.ToString(((ToolStripMenuItem)sender).Tag), null);
         }
 
         private void listItem3_本地_打开文件_MouseClick(object s, DuiMouseEventArgs e)
@@ -413,16 +413,16 @@ namespace 游隼浏览器
             this.谷歌菜单2.Timer1.Enabled = false;
         }
 
-        private void Bdss2_Click(object s2, EventArgs e2)
+        private void Bdss2_Click(object sender, EventArgs e)
         {
-            this.Newtab(Conversions.ToString(((ToolStripMenuItem)s2).Tag), null);
+            this.Newtab(Conversions.ToString(((ToolStripMenuItem)sender).Tag), null);
         }
 
-        private void Bdss8_Click(object s2, EventArgs e2)
+        private void Bdss8_Click(object sender, EventArgs e)
         {
             主程序.ImageMenuItemCopy closure = new 主程序.ImageMenuItemCopy(null);
             closure.Owner = this;
-            closure.MenuItem = s2;
+            closure.MenuItem = sender;
             功能函数_新_.MyThread(new EventHandler(closure.OnCopy));
         }
 
@@ -440,19 +440,19 @@ namespace 游隼浏览器
             this.谷歌菜单2.Timer1.Enabled = false;
         }
 
-        private void Baidu_Click(object s2, EventArgs e2)
+        private void Baidu_Click(object sender, EventArgs e)
         {
-            this.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Conversions.ToString(((ToolStripMenuItem)s2).Tag)), null);
+            this.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Conversions.ToString(((ToolStripMenuItem)sender).Tag)), null);
         }
 
-        private void CefBrowserEx_With_events_WebJSPromat(object s1, JsDialogEventArgs e1)
+        private void CefBrowserEx_With_events_WebJSPromat(object sender, JsDialogEventArgs e)
         {
-            if (Strings.InStr(e1.message_text, "[=]", CompareMethod.Binary) > 0)
+            if (Strings.InStr(e.message_text, "[=]", CompareMethod.Binary) > 0)
             {
                 主程序.BackgroundSet closure = new 主程序.BackgroundSet(null);
                 closure.Owner = this;
-                string 命令 = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[0];
-                closure.ImageUrl = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
+                string 命令 = Strings.Split(e.message_text, "[=]", -1, CompareMethod.Binary)[0];
+                closure.ImageUrl = Strings.Split(e.message_text, "[=]", -1, CompareMethod.Binary)[1];
                 if (Operators.CompareString(命令, "usingBKG", false) != 0)
                 {
                     if (Operators.CompareString(命令, "downloadImage", false) == 0)

@@ -430,9 +430,9 @@ namespace 游隼浏览器
             }
         }
 
-        private void restoreItem_Click(object s1, EventArgs e1)
+        private void restoreItem_Click(object sender, EventArgs e)
         {
-            var s = (ToolStripMenuItem)s1;
+            var s = (ToolStripMenuItem)sender;
             var b = Strings.Split(Conversions.ToString(s.Tag), "[]");
             mod_恢复记录.恢复del(b[1]);
             form.Newtab(b[1]);

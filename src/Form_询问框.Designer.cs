@@ -46,7 +46,7 @@ namespace 游隼浏览器
             this.DSkinPictureBox1 = new DSkin.Controls.DSkinPictureBox();
             this.DSkinButton2 = new DSkin.Controls.DSkinButton();
             this.DSkinButton1 = new DSkin.Controls.DSkinButton();
-            this.全屏 = new DSkin.Controls.DSkinButton();
+            this.确定按钮 = new DSkin.Controls.DSkinButton();
             this.DSkinButton3 = new DSkin.Controls.DSkinButton();
             this.SuspendLayout();
             // 
@@ -157,37 +157,37 @@ namespace 游隼浏览器
             this.DSkinButton1.TextPadding = 0;
             this.DSkinButton1.Visible = false;
             // 
-            // 全屏
+            // 确定按钮
             // 
-            this.全屏.AdaptImage = true;
-            this.全屏.BaseColor = Color.Empty;
-            this.全屏.Borders.AllColor = Color.FromArgb(224, 224, 224);
-            this.全屏.Borders.BottomColor = Color.FromArgb(224, 224, 224);
-            this.全屏.Borders.LeftColor = Color.FromArgb(224, 224, 224);
-            this.全屏.Borders.RightColor = Color.FromArgb(224, 224, 224);
-            this.全屏.Borders.TopColor = Color.FromArgb(224, 224, 224);
-            this.全屏.ButtonBorderColor = Color.Transparent;
-            this.全屏.ButtonBorderWidth = 1;
-            this.全屏.DialogResult = DialogResult.OK;
-            this.全屏.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
-            this.全屏.ForeColor = Color.Black;
-            this.全屏.HoverColor = Color.DodgerBlue;
-            this.全屏.HoverImage = null;
-            this.全屏.ImageAlign = ContentAlignment.MiddleLeft;
-            this.全屏.ImageOffset = new Point(15, 0);
-            this.全屏.IsPureColor = true;
-            this.全屏.Location = new Point(15, 141);
-            this.全屏.Name = "全屏";
-            this.全屏.NormalImage = null;
-            this.全屏.PressColor = Color.Empty;
-            this.全屏.PressedImage = null;
-            this.全屏.Radius = 0;
-            this.全屏.ShowButtonBorder = true;
-            this.全屏.Size = new Size(205, 39);
-            this.全屏.TabIndex = 147;
-            this.全屏.Text = "确定";
-            this.全屏.TextAlign = ContentAlignment.MiddleCenter;
-            this.全屏.TextPadding = 0;
+            this.确定按钮.AdaptImage = true;
+            this.确定按钮.BaseColor = Color.Empty;
+            this.确定按钮.Borders.AllColor = Color.FromArgb(224, 224, 224);
+            this.确定按钮.Borders.BottomColor = Color.FromArgb(224, 224, 224);
+            this.确定按钮.Borders.LeftColor = Color.FromArgb(224, 224, 224);
+            this.确定按钮.Borders.RightColor = Color.FromArgb(224, 224, 224);
+            this.确定按钮.Borders.TopColor = Color.FromArgb(224, 224, 224);
+            this.确定按钮.ButtonBorderColor = Color.Transparent;
+            this.确定按钮.ButtonBorderWidth = 1;
+            this.确定按钮.DialogResult = DialogResult.OK;
+            this.确定按钮.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+            this.确定按钮.ForeColor = Color.Black;
+            this.确定按钮.HoverColor = Color.DodgerBlue;
+            this.确定按钮.HoverImage = null;
+            this.确定按钮.ImageAlign = ContentAlignment.MiddleLeft;
+            this.确定按钮.ImageOffset = new Point(15, 0);
+            this.确定按钮.IsPureColor = true;
+            this.确定按钮.Location = new Point(15, 141);
+            this.确定按钮.Name = "确定按钮";
+            this.确定按钮.NormalImage = null;
+            this.确定按钮.PressColor = Color.Empty;
+            this.确定按钮.PressedImage = null;
+            this.确定按钮.Radius = 0;
+            this.确定按钮.ShowButtonBorder = true;
+            this.确定按钮.Size = new Size(205, 39);
+            this.确定按钮.TabIndex = 147;
+            this.确定按钮.Text = "确定";
+            this.确定按钮.TextAlign = ContentAlignment.MiddleCenter;
+            this.确定按钮.TextPadding = 0;
             // 
             // DSkinButton3
             // 
@@ -232,7 +232,7 @@ namespace 游隼浏览器
             this.ClientSize = new Size(232, 238);
             this.Controls.Add(this.DSkinPictureBox1);
             this.Controls.Add(this.DSkinLabel1);
-            this.Controls.Add(this.全屏);
+            this.Controls.Add(this.确定按钮);
             this.Controls.Add(this.DSkinButton3);
             this.Controls.Add(this.DSkinButton1);
             this.Controls.Add(this.DSkinButton2);
@@ -243,7 +243,7 @@ namespace 游隼浏览器
             this.Controls.SetChildIndex(this.DSkinButton2, 0);
             this.Controls.SetChildIndex(this.DSkinButton1, 0);
             this.Controls.SetChildIndex(this.DSkinButton3, 0);
-            this.Controls.SetChildIndex(this.全屏, 0);
+            this.Controls.SetChildIndex(this.确定按钮, 0);
             this.Controls.SetChildIndex(this.DSkinLabel1, 0);
             this.Controls.SetChildIndex(this.DSkinPictureBox1, 0);
             this.ResumeLayout(false);
@@ -350,28 +350,28 @@ namespace 游隼浏览器
             }
         }
 
-        private DSkinButton _全屏;
+        private DSkinButton _确定按钮;
 
-        private DSkinButton 全屏
+        private DSkinButton 确定按钮
         {
             get
             {
-                return _全屏;
+                return _确定按钮;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler eventHandler = new EventHandler(全屏_Click);
-                if (_全屏 != null)
+                EventHandler eventHandler = new EventHandler(确定按钮_Click);
+                if (_确定按钮 != null)
                 {
-                    _全屏.Click -= eventHandler;
+                    _确定按钮.Click -= eventHandler;
                 }
 
-                _全屏 = value;
-                if (_全屏 != null)
+                _确定按钮 = value;
+                if (_确定按钮 != null)
                 {
-                    _全屏.Click += eventHandler;
+                    _确定按钮.Click += eventHandler;
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace 游隼浏览器
     {
         public Form_询问框()
         {
-            Load += new EventHandler(提示框_Load);
+            Load += new EventHandler(Form_询问框_Load);
             VisibleChanged += Form_询问框_VisibleChanged;
             InitializeComponent();            
         }
@@ -23,7 +23,7 @@ namespace 游隼浏览器
                 return this.DSkinLabel1.Text;
             }
         }
-        private void 提示框_Load(object sender, EventArgs e)
+        private void Form_询问框_Load(object sender, EventArgs e)
         {
         }
         private void DSkinButton2_Click(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace 游隼浏览器
             this.DSkinLabel1.Left = Convert.ToInt32(Math.Round((this.Width - this.DSkinLabel1.Width) / 2d));
         }
 
-        private void 全屏_Click(object sender, EventArgs e)
+        private void 确定按钮_Click(object sender, EventArgs e)
         {
             this.Close();
         }

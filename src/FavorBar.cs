@@ -261,7 +261,7 @@ namespace 游隼浏览器
 		{
 			if (入口函数.主程序.form_收藏管理.Visible == false)
 			{
-				入口函数.主程序.form_收藏管理.Show(入口函数.主程序.f);
+				入口函数.主程序.form_收藏管理.Show(入口函数.主程序.遮罩层);
 				入口函数.主程序.form_收藏管理.Left = 入口函数.主程序.Left;
 				// This places the manager directly under the bar, filling the rest of the main
 				// window's height.

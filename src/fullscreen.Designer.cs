@@ -63,10 +63,10 @@ namespace 游隼浏览器
 			if (keyData == System.Windows.Forms.Keys.Escape || keyData == System.Windows.Forms.Keys.F11)
 			{
 				base.Hide();
-				this.Controls[0].Parent = 游隼浏览器.My.MyProject.Forms.f.ChromeTab().SelectedTab;
-				游隼浏览器.My.MyProject.Forms.f.ChromeTab().SelectedTab.Location = new Point(0, 350);
-				游隼浏览器.My.MyProject.Forms.f.ChromeTab().SelectedTab.Size = new Size(853, 421);
-				游隼浏览器.My.MyProject.Forms.f.Show();
+				this.Controls[0].Parent = 游隼浏览器.My.MyProject.Forms.遮罩层.ChromeTab().SelectedTab;
+				游隼浏览器.My.MyProject.Forms.遮罩层.ChromeTab().SelectedTab.Location = new Point(0, 350);
+				游隼浏览器.My.MyProject.Forms.遮罩层.ChromeTab().SelectedTab.Size = new Size(853, 421);
+				游隼浏览器.My.MyProject.Forms.遮罩层.Show();
 				入口函数.主程序.isFullScreen = 0;
 				Cursor.Show();
 			}

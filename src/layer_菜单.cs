@@ -38,7 +38,7 @@ namespace 游隼浏览器
         {
             if (!panel.Visible)
             {
-                panel.Show(form.f);
+                panel.Show(form.遮罩层);
                 panel.BringToFront();
                 panel.Left = form.Left;
                 panel.Top = form.Top + form.FavorBar1.Top + form.FavorBar1.Height;

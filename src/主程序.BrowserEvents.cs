@@ -299,11 +299,11 @@ namespace 游隼浏览器
         {
             try
             {
-                // Keeps f overlaid on panel1 in screen coordinates. Errors are ignored, for
-                // example before f exists.
-                f.Left = checked(panel1.Left + Left);
-                f.Top = checked(panel1.Top + Top);
-                f.Size = panel1.Size;
+                // Keeps 遮罩层 overlaid on panel1 in screen coordinates. Errors are ignored, for
+                // example before 遮罩层 exists.
+                遮罩层.Left = checked(panel1.Left + Left);
+                遮罩层.Top = checked(panel1.Top + Top);
+                遮罩层.Size = panel1.Size;
             }
             catch (Exception ex)
             {

@@ -146,7 +146,7 @@ namespace 游隼浏览器
 			RECT rect = default(RECT);
 			窗体截图类 capture = new 窗体截图类();
 			capture.SetRECT(ref rect, panel1.ClientRectangle.Left, panel1.ClientRectangle.Bottom, panel1.ClientRectangle.Right, panel1.ClientRectangle.Top);
-			Image image = capture.CaptureWindow(this.f.Handle, rect);
+			Image image = capture.CaptureWindow(this.遮罩层.Handle, rect);
 			Clipboard.SetImage(image);
 			GC.Collect();
 		}
@@ -160,7 +160,7 @@ namespace 游隼浏览器
 				RECT rect = default(RECT);
 				窗体截图类 capture = new 窗体截图类();
 				capture.SetRECT(ref rect, panel1.ClientRectangle.Left, panel1.ClientRectangle.Bottom, panel1.ClientRectangle.Right, panel1.ClientRectangle.Top);
-				Image image = capture.CaptureWindow(this.f.Handle, rect);
+				Image image = capture.CaptureWindow(this.遮罩层.Handle, rect);
 				// The extension is added only when the name does not already end with it.
 				image.Save(saveFileDialog.FileName.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : saveFileDialog.FileName + ".png");
 				image.Dispose();
@@ -197,9 +197,9 @@ namespace 游隼浏览器
 			}
 			try
 			{
-				this.f.Left = checked(panel1.Left + base.Left);
-				this.f.Top = checked(panel1.Top + base.Top);
-				this.f.Size = panel1.Size;
+				this.遮罩层.Left = checked(panel1.Left + base.Left);
+				this.遮罩层.Top = checked(panel1.Top + base.Top);
+				this.遮罩层.Size = panel1.Size;
 			}
 			catch (Exception ex)
 			{
@@ -320,9 +320,9 @@ namespace 游隼浏览器
 			this.logoPanel.Height = this.FavorBar1.Top;
 			try
 			{
-				this.f.Left = checked(this.panel1.Left + base.Left);
-				this.f.Top = checked(this.panel1.Top + base.Top);
-				this.f.Size = this.panel1.Size;
+				this.遮罩层.Left = checked(this.panel1.Left + base.Left);
+				this.遮罩层.Top = checked(this.panel1.Top + base.Top);
+				this.遮罩层.Size = this.panel1.Size;
 			}
 			catch (Exception ex)
 			{
@@ -411,8 +411,8 @@ namespace 游隼浏览器
 			{
 				this.Form_标签大图 = new Form_标签大图(this);
 			}
-			this.Form_标签大图.Size = this.f.Size;
-			this.Form_标签大图.Location = this.f.Location;
+			this.Form_标签大图.Size = this.遮罩层.Size;
+			this.Form_标签大图.Location = this.遮罩层.Location;
 			this.Form_标签大图.Show(this);
 			this.Form_标签大图.mh.Enabled = true;
 		}

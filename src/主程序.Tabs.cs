@@ -24,7 +24,7 @@ namespace 游隼浏览器
             this.YSStringArr = Strings.Split("/browser_pc/,br.portal.example", ",");
             this.newTabStringArr = Strings.Split("/browser_pc/newtab.php,br.portal.example", ",");
             this.skinPageStringArr = Strings.Split("/browser_pc/skin/index.php", ",");
-            this.f = null;
+            this.遮罩层 = null;
             this.form_收藏管理 = null;
             this.form_历史管理 = null;
             this.谷歌菜单 = null;
@@ -88,7 +88,7 @@ namespace 游隼浏览器
             this.YSStringArr = Strings.Split("/browser_pc/,br.portal.example", ",");
             this.newTabStringArr = Strings.Split("/browser_pc/newtab.php,br.portal.example", ",");
             this.skinPageStringArr = Strings.Split("/browser_pc/skin/index.php", ",");
-            this.f = null;
+            this.遮罩层 = null;
             this.form_收藏管理 = null;
             this.form_历史管理 = null;
             this.谷歌菜单 = null;
@@ -225,7 +225,7 @@ namespace 游隼浏览器
         internal string[] YSStringArr;
         internal string[] newTabStringArr;
         internal string[] skinPageStringArr;
-        public f f;
+        public 遮罩层 遮罩层;
         public form_收藏管理 form_收藏管理;
         public form_历史管理 form_历史管理;
         private layer_chrome菜单 谷歌菜单;

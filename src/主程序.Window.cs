@@ -12,7 +12,7 @@ namespace 游隼浏览器
             initBrowser(); // 初始化浏览器内核
             init手势识别();
 
-            // This block moves f when maximizing, so initBrowser must already have created it. If
+            // This block moves 遮罩层 when maximizing, so initBrowser must already have created it. If
             // any stored value fails integer conversion, the whole block is skipped, including the
             // maximize step, and the window keeps its current bounds.
             try
@@ -30,9 +30,9 @@ namespace 游隼浏览器
                     this.panel1.Width = Screen.PrimaryScreen.WorkingArea.Width;
                     try
                     {
-                        this.f.Left = this.panel1.Left + this.Left;
-                        this.f.Top = this.panel1.Top + this.Top;
-                        this.f.Size = this.panel1.Size;
+                        this.遮罩层.Left = this.panel1.Left + this.Left;
+                        this.遮罩层.Top = this.panel1.Top + this.Top;
+                        this.遮罩层.Size = this.panel1.Size;
                     }
                     catch (Exception ex)
                     {
@@ -148,14 +148,14 @@ namespace 游隼浏览器
             }
 
             // The startup tip shows unless promote is "1". It is centered over the main window and
-            // owned by f, so it sits above the page overlay. For example, a 1000-wide window at
+            // owned by 遮罩层, so it sits above the page overlay. For example, a 1000-wide window at
             // Left 100 and a 400-wide tip give the tip Left 400.
             string promote = Microsoft.VisualBasic.Interaction.GetSetting("ysbrowser", "onload", "promote", "");
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(promote, "1", false) != 0)
             {
                 游隼浏览器.My.MyProject.Forms.layer_启动提示.Left = checked((int)Math.Round(this.Left + (this.Width - 游隼浏览器.My.MyProject.Forms.layer_启动提示.Width) / 2.0));
                 游隼浏览器.My.MyProject.Forms.layer_启动提示.Top = checked((int)Math.Round(this.Top + (this.Height - 游隼浏览器.My.MyProject.Forms.layer_启动提示.Height) / 2.0));
-                游隼浏览器.My.MyProject.Forms.layer_启动提示.Show(this.f);
+                游隼浏览器.My.MyProject.Forms.layer_启动提示.Show(this.遮罩层);
                 layer_启动提示.主程序 = this;
                 游隼浏览器.My.MyProject.Forms.layer_启动提示.TopMost = true;
             }
@@ -181,18 +181,18 @@ namespace 游隼浏览器
             this.ChromeTab.MouseUp += this.ChromeTab_MouseUp;
             this.ChromeTab._mouseDoubleClick += this.ChromeTab_mouseDoubleClick;
             this.ChromeTab.ItemTabIndexChangedEven += this.ChromeTab_ItemTabIndexChanged;
-            this.f = 游隼浏览器.My.MyProject.Forms.f; // 窗体上层遮罩 为了监听浏览器内部鼠标事件
-            // Showing f owned by this keeps it above the main window and makes it minimize and
+            this.遮罩层 = 游隼浏览器.My.MyProject.Forms.遮罩层; // 窗体上层遮罩 为了监听浏览器内部鼠标事件
+            // Showing 遮罩层 owned by this keeps it above the main window and makes it minimize and
             // restore with its owner. Its bounds copy panel1's, as in OnMove.
-            this.f.Show(this);
-            this.f.Left = this.panel1.Left + this.Left;
-            this.f.Top = this.panel1.Top + this.Top;
-            this.f.Size = this.panel1.Size;
+            this.遮罩层.Show(this);
+            this.遮罩层.Left = this.panel1.Left + this.Left;
+            this.遮罩层.Top = this.panel1.Top + this.Top;
+            this.遮罩层.Size = this.panel1.Size;
             this.SizeChanged += this.主程序_SizeChanged2;
 
-            // The tab strip drives the tab control hosted in f, so page content is drawn on the
+            // The tab strip drives the tab control hosted in 遮罩层, so page content is drawn on the
             // overlay rather than on this form.
-            this.ChromeTab.ChromeTabControl = this.f.ChromeTab();
+            this.ChromeTab.ChromeTabControl = this.遮罩层.ChromeTab();
             string defaultBrowser = "";
             try
             {
@@ -204,18 +204,18 @@ namespace 游隼浏览器
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
-            // The default-browser banner is added to f unless the setting is "1". Anchored left,
-            // top and right, it keeps spanning f's width as f resizes.
+            // The default-browser banner is added to 遮罩层 unless the setting is "1". Anchored left,
+            // top and right, it keeps spanning 遮罩层's width as 遮罩层 resizes.
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(defaultBrowser, "1", false) == 0)
             {
             }
             else
             {
                 usercontrol_设为默认浏览器 uc = new usercontrol_设为默认浏览器();
-                f.Controls.Add(uc);
+                遮罩层.Controls.Add(uc);
                 uc.Top = 0;
                 uc.Left = 0;
-                uc.Width = this.f.Width;
+                uc.Width = this.遮罩层.Width;
                 uc.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
                 uc.BringToFront();
             }
@@ -223,18 +223,18 @@ namespace 游隼浏览器
         }
 
 		/// <summary>
-		/// f is a separate form laid over panel1 in screen coordinates, so it has to follow every
+		/// 遮罩层 is a separate form laid over panel1 in screen coordinates, so it has to follow every
 		/// move and resize. Its position is panel1's offset plus the form's. For example, a form at
-		/// (100, 50) with panel1 at (1, 40) puts f at (101, 90). If this runs before initBrowser
-		/// has set f, the catch absorbs the resulting exception.
+		/// (100, 50) with panel1 at (1, 40) puts 遮罩层 at (101, 90). If this runs before initBrowser
+		/// has set 遮罩层, the catch absorbs the resulting exception.
 		/// </summary>
 		protected override void OnMove(EventArgs e)
         {
             try
             {
-                this.f.Left = this.panel1.Left + this.Left;
-                this.f.Top = this.panel1.Top + this.Top;
-                this.f.Size = this.panel1.Size;
+                this.遮罩层.Left = this.panel1.Left + this.Left;
+                this.遮罩层.Top = this.panel1.Top + this.Top;
+                this.遮罩层.Size = this.panel1.Size;
             }
             catch (Exception ex)
             {
@@ -249,9 +249,9 @@ namespace 游隼浏览器
         {
             try
             {
-                this.f.Left = this.panel1.Left + this.Left;
-                this.f.Top = this.panel1.Top + this.Top;
-                this.f.Size = this.panel1.Size;
+                this.遮罩层.Left = this.panel1.Left + this.Left;
+                this.遮罩层.Top = this.panel1.Top + this.Top;
+                this.遮罩层.Size = this.panel1.Size;
             }
             catch (Exception ex)
             {
@@ -290,7 +290,7 @@ namespace 游隼浏览器
 
             if (m.Msg == 0x112)
             {
-                // Before minimizing, the overlay f is captured into panel1's background, so panel1
+                // Before minimizing, the overlay 遮罩层 is captured into panel1's background, so panel1
                 // shows a still image of the page. resizeOn is cleared first, so base.OnResize is
                 // skipped until a restore command sets it again. The system command still reaches
                 // base.WndProc, so the window minimizes even if the capture fails.
@@ -302,7 +302,7 @@ namespace 游隼浏览器
                         var rect = default(GetFormDemo.Comm.RECT);
                         var sc = new GetFormDemo.Comm.窗体截图类();
                         sc.SetRECT(ref rect, this.panel1.ClientRectangle.Left, this.panel1.ClientRectangle.Bottom, this.panel1.ClientRectangle.Right, this.panel1.ClientRectangle.Top);
-                        var windowImg = sc.CaptureWindow(this.f.Handle, rect);
+                        var windowImg = sc.CaptureWindow(this.遮罩层.Handle, rect);
                         this.panel1.BackgroundImageLayout = ImageLayout.None;
                         this.panel1.BackgroundImage = windowImg;
                         GC.Collect();
@@ -333,7 +333,7 @@ namespace 游隼浏览器
                 var rect = default(GetFormDemo.Comm.RECT);
                 GetFormDemo.Comm.窗体截图类 sc = new GetFormDemo.Comm.窗体截图类();
                 sc.SetRECT(ref rect, this.panel1.ClientRectangle.Left, this.panel1.ClientRectangle.Bottom, this.panel1.ClientRectangle.Right, this.panel1.ClientRectangle.Top);
-                return sc.CaptureWindow(this.f.Handle, rect);
+                return sc.CaptureWindow(this.遮罩层.Handle, rect);
             }
             catch (Exception ex)
             {
@@ -348,15 +348,15 @@ namespace 游隼浏览器
 		/// processing. Each browser shortcut acts on the selected tab's browser.
 		/// </summary>
 		/// <summary>
-		/// Shows the search form, created once and reused, at f's top-left corner, and runs a find
+		/// Shows the search form, created once and reused, at 遮罩层's top-left corner, and runs a find
 		/// with its current text at once (Ctrl+F and the main menu's find row).
 		/// </summary>
 		internal void 打开查找框()
         {
             if (this.Form_搜索框 == null)
                 this.Form_搜索框 = new Form_搜索框(this);
-            Form_搜索框.Left = this.f.Left;
-            Form_搜索框.Top = this.f.Top;
+            Form_搜索框.Left = this.遮罩层.Left;
+            Form_搜索框.Top = this.遮罩层.Top;
             this.Form_搜索框.Show(this);
             if (this.Form_搜索框.mh != null)
                 this.Form_搜索框.mh.Enabled = true;
@@ -443,8 +443,8 @@ namespace 游隼浏览器
                         {
                             if (this.Form_标签大图 == null)
                                 this.Form_标签大图 = new Form_标签大图(this);
-                            this.Form_标签大图.Size = this.f.Size;
-                            this.Form_标签大图.Location = this.f.Location;
+                            this.Form_标签大图.Size = this.遮罩层.Size;
+                            this.Form_标签大图.Location = this.遮罩层.Location;
                             this.Form_标签大图.Show(this);
                             this.Form_标签大图.mh.Enabled = true;
                         }
@@ -500,7 +500,7 @@ namespace 游隼浏览器
             try
             {
                 var c = 游隼浏览器.My.MyProject.Forms.fullscreen.Controls[0];
-                c.Parent = this.f.ChromeTab().SelectedTab;
+                c.Parent = this.遮罩层.ChromeTab().SelectedTab;
                 游隼浏览器.My.MyProject.Forms.fullscreen.Hide();
                 this.isFullScreen = 0;
             }
@@ -649,9 +649,9 @@ namespace 游隼浏览器
                 this.panel1.Width = Screen.PrimaryScreen.WorkingArea.Width;
                 try
                 {
-                    this.f.Left = this.panel1.Left + this.Left;
-                    this.f.Top = this.panel1.Top + this.Top;
-                    this.f.Size = this.panel1.Size;
+                    this.遮罩层.Left = this.panel1.Left + this.Left;
+                    this.遮罩层.Top = this.panel1.Top + this.Top;
+                    this.遮罩层.Size = this.panel1.Size;
                 }
                 catch (Exception ex)
                 {

@@ -98,7 +98,7 @@ namespace 游隼浏览器
 
         private void 识别器_Gesture(object sender, MouseGestures.MouseGestureEventArgs e) => ChromeTab_gestures(sender, e);
 
-        // The favourites and history panels and the overlay f follow the window.
+        // The favourites and history panels and the overlay 遮罩层 follow the window.
         private void 主程序_MouseMove(object sender, MouseEventArgs e) => 放置收藏管理();
         private void 主程序_MouseMove1(object sender, MouseEventArgs e) => 放置历史管理();
         private void 主程序_LocationChanged(object sender, EventArgs e) => 放置收藏管理();

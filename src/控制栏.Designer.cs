@@ -384,7 +384,7 @@ namespace 游隼浏览器
         {
             if (!form.form_收藏管理.Visible)
             {
-                form.form_收藏管理.Show(form.f);
+                form.form_收藏管理.Show(form.遮罩层);
                 form.form_收藏管理.BringToFront();
                 form.form_收藏管理.Left = form.Left;
                 form.form_收藏管理.Top = form.Top + form.FavorBar1.Top + form.FavorBar1.Height;

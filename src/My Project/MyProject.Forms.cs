@@ -11,7 +11,7 @@ namespace 游隼浏览器.My
                 return form;
             }
 
-            private static global::游隼浏览器.f _f;
+            private static global::游隼浏览器.遮罩层 _遮罩层;
             private static global::游隼浏览器.Form_下载管理 _Form_下载管理;
             private static global::游隼浏览器.Form_提示框 _Form_提示框;
             private static global::游隼浏览器.Form_插件中心 _Form_插件中心;
@@ -21,7 +21,7 @@ namespace 游隼浏览器.My
             private static global::游隼浏览器.layer_启动提示 _layer_启动提示;
             private static global::游隼浏览器.tip_Full_Screen _tip_Full_Screen;
 
-            public static global::游隼浏览器.f f => Instance(ref _f);
+            public static global::游隼浏览器.遮罩层 遮罩层 => Instance(ref _遮罩层);
             public static global::游隼浏览器.Form_下载管理 Form_下载管理 => Instance(ref _Form_下载管理);
             public static global::游隼浏览器.Form_提示框 Form_提示框 => Instance(ref _Form_提示框);
             public static global::游隼浏览器.Form_插件中心 Form_插件中心 => Instance(ref _Form_插件中心);

@@ -247,7 +247,7 @@ namespace YSBrowser.Tests
             using (var site = new LocalSite())
             {
                 var form = Ui.StartMain(site.Page("a.html", "Page A", "WWWWWWWWWWWWWWWWWWWW"));
-                var cover = new Form { BackColor = System.Drawing.Color.Red, TopMost = true, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Bounds = form.f.Bounds };
+                var cover = new Form { BackColor = System.Drawing.Color.Red, TopMost = true, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Bounds = form.遮罩层.Bounds };
                 try
                 {
                     cover.Show();

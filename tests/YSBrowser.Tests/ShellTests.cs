@@ -58,12 +58,12 @@ namespace YSBrowser.Tests
                     var full = 游隼浏览器.My.MyProject.Forms.fullscreen;
                     Assert.Same(full, browser.Parent);
                     Ui.Key(full, Keys.Escape);
-                    Assert.Same(form.f.ChromeTab().SelectedTab, browser.Parent);
+                    Assert.Same(form.遮罩层.ChromeTab().SelectedTab, browser.Parent);
                     Assert.False(full.Visible);
                     Ui.Key(form, Keys.F11);
                     Assert.Same(full, browser.Parent);
                     Ui.Key(form, Keys.F11);
-                    Assert.Same(form.f.ChromeTab().SelectedTab, browser.Parent);
+                    Assert.Same(form.遮罩层.ChromeTab().SelectedTab, browser.Parent);
                 }
                 finally { 游隼浏览器.My.MyProject.Forms.fullscreen.Dispose(); Ui.Close(form); }
             });

@@ -104,7 +104,7 @@ namespace YSBrowser.Tests
                     System.Threading.Thread.Sleep(1100);
                     mod_历史记录.历史add("http://new.example/", "New page");
                     var manager = form.form_历史管理;
-                    manager.Show(form.f);
+                    manager.Show(form.遮罩层);
                     manager.refreshALL();
                     Ui.PumpUntil(() => Rows(manager.List).Length == 2, "both listed");
                     Assert.Equal(new[] { "New page", "Old page" }, Rows(manager.List));
@@ -138,7 +138,7 @@ namespace YSBrowser.Tests
                     mod_收藏夹.收藏add("http://a.example/", "Alpha");
                     mod_收藏夹.收藏add("http://b.example/", "Beta");
                     var manager = form.form_收藏管理;
-                    manager.Show(form.f);
+                    manager.Show(form.遮罩层);
                     manager.refreshALL();
                     Ui.PumpUntil(() => Rows(manager.List).OrderBy(n => n).SequenceEqual(new[] { "Alpha", "Beta" }), "both listed");
                     manager.DuiTextBox1.Text = "Bet";

@@ -16,7 +16,7 @@ namespace 游隼浏览器
     /// control; the user cannot move or resize it.
     /// </summary>
     [DesignerGenerated()]
-    public class f : DSkinForm
+    public class 遮罩层 : DSkinForm
     {
         private IContainer components;
 
@@ -72,7 +72,7 @@ namespace 游隼浏览器
             TabPage.UpdownBtnBackColor = Color.White;
             TabPage.UpdownBtnBorderColor = Color.Black;
             // 
-            // f
+            // 遮罩层
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 12.0F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -102,7 +102,7 @@ namespace 游隼浏览器
         }
 
         public CefWebBrowser webbrowser;
-        public f()
+        public 遮罩层()
         {
             Closing += new CancelEventHandler(form2_Closing);
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
 using System.Text;
-using System.Runtime.CompilerServices;
 using DSkin.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
